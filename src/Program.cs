@@ -3,7 +3,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Configuration;
-using ITOHC.Components;
 
 namespace LDProgrammer
 {

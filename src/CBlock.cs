@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace LDProgrammer
+{
+    public partial class CBlock : Control
+    {
+    }
+}
