@@ -22,7 +22,8 @@ namespace LDProgrammer
 			INV,
 			MEP,
 			INC,
-			DEC
+			DEC,
+			None = Non, XB = LD, NOP = LDI
 		}
 
         public enum Type

@@ -17,6 +17,8 @@ namespace LDProgrammer
     static public LicenceType lisence = LicenceType.Lite;
     static public LANGUAGE language;
     static public System.Text.Encoding encode;
+    /// <summary>Screens frmMain.Direct_Transitipn goes to.</summary>
+    public enum Form_Name { LD_Input }
 
     /// <summary>
     /// アプリケーションのメイン エントリ ポイントです。

@@ -152,7 +152,7 @@ namespace LDProgrammer
                                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                                 bf.Serialize(fs, dwbuf);
                                 fs.Close();
-                                clsZip.gzCompression(frmMain.FilePass + @"\Logic\backup\" + "temp", frmMain.FilePass + @"\logic\backup\" + Name);
+                                clsZip.gzCompression(frmMain.FilePass + @"\Logic\backup\" + "temp", frmMain.FilePass + @"\Logic\backup\" + Name);
 
                             }
                         }
@@ -160,9 +160,9 @@ namespace LDProgrammer
                         {
                             // A ladder that is not compiled has its backup removed instead of
                             // updated.
-                            if (System.IO.File.Exists(frmMain.FilePass + @"\logic\backup\" + this.Name))
+                            if (System.IO.File.Exists(frmMain.FilePass + @"\Logic\backup\" + this.Name))
                             {
-                                System.IO.File.Delete(frmMain.FilePass + @"\logic\backup\" + this.Name);
+                                System.IO.File.Delete(frmMain.FilePass + @"\Logic\backup\" + this.Name);
                             }
                         }
                     }

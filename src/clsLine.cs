@@ -415,9 +415,7 @@ namespace LDProgrammer
         /// </summary>
         private void contextmenu_strip_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // The source control is cast to frmLD here but to CBlock in the next call, so both
-            // casts rely on what type the source control really is.
-            frmLD ctr = (frmLD)contextmenu_strip.SourceControl;
+            CBlock ctr = (CBlock)contextmenu_strip.SourceControl;
 
             //右クリック時に選択されていなければクリックする
             if (ctr.click_flag == false)
@@ -519,7 +517,7 @@ namespace LDProgrammer
         private void menu_Click(object sender, System.EventArgs e)
         {
             frmLD frm = share.ld_list[this.frmLD_Name].frmld;
-            frmLD ctr = (frmLD)contextmenu_strip.SourceControl;
+            CBlock ctr = (CBlock)contextmenu_strip.SourceControl;
 
             clstcp_com tcp;
             //コンテキストメニュー強制ON/OFF機能

@@ -521,8 +521,8 @@ namespace LDProgrammer
                             if (logic_name != "" && logic_name != "NA")
                             {
                                 // The down-side file is sent under the user1 login; the up pass
-                                // uses user2. The file path is FilePass\logic\<name>.bin.
-                                ping_flag = ftp.Uploade(ip, "user1", frmMain.FilePass + @"\logic\" + logic_name + ".bin");
+                                // uses user2. The file path is FilePass\Logic\<name>.bin.
+                                ping_flag = ftp.Uploade(ip, "user1", frmMain.FilePass + @"\Logic\" + logic_name + ".bin");
                                 Thread.Sleep(100);
                                 if (ping_flag)
                                 {
@@ -591,7 +591,7 @@ namespace LDProgrammer
             // One reset is broadcast to the whole network after all uploads and removals. Then 4
             // waits of 5 s give 20 s before the sum checks, each wait adding 100. Invoke is needed
             // because this runs on the worker thread and the bar is a UI control.
-            CUdpComm.Send_Network_Message(CUdpComm.NMT.Reset, IPAddress.Broadcast, "");
+            CUdpComm.Send_Network_Message(CUdpComm.NMT.Reset, CUdpComm.Broadcast_Address, "");
             for (int i = 0; i < 4; i++)
             {
                 prog_count += 100;
@@ -659,7 +659,7 @@ namespace LDProgrammer
                             if (logic_name != "" && logic_name != "NA")
                             {
                                 Thread.Sleep(1000);
-                                ping_flag = ftp.Uploade(ip, "user2", frmMain.FilePass + @"\logic\" + logic_name + ".bin");
+                                ping_flag = ftp.Uploade(ip, "user2", frmMain.FilePass + @"\Logic\" + logic_name + ".bin");
                                 if (ping_flag)
                                 {
                                     lock (sum_chk_list)
@@ -712,7 +712,7 @@ namespace LDProgrammer
                     backgroundWorker1.ReportProgress(prog_count, ip);
                 }
             });
-            CUdpComm.Send_Network_Message(CUdpComm.NMT.Reset, IPAddress.Broadcast, "");
+            CUdpComm.Send_Network_Message(CUdpComm.NMT.Reset, CUdpComm.Broadcast_Address, "");
             for (int i = 0; i < 4; i++)
             {
                 prog_count += 100;
@@ -842,7 +842,7 @@ namespace LDProgrammer
                         byte[] logic_name_byte = new byte[32];
                         if (logic_name != "" && logic_name != "NA")
                         {
-                            byte[] temp = System.IO.File.ReadAllBytes(frmMain.FilePass + @"\logic\" + logic_name + ".bin");
+                            byte[] temp = System.IO.File.ReadAllBytes(frmMain.FilePass + @"\Logic\" + logic_name + ".bin");
                             // A missing file, or one shorter than 32 bytes, throws here. The catch
                             // swallows it and the loop keeps retrying until timeout, so the result
                             // is false.

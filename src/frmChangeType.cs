@@ -52,7 +52,7 @@ namespace LDProgrammer
                 String msg = "";
 
                 // Every language setting other than ENGLISH gets the Japanese text.
-                if (Program.language == Program.LangType.ENGLISH)
+                if (Program.language == LANGUAGE.en)
                 {
                     msg = "The property is reset when model of Controller is changed.";
                 }

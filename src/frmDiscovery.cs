@@ -199,7 +199,7 @@ namespace LDProgrammer
                         {
                             byte[] data = { 0xff, 0xff, 0xff, 0xff };
 
-                            udpClient.Send(data, data.Length, new IPEndPoint(IPAddress.Broadcast, 40002));
+                            udpClient.Send(data, data.Length, new IPEndPoint(CUdpComm.Broadcast_Address, 40002));
                             send_counter--;
                             sw.Reset();
                             sw.Start();
@@ -678,7 +678,7 @@ namespace LDProgrammer
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             // 再起動を促す
-            CUdpComm.Send_Network_Message(CUdpComm.NMT.Reset, System.Net.IPAddress.Broadcast, cmbox_GatewayIpAddress.Text);
+            CUdpComm.Send_Network_Message(CUdpComm.NMT.Reset, CUdpComm.Broadcast_Address, cmbox_GatewayIpAddress.Text);
             // The reset is broadcast through the chosen PC address to every device, not only to
             // the ones written.
             MessageBox.Show(Properties.Resources.frmDiscovery_714);

@@ -674,12 +674,12 @@ namespace LDProgrammer
             if (result == DialogResult.OK)
             {
                 Byte[] bBin = null;
-                bool ret = ReadBinFile(openFileDialog1.FileName.Trim(), out bBin);
+                bool ret = ReadBinFile(openFileDialog1.FileName.Trim(), ref bBin);
 
                 if (ret)
                 {
                     // 種別とファームを抽出
-                    SearchStringFromBinaryVer(bBin, "VER_", out binary_firmver_seigyo);
+                    SearchStringFromBinaryVer(bBin, "VER_", ref binary_firmver_seigyo);
 
                     var is_success = false;
 
@@ -1139,15 +1139,15 @@ namespace LDProgrammer
                 Button ownerButton = (Button)sender;
 
                 Byte[] bBin = null;
-                bool ret = ReadBinFile(openFileDialog1.FileName.Trim(), out bBin);
+                bool ret = ReadBinFile(openFileDialog1.FileName.Trim(), ref bBin);
 
                 if (ret)
                 {
                     // バージョンが上位8ビットが7.5.11以降バージョンが全て違うので検索の明示を突っ込むバージョン
-                    SearchStringFromBinaryVerR8C(bBin, new byte?[] { 0x56, null, null, 0x65, null, null, 0x72, null, null, 0x3D }, out binary_firmver_R8C);
+                    SearchStringFromBinaryVerR8C(bBin, new byte?[] { 0x56, null, null, 0x65, null, null, 0x72, null, null, 0x3D }, ref binary_firmver_R8C);
                     if (binary_firmver_R8C.Count() == 0)
                     {
-                        SearchStringFromBinaryVerR8C(bBin, new byte?[] { 0x56, 0x65, 0x72, 0x5F }, out binary_firmver_R8C);// RC9604 Ver=→Ver_．上位8ビットはVerに統一．
+                        SearchStringFromBinaryVerR8C(bBin, new byte?[] { 0x56, 0x65, 0x72, 0x5F }, ref binary_firmver_R8C);// RC9604 Ver=→Ver_．上位8ビットはVerに統一．
                     }
                     // 種別とファームを抽出
                     var is_ok = false;
@@ -1263,14 +1263,14 @@ namespace LDProgrammer
             if (result == DialogResult.OK)
             {
                 Byte[] bBin = null;
-                bool ret = ReadBinFile(openFileDialog1.FileName.Trim(), out bBin);
+                bool ret = ReadBinFile(openFileDialog1.FileName.Trim(), ref bBin);
 
                 List<int> _binary_firmver_EB1 = new List<int>();
 
                 if (ret)
                 {
                     // バージョンが上位8bitがが7.5.11以降バージョンが全て違うので検索の明示を突っ込むバージョン
-                    SearchStringFromBinaryVerR8C(bBin, new byte?[] { 0x56, null, null, 0x65, null, null, 0x72, null, null, 0x3D }, out _binary_firmver_EB1);
+                    SearchStringFromBinaryVerR8C(bBin, new byte?[] { 0x56, null, null, 0x65, null, null, 0x72, null, null, 0x3D }, ref _binary_firmver_EB1);
                     if (_binary_firmver_EB1.Any())
                     {
                         binary_firmver_EB1 = _binary_firmver_EB1[0];

@@ -96,7 +96,7 @@ namespace LDProgrammer
                             // Stop is broadcast to all nodes through the gateway address before
                             // the worker starts, and RunWorkerCompleted broadcasts Reset when it
                             // ends.
-                            CUdpComm.Send_Network_Message(CUdpComm.NMT.Stop, IPAddress.Broadcast, cmbox_GatewayIpAddress.Text);
+                            CUdpComm.Send_Network_Message(CUdpComm.NMT.Stop, CUdpComm.Broadcast_Address, cmbox_GatewayIpAddress.Text);
                             byte[] file_data = null;
                             ReadBinFile(textBox_nxp.Text, ref file_data);
                             if (file_data != null)
@@ -143,7 +143,7 @@ namespace LDProgrammer
                     {
                         if (DialogResult.OK == MessageBox.Show(Properties.Resources.frmFirmwareUpdate_1292, "Firmware Update", MessageBoxButtons.OKCancel, MessageBoxIcon.Information))
                         {
-                            CUdpComm.Send_Network_Message(CUdpComm.NMT.Stop, IPAddress.Broadcast, cmbox_GatewayIpAddress.Text);
+                            CUdpComm.Send_Network_Message(CUdpComm.NMT.Stop, CUdpComm.Broadcast_Address, cmbox_GatewayIpAddress.Text);
                             byte[] file_data = null;
                             ReadBinFile(textBox_r8.Text, ref file_data);
                             if (file_data != null)
@@ -185,7 +185,7 @@ namespace LDProgrammer
                     {
                         if (DialogResult.OK == MessageBox.Show(Properties.Resources.frmFirmwareUpdate_1346, "Firmware Update", MessageBoxButtons.OKCancel, MessageBoxIcon.Information))
                         {
-                            CUdpComm.Send_Network_Message(CUdpComm.NMT.Stop, IPAddress.Broadcast, cmbox_GatewayIpAddress.Text);
+                            CUdpComm.Send_Network_Message(CUdpComm.NMT.Stop, CUdpComm.Broadcast_Address, cmbox_GatewayIpAddress.Text);
                             byte[] file_data = null;
                             ReadBinFile(textBox_eb1.Text, ref file_data);
                             if (file_data != null)
@@ -505,7 +505,7 @@ namespace LDProgrammer
                             }));
                             int process_count = 1;
                             bool ok_flag = false;
-                            foreach (var components_node in firmware_result)
+                            foreach (var components_node in firmware_result.ToArray())
                             {
                                 if (components_node.Value == Result.OK)
                                 {
@@ -551,6 +551,27 @@ namespace LDProgrammer
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// One node of the parallel path: erases its firmware area, writes the image in 512-byte
+        /// blocks (the last one amari bytes) and completes the transfer; mode 1 also applies it.
+        /// </summary>
+        private bool Remove_Send_Write_Data(byte[] fileData, string ip, clstcp_com com, int amari, int send_count_max)
+        {
+            bool result = com.Remove_Firmware_Data(Mode) && com.Send_Binary_Info(Mode, fileData);
+            for (int i = 0; i < send_count_max && result; i++)
+            {
+                byte[] local_data = new byte[(i + 1) == send_count_max ? amari : 512];
+                Array.Copy(fileData, i * 512, local_data, 0, local_data.Length);
+                result = com.Write_Binary_Data(Mode, local_data, i + 1);
+            }
+            result = result && com.Binary_Send_Complete(Mode);
+            if (result && Mode == 1)
+            {
+                result = com.Binary_Update(Mode);
+            }
+            return result;
         }
 
         private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -632,11 +653,11 @@ namespace LDProgrammer
                 }
                 // Reset is broadcast in both branches, after the ping check for modes 2 and 3. It
                 // pairs with the Stop broadcast sent before the update started.
-                CUdpComm.Send_Network_Message(CUdpComm.NMT.Reset, IPAddress.Broadcast, cmbox_GatewayIpAddress.Text);
+                CUdpComm.Send_Network_Message(CUdpComm.NMT.Reset, CUdpComm.Broadcast_Address, cmbox_GatewayIpAddress.Text);
             }
             else
             {
-                CUdpComm.Send_Network_Message(CUdpComm.NMT.Reset, IPAddress.Broadcast, cmbox_GatewayIpAddress.Text);
+                CUdpComm.Send_Network_Message(CUdpComm.NMT.Reset, CUdpComm.Broadcast_Address, cmbox_GatewayIpAddress.Text);
             }
             #endregion
             #region 結果表示
@@ -674,7 +695,7 @@ namespace LDProgrammer
                 udp_res_task.Start();
 
                 DialogResult result;
-                result = MessageBox.Show(Properties.Resources.frmFirmwareUpdate_1898, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                result = MessageBox.Show(Properties.Resources.frmFirmwareUpdate_1966, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 if (result == DialogResult.OK)
                 {
                     udpconnect = false;
@@ -686,8 +707,6 @@ namespace LDProgrammer
                     }
                     udp.Close();
                     udp = null;
-                    // Shared data is cleared before switching to the LD_Input form.
-                    Program.App.share.data.Clear();
                     Program.App.Direct_Transitipn(Program.Form_Name.LD_Input, true);
                 }
             });

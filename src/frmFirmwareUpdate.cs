@@ -1061,7 +1061,7 @@ namespace LDProgrammer
                         {
                             // 発見パケットをブロードキャスト送信
                             Byte[] sendBytes = { 0xff, 0xff, 0xff, 0xff };
-                            int iSd = ex_udp.Send(sendBytes, 4, new IPEndPoint(IPAddress.Broadcast, 40002));
+                            int iSd = ex_udp.Send(sendBytes, 4, new IPEndPoint(CUdpComm.Broadcast_Address, 40002));
 
                             // 送信回数を1デクリメント
                             send_counter--;

@@ -725,7 +725,7 @@ namespace LDProgrammer
                         return;
                     }
                     // ロジック書き込みパスはロジック名
-                    filename = frmMain.FilePass + "\\logic\\" + logicName;
+                    filename = frmMain.FilePass + "\\Logic\\" + logicName;
                     if (logicName != backupName || transferDate != backupDate)
                     {
                         string message = "";
@@ -756,7 +756,7 @@ namespace LDProgrammer
                         if (DialogResult.OK == MessageBox.Show(message, "Confirm load ", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
                         {
                             logicName = backupName;
-                            filename = frmMain.FilePass + "\\logic\\" + logicName;
+                            filename = frmMain.FilePass + "\\Logic\\" + logicName;
                         }
                         else
                         {

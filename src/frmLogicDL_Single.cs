@@ -75,10 +75,10 @@ namespace LDProgrammer
 				//ロジック辞書に該当ロジックが存在している場合
 				if (share.ld_list.ContainsKey(property.LogicName))
 				{
-					if (System.IO.File.Exists(frmMain.FilePass + "\\logic\\" + property.LogicName + ".bin"))
+					if (System.IO.File.Exists(frmMain.FilePass + "\\Logic\\" + property.LogicName + ".bin"))
 					{
 						//バックアップが必要なのに、バックアップファイルが存在しない場合
-						if (share.backup_flag && !System.IO.File.Exists(frmMain.FilePass + "\\logic\\backup\\" + property.LogicName) && share.ld_list[property.LogicName].Logic_param != null)
+						if (share.backup_flag && !System.IO.File.Exists(frmMain.FilePass + "\\Logic\\backup\\" + property.LogicName) && share.ld_list[property.LogicName].Logic_param != null)
 						{
 							//ラベル・モード変更
 							Label_Change(msg_logicbackup_note_compile);
@@ -91,7 +91,7 @@ namespace LDProgrammer
 							clsftp_win32 ftp_cls = new clsftp_win32();
 							clstcp_com cls_tcp;
 							//ロジックのダウンロード・・・リトライ無
-							ret = ftp_cls.Uploade(property.IP_Address, "user0", frmMain.FilePass + "\\logic\\" + property.LogicName + ".bin");
+							ret = ftp_cls.Uploade(property.IP_Address, "user0", frmMain.FilePass + "\\Logic\\" + property.LogicName + ".bin");
 
 							//バックアップ対応の場合
 							using (cls_tcp = new clstcp_com(property.IP_Address))
@@ -108,10 +108,10 @@ namespace LDProgrammer
 								if (ret && share.backup_flag && share.ld_list[property.LogicName].Logic_param != null)
 								{
 									//比較用にバックアップファイルの長さを取得しておく
-									long backup_length = new FileInfo(frmMain.FilePass + "\\logic\\backup\\" + property.LogicName).Length;
+									long backup_length = new FileInfo(frmMain.FilePass + "\\Logic\\backup\\" + property.LogicName).Length;
 
 									//比較用にバイナリの先頭32btyeを取得しておく
-									byte[] bin_data_raw = System.IO.File.ReadAllBytes(frmMain.FilePass + "\\logic\\" + property.LogicName + ".bin");
+									byte[] bin_data_raw = System.IO.File.ReadAllBytes(frmMain.FilePass + "\\Logic\\" + property.LogicName + ".bin");
 									byte[] bin_data_32 = new byte[32];
 									// This copy throws if the .bin is shorter than 32 bytes.
 									// Nothing in DoWork catches it, so the worker ends with an
@@ -130,7 +130,7 @@ namespace LDProgrammer
 									//バックアップファイルのダウンロード(設計を「it.Io.～」を使って設計してないとバックアップファイルはDLしない・・・バイナリをバイパス)
 									if (ret)
 									{
-										ret = ftp_cls.Uploade(property.IP_Address, "user3", frmMain.FilePass + "\\logic\\backup\\" + property.LogicName);
+										ret = ftp_cls.Uploade(property.IP_Address, "user3", frmMain.FilePass + "\\Logic\\backup\\" + property.LogicName);
 									}
 									//自動リセットが掛からない場合、バックアップフォルダを削除させる 目的)新旧それぞれに対応したツール作成のため
 									else if (!backupfolder_support)
@@ -366,7 +366,7 @@ namespace LDProgrammer
 					// than that throws, and the outer catch turns it into -1.
 					if (logic_name != "" && logic_name != "NA")
 					{
-						byte[] bin_data_raw = System.IO.File.ReadAllBytes(frmMain.FilePass + "\\logic\\" + logic_name + ".bin");
+						byte[] bin_data_raw = System.IO.File.ReadAllBytes(frmMain.FilePass + "\\Logic\\" + logic_name + ".bin");
 						Array.Copy(bin_data_raw, 0, header_bin, 0, 32);
 					}
 					//logic_nameが空者かNAの場合FFで埋める
@@ -407,7 +407,7 @@ namespace LDProgrammer
 							if (zip_flag && share.ld_list[logic_name].Logic_param != null)
 							{
 								byte[] header_bak_bin = new byte[32];
-								byte[] bin_bak_data_raw = System.IO.File.ReadAllBytes(frmMain.FilePass + "\\logic\\backup\\" + logic_name);
+								byte[] bin_bak_data_raw = System.IO.File.ReadAllBytes(frmMain.FilePass + "\\Logic\\backup\\" + logic_name);
 								Array.Copy(bin_bak_data_raw, 0, header_bak_bin, 0, 32);
 
 								//対向のバックアップファイルを読み出す

@@ -27,10 +27,18 @@ namespace LDProgrammer
 
         private void frmMain_Shown(object sender, EventArgs e)
         {
+            StartForm form = new StartForm();
             if (Program.init_file_path == "")
             {
-                StartForm form = new StartForm();
                 form.ShowDialog();
+            }
+            else
+            {
+                form.Operate = StartForm.OperateType.OperateOpen;
+                form.DirName = Path.GetDirectoryName(Path.GetFullPath(Program.init_file_path));
+                form.FileName = Path.GetFileName(Program.init_file_path);
+            }
+            {
                 if (form.Operate == StartForm.OperateType.OperateNew)
                 {
                     FilePass = form.Path.Replace(@"\" + form.FileName, "");

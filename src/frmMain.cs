@@ -623,7 +623,7 @@ namespace LDProgrammer
                     if (opfd.ShowDialog() == DialogResult.OK)
                     {
                         Project_Name = opfd.SafeFileName;
-                        FilePass = opfd.FileName.Replace("\\" + Project_Name, "");
+                        FilePass = Path.GetDirectoryName(opfd.FileName);
                         if (Binary_Read(opfd.FileName))
                         {
                             share.ld_list = new SortedList<string, clsLDData>();
