@@ -114,20 +114,28 @@ namespace LDProgrammer
         private void Receive_Loop(UdpClient c)
         {
             IPEndPoint ep = new IPEndPoint(IPAddress.Any, 0);
-            try
+            while (true)
             {
-                while (true)
+                byte[] data;
+                try
                 {
-                    byte[] data = c.Receive(ref ep);
+                    data = c.Receive(ref ep);
+                }
+                catch
+                {
+                    return; // closed
+                }
+                try
+                {
                     if (discovery && OnRcv != null)
                     {
                         OnRcv(ep.Address, data, Enum_UdpType.Discovery_3);
                     }
                 }
-            }
-            catch
-            {
-                // closed
+                catch
+                {
+                    // a bad reply must not stop the polling
+                }
             }
         }
 

@@ -20,6 +20,20 @@ namespace LDProgrammer
     /// <summary>Screens frmMain.Direct_Transitipn goes to.</summary>
     public enum Form_Name { LD_Input }
 
+    /// <summary>Named mutexes are per process under Mono: a locked file keeps a second start out there too.</summary>
+    static bool Lock_File( System.IO.FileStream fs )
+    {
+      try
+      {
+        fs.Lock( 0, 1 );
+        return true;
+      }
+      catch ( System.IO.IOException )
+      {
+        return false;
+      }
+    }
+
     /// <summary>
     /// アプリケーションのメイン エントリ ポイントです。
     /// </summary>
@@ -27,8 +41,9 @@ namespace LDProgrammer
     static void Main(string[] args)
     {
       using ( var _mutex = new System.Threading.Mutex( false, Application.ProductName ) )
+      using ( var _lock = new System.IO.FileStream( System.IO.Path.Combine( System.IO.Path.GetTempPath(), Application.ProductName + ".lock" ), System.IO.FileMode.OpenOrCreate ) )
       {
-        if ( _mutex.WaitOne( 0, false ) )
+        if ( _mutex.WaitOne( 0, false ) && Lock_File( _lock ) )
         {
           //　言語設定
           var _default_file_path = Environment.GetFolderPath( Environment.SpecialFolder.Personal ) +

@@ -214,9 +214,9 @@ namespace LDProgrammer
         public void scrollIntoView(CBlock block, bool top)
         {
             int bottom = block.Symbol_Top + block.Height;
-            if (block.Right > hScrollBar1.Value + pictureBox_LD.Width || block.Left < hScrollBar1.Value + LINE_NO_WIDTH)
+            if (block.Right >= hScrollBar1.Value + pictureBox_LD.Width || block.Left < hScrollBar1.Value + LINE_NO_WIDTH)
             {
-                hScrollBar1.Value = Math.Max(0, Math.Min(block.Right > hScrollBar1.Value + pictureBox_LD.Width ? block.Right - pictureBox_LD.Width : block.Left - LINE_NO_WIDTH, hScrollBar1.Maximum - hScrollBar1.LargeChange + 1));
+                hScrollBar1.Value = Math.Max(0, Math.Min(block.Right >= hScrollBar1.Value + pictureBox_LD.Width ? block.Right + 1 - pictureBox_LD.Width : block.Left - LINE_NO_WIDTH, hScrollBar1.Maximum - hScrollBar1.LargeChange + 1));
             }
             if (top || block.Top < vScrollBar1.Value)
             {
@@ -239,7 +239,6 @@ namespace LDProgrammer
         {
             Keys k = e.KeyData;
             Keys code = k & Keys.KeyCode;
-            Console.Error.WriteLine("DBG KD " + k + " edit=" + lddata.IsEdit + " online=" + online + " sel=" + (Selected() == null ? "null" : Selected().Row + "," + Selected().Colum));
             if (code >= Keys.Left && code <= Keys.Down && (k & Keys.Modifiers & ~Keys.Shift) == 0)
             {
                 Move_Select(code == Keys.Up ? -1 : code == Keys.Down ? 1 : 0, code == Keys.Left ? -1 : code == Keys.Right ? 1 : 0, (k & Keys.Shift) != 0);
@@ -307,7 +306,6 @@ namespace LDProgrammer
             {
                 return;
             }
-            try {
             using (frmCommandInput frm = new frmCommandInput(b, c, lddata))
             {
                 if (frm.ShowDialog() == DialogResult.OK && frm.update_param != null)
@@ -319,7 +317,6 @@ namespace LDProgrammer
                     b.parm.Down_flag = down;
                 }
             }
-            } catch (Exception ex) { Console.Error.WriteLine("DBG " + ex); }
             if (Program.App != null)
             {
                 Program.App.Panel_Foucse();
@@ -574,7 +571,7 @@ namespace LDProgrammer
         {
             vScrollBar1.LargeChange = Math.Max(1, pictureBox_LD.Height);
             vScrollBar1.SmallChange = applyMag(CBlock.HEIGHT_DEFAULT);
-            hScrollBar1.Maximum = LINE_NO_WIDTH + applyMag(CBlock.WIDTH_DEFAULT) * 10 + 1;
+            hScrollBar1.Maximum = LINE_NO_WIDTH + applyMag(CBlock.WIDTH_DEFAULT) * 10 + 2;
             hScrollBar1.LargeChange = Math.Max(1, pictureBox_LD.Width);
             hScrollBar1.SmallChange = applyMag(CBlock.WIDTH_DEFAULT);
             hScrollBar1.Value = Math.Max(0, Math.Min(hScrollBar1.Value, hScrollBar1.Maximum - hScrollBar1.LargeChange + 1));
@@ -782,7 +779,7 @@ namespace LDProgrammer
             {
                 try
                 {
-                    udp = new UdpClient(40002);
+                    udp = new UdpClient(new IPEndPoint(IPAddress.Parse(frmMain.PC_Address_String), 40002));
                     new Thread(Udp_Receive) { IsBackground = true }.Start(udp);
                 }
                 catch

@@ -41,6 +41,12 @@ namespace LDProgrammer
         private string tree_select_network = "";
         #endregion
 
+        /// <summary>Fills the command tables once, before any ladder code runs.</summary>
+        static frmMain()
+        {
+            clsItemList.clsItem_Init();
+        }
+
         public frmMain()
         {
             InitializeComponent();
@@ -48,7 +54,6 @@ namespace LDProgrammer
             {
                 imageList_tree.Images.Add(new Bitmap(16, 16));
             }
-            clsItemList.clsItem_Init();
             panel1.MouseWheel += new MouseEventHandler(panel1_MouseWheel);
             japaneseToolStripMenuItem.Checked = Program.language == LANGUAGE.ja;
             englishToolStripMenuItem.Checked = Program.language == LANGUAGE.en;
@@ -161,6 +166,12 @@ namespace LDProgrammer
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        /// <summary>Undoes the last edit of the active ladder editor.</summary>
+        private void undoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Get_Select_Form()?.Undo();
         }
 
         /// <summary>Stops online mode: ends the monitoring of every open ladder editor.</summary>

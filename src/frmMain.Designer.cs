@@ -150,6 +150,7 @@ namespace LDProgrammer
             resources.ApplyResources(this.undoToolStripMenuItem, "undoToolStripMenuItem");
             this.undoToolStripMenuItem.Name = "undoToolStripMenuItem";
             this.undoToolStripMenuItem.Enabled = false;
+            this.undoToolStripMenuItem.Click += new System.EventHandler(this.undoToolStripMenuItem_Click);
             resources.ApplyResources(this.insertToolStripMenuItem, "insertToolStripMenuItem");
             this.insertToolStripMenuItem.Name = "insertToolStripMenuItem";
             this.insertToolStripMenuItem.Click += new System.EventHandler(this.insertToolStripMenuItem_Click);
@@ -261,6 +262,7 @@ namespace LDProgrammer
             resources.ApplyResources(this.UndotoolStripButton, "UndotoolStripButton");
             this.UndotoolStripButton.Name = "UndotoolStripButton";
             this.UndotoolStripButton.Enabled = false;
+            this.UndotoolStripButton.Click += new System.EventHandler(this.undoToolStripMenuItem_Click);
             this.UndotoolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.UndotoolStripButton.EnabledChanged += new System.EventHandler(this.UndotoolStripButton_EnabledChanged);
             resources.ApplyResources(this.toolStripcmb_pcip, "toolStripcmb_pcip");

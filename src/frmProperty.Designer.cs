@@ -142,6 +142,7 @@ namespace LDProgrammer
             // ucSSSDGraphA
             // 
             resources.ApplyResources(this.ucSSSDGraphA, "ucSSSDGraphA");
+            this.ucSSSDGraphA.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucSSSDGraphA.AXIS_Setting = LDProgrammer.ucSSSDGraph.axis.A;
             this.ucSSSDGraphA.Name = "ucSSSDGraphA";
             // 
@@ -154,6 +155,7 @@ namespace LDProgrammer
             // ucSSSDGraphB
             // 
             resources.ApplyResources(this.ucSSSDGraphB, "ucSSSDGraphB");
+            this.ucSSSDGraphB.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucSSSDGraphB.AXIS_Setting = LDProgrammer.ucSSSDGraph.axis.B;
             this.ucSSSDGraphB.Name = "ucSSSDGraphB";
             // 
@@ -166,6 +168,7 @@ namespace LDProgrammer
             // ucSSSDGraphC
             // 
             resources.ApplyResources(this.ucSSSDGraphC, "ucSSSDGraphC");
+            this.ucSSSDGraphC.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucSSSDGraphC.AXIS_Setting = LDProgrammer.ucSSSDGraph.axis.C;
             this.ucSSSDGraphC.Name = "ucSSSDGraphC";
             // 

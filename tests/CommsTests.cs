@@ -29,17 +29,35 @@ namespace LDProgrammer.Tests
             }
             string bin = Path.GetDirectoryName(typeof(clstcp_com).Assembly.Location);
             Process.Start("sh", Path.Combine(root, "stubs", "wininet", "build.sh") + " " + bin).WaitForExit();
-            proc = Process.Start(new ProcessStartInfo("dotnet", "run --project " + Path.Combine(root, "stubs", "IBUnit") + " -- -b " + Bcast + " " + Unit + " " + Unit2)
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            });
-            System.IO.File.WriteAllText("/tmp/comms-tests/err.txt", proc.StandardError.ReadToEnd() + proc.StandardOutput.ReadToEnd());
-            while (!proc.StandardOutput.ReadLine().StartsWith("IB units on"))
+            string project = Path.Combine(root, "stubs", "IBUnit");
+            Start("build " + project + " -o " + Path.Combine(project, "bin", "test")).StandardOutput.ReadToEnd();
+            proc = Start(Path.Combine(project, "bin", "test", "IBUnit.dll") + " --stdin -b " + Bcast + " " + Unit + " " + Unit2);
+            string line;
+            while ((line = proc.StandardOutput.ReadLine()) != null && !line.StartsWith("IB units on"))
             {
             }
+            if (line == null)
+            {
+                throw new Exception(proc.StandardError.ReadToEnd());
+            }
             new Thread(() => proc.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+        }
+
+        static Process Start(string args)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("dotnet", args)
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            // the test host's MSBuild/dotnet variables would misdirect the stand-in's build
+            foreach (string k in psi.EnvironmentVariables.Keys.Cast<string>().Where(k => k.StartsWith("MSBuild", StringComparison.OrdinalIgnoreCase) || k.StartsWith("DOTNET_") || k.StartsWith("VSTEST")).ToList())
+            {
+                psi.EnvironmentVariables.Remove(k);
+            }
+            return Process.Start(psi);
         }
 
         public void Dispose()
@@ -147,14 +165,20 @@ namespace LDProgrammer.Tests
         [Fact]
         public void Ftp_WrongUser_ShowsWinInetError()
         {
+            string text = null;
             using (TempDir dir = new TempDir())
-            using (Dialogs dialogs = new Dialogs(Dialogs.Answer(DialogResult.OK)))
+            using (new Dialogs(f =>
+            {
+                // Mono's message box draws its text itself
+                text = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                f.DialogResult = DialogResult.OK;
+            }))
             {
                 string file = Path.Combine(dir.Path, "c.bin");
                 File.WriteAllBytes(file, Logic("C", 1));
                 Assert.False(Upload(IBUnitFixture.Unit, "user9", file));
-                Assert.Contains(dialogs.Seen, s => s.Contains("InternetConnect Error:(12015)") && s.Contains("log on to an FTP server failed"));
             }
+            Assert.StartsWith("InternetConnect Error:(12015)\nThe request to connect and log on to an FTP server failed.", text);
         }
 
         [Fact]

@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Collections.Concurrent;
 using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,6 +12,28 @@ using Xunit;
 
 namespace LDProgrammer.Tests
 {
+    /// <summary>Runs test bodies on one long-lived UI thread, where every form is made and disposed.</summary>
+    public static class Ui
+    {
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var t = new Thread(() => { foreach (var a in work.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            work.Add(() => { try { body(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+            if (!done.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException("UI work did not finish");
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+    }
+
     /// <summary>
     /// Answers the modal dialogs (message boxes included) that a job opens, in order, from a timer
     /// that runs inside the dialog's own message loop.
@@ -17,7 +42,7 @@ namespace LDProgrammer.Tests
     {
         readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         readonly HashSet<Form> known;
-        readonly Timer timer = new Timer { Interval = 50 };
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         public readonly List<string> Seen = new List<string>();
 
         public Dialogs(params Action<Form>[] steps)
@@ -31,8 +56,8 @@ namespace LDProgrammer.Tests
                     if (known.Contains(f) || !f.Visible || !f.Modal) continue;
                     known.Add(f);
                     Seen.Add(f.GetType().Name + ":" + f.Text + ":" + string.Join("|", AllControls(f).Select(c => c.Text)));
-                    if (answers.Count == 0) { f.DialogResult = DialogResult.Cancel; continue; }
-                    answers.Dequeue()(f);
+                    var step = answers.Count == 0 ? Answer(DialogResult.Cancel) : answers.Dequeue();
+                    f.BeginInvoke(step, f);
                 }
             };
             timer.Start();
@@ -40,6 +65,13 @@ namespace LDProgrammer.Tests
 
         /// <summary>A step that closes the dialog with the given result.</summary>
         public static Action<Form> Answer(DialogResult r) { return f => f.DialogResult = r; }
+
+        /// <summary>Runs a form's own event handler, as a click on its control would.</summary>
+        public static void Handler(Form f, string name)
+        {
+            f.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)
+                .Invoke(f, new object[] { null, EventArgs.Empty });
+        }
 
         public static IEnumerable<Control> AllControls(Control c)
         {

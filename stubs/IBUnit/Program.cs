@@ -4,7 +4,7 @@
 // current-monitor streams to the PC) and FTP 21 (passive; user0..user3, empty password, STOR into
 // the own / down / up / backup logic slot). Datagrams to the broadcast address (-b, default
 // 127.0.0.255, the app setting Broadcast_Address of a run) reach every unit.
-// Usage: dotnet run --project stubs/IBUnit -- [-b 127.0.0.255] 127.0.0.2 [127.0.0.3 ...]
+// Usage: dotnet run --project stubs/IBUnit -- [-b 127.0.0.255] [--stdin] 127.0.0.2 [127.0.0.3 ...]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,6 +27,15 @@ namespace IBUnit
                 if (args[i] == "-b")
                 {
                     bcast = args[++i];
+                }
+                else if (args[i] == "--stdin")
+                {
+                    // run while the starter (a test) keeps stdin open
+                    new Thread(() =>
+                    {
+                        Console.In.ReadToEnd();
+                        Environment.Exit(0);
+                    }) { IsBackground = true }.Start();
                 }
                 else
                 {

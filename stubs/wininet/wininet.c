@@ -47,7 +47,7 @@ static int dial(const char *host, unsigned port)
         errno = ERROR_INTERNET_NAME_NOT_RESOLVED;
         return -1;
     }
-    s = socket(AF_INET, SOCK_STREAM, 0);
+    s = socket(AF_INET, SOCK_STREAM | SOCK_CLOEXEC, 0);
     setsockopt(s, SOL_SOCKET, SO_RCVTIMEO, &tv, sizeof tv);
     setsockopt(s, SOL_SOCKET, SO_SNDTIMEO, &tv, sizeof tv);
     if (connect(s, ai->ai_addr, ai->ai_addrlen) != 0)
@@ -60,6 +60,30 @@ static int dial(const char *host, unsigned port)
     return s;
 }
 
+/* recv/send that resume after signals (Mono's GC interrupts system calls). */
+static int recv1(int s, char *c)
+{
+    ssize_t k;
+    while ((k = recv(s, c, 1, 0)) < 0 && errno == EINTR)
+        ;
+    return k == 1;
+}
+
+static int send_all(int s, const char *b, size_t n)
+{
+    while (n > 0)
+    {
+        ssize_t k = send(s, b, n, MSG_NOSIGNAL);
+        if (k < 0 && errno == EINTR)
+            continue;
+        if (k <= 0)
+            return 0;
+        b += k;
+        n -= k;
+    }
+    return 1;
+}
+
 /* Reads one (possibly multi-line) reply; returns its code, text in buf. */
 static int reply(int s, char *buf, size_t n)
 {
@@ -69,7 +93,7 @@ static int reply(int s, char *buf, size_t n)
     {
         char c;
         size_t start = len;
-        while (recv(s, &c, 1, 0) == 1)
+        while (recv1(s, &c))
         {
             if (len + 1 < n)
                 buf[len++] = c;
@@ -93,7 +117,7 @@ static int cmd(int s, const char *fmt, const char *arg, char *buf, size_t n)
 {
     char line[1024];
     int l = snprintf(line, sizeof line, fmt, arg);
-    if (send(s, line, l, MSG_NOSIGNAL) != l)
+    if (!send_all(s, line, l))
     {
         errno = ERROR_INTERNET_CONNECTION_ABORTED;
         return -1;
@@ -168,11 +192,12 @@ int FtpPutFile(void *hc, const char *local, const char *remote, unsigned flags, 
         goto ext;
     }
     while ((n = fread(buf, 1, sizeof buf, f)) > 0)
-        if (send(d, buf, n, MSG_NOSIGNAL) != n)
+        if (!send_all(d, buf, n))
         {
             err = ERROR_INTERNET_CONNECTION_ABORTED;
             break;
         }
+    shutdown(d, SHUT_WR);
     close(d);
     fclose(f);
     if (reply(h->sock, buf, sizeof buf) != 226 || err)
