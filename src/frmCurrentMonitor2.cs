@@ -13,8 +13,8 @@ namespace LDProgrammer
     /// Current and speed monitor: graphs of the motor currents and speeds of up to five boards,
     /// chosen and started in frmCurrentMonitorSetting, which this window opens and which closes it.
     /// After Current_Monitor_Start (0C 03) each board sends datagrams to PC:40002:
-    /// 8C 03, payload length (2 bytes, big-endian, 12), then six big-endian Int16 values:
-    /// current A, B, C in tenths of an ampere and speed A, B, C in rpm.
+    /// packet type 7, two reserved bytes, then six little-endian Int16 values:
+    /// current A, B, C in tenths of an ampere and speed A, B, C in rpm (as the monitor packets 3, 4, 6).
     /// </summary>
     public partial class frmCurrentMonitor2 : Form
     {
@@ -123,7 +123,7 @@ namespace LDProgrammer
                     {
                         byte[] data = receiver.Receive(ref from);
                         string ip = from.Address.ToString();
-                        if (data.Length >= 16 && data[0] == 0x8C && data[1] == 0x03 && ips.Contains(ip))
+                        if (data.Length >= 15 && data[0] == 7 && ips.Contains(ip))
                         {
                             lock (Monitorclass.current_data)
                             {
@@ -178,7 +178,7 @@ namespace LDProgrammer
 
         internal static int Int16_At(byte[] data, int index)
         {
-            return (short)((data[index] << 8) | data[index + 1]);
+            return (short)(data[index] | (data[index + 1] << 8));
         }
 
         private static void Add_Sample(LinkedList<int>[] lists, int a, int b, int c)
@@ -210,8 +210,8 @@ namespace LDProgrammer
                 {
                     continue;
                 }
-                current_value current = new current_value(Int16_At(data, 4), Int16_At(data, 6), now, Int16_At(data, 8));
-                rpm_value rpm = new rpm_value(Int16_At(data, 10), Int16_At(data, 12), now, Int16_At(data, 14));
+                current_value current = new current_value(Int16_At(data, 3), Int16_At(data, 5), now, Int16_At(data, 7));
+                rpm_value rpm = new rpm_value(Int16_At(data, 9), Int16_At(data, 11), now, Int16_At(data, 13));
                 Add_Sample(current_list[ip], current.Current_A, current.Current_B, current.Current_C);
                 Add_Sample(rpm_list[ip], rpm.RPM_A, rpm.RPM_B, rpm.RPM_C);
                 setting.Set_Current_Value(ip, current_list[ip][0], current_list[ip][1], current_list[ip][2]);

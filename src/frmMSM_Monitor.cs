@@ -90,7 +90,7 @@ namespace LDProgrammer
                 }
                 for (int ch = 0; ch < 3; ch++)
                 {
-                    int value = frmCurrentMonitor2.Int16_At(data, 4 + ch * 2);
+                    int value = frmCurrentMonitor2.Int16_At(data, 3 + ch * 2);
                     peak[item.Text][ch] = Math.Max(peak[item.Text][ch], value);
                     item.SubItems[1 + ch * 2].Text = (value / 10d).ToString("0.0");
                     item.SubItems[2 + ch * 2].Text = (peak[item.Text][ch] / 10d).ToString("0.0");

@@ -237,6 +237,7 @@ namespace LDProgrammer
             deleteRangeToolStripMenuItem.Visible = level == 3;
             commentToolStripMenuItem1.Visible = level == 3;
             toolStripMenuItemChangeIB.Visible = level == 3;
+            logicDownloadToolStripMenuItem.Visible = level == 3;
             addToolStripMenuItem3.Visible = level == 1;
             inportToolStripMenuItem1.Visible = level == 1;
             deleteToolStripMenuItem.Visible = level == 2;
@@ -245,5 +246,74 @@ namespace LDProgrammer
             monitorStopToolStripMenuItem.Visible = level == 2;
             (device ? contextMenuStrip_Device : contextMenuStrip_Logic).Show(treeView_Exploer, e.Location);
         }
-    }
+    
+        /// <summary>IP addresses of the project's nodes.</summary>
+        private string[] Node_IPs()
+        {
+            return clsshare_method.Get_Node_List(share).Keys.ToArray();
+        }
+
+        private void discoveryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (frmDiscovery frm = new frmDiscovery())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void firmwareUpdateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (frmFirmwareUpdate frm = new frmFirmwareUpdate())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void hostClearToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (FilePass != "")
+            {
+                new frmHostClear2(share, null, PC_Address_String).Show(this);
+            }
+        }
+
+        private void lifeTimeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (FilePass != "")
+            {
+                frmLifeTime frm = new frmLifeTime(share, PC_Address_String);
+                frm.MdiParent = this;
+                frm.Show();
+            }
+        }
+
+        private void currentMonitorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (FilePass != "")
+            {
+                new frmCurrentMonitor2(Node_IPs()).Show(this);
+            }
+        }
+
+        private void autoDownloadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (FilePass != "")
+            {
+                using (frmAutoDownload frm = new frmAutoDownload(share))
+                {
+                    frm.ShowDialog(this);
+                }
+            }
+        }
+
+        /// <summary>Node &gt; Download Logic: writes the node's ladder to its unit.</summary>
+        private void logicDownloadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TreeNode node = treeView_Exploer.SelectedNode;
+            using (frmLogicDL_Single frm = new frmLogicDL_Single(share, share.network_list[node.Parent.Text][Convert.ToInt32(node.Name.Replace("Node", ""))]))
+            {
+                frm.ShowDialog(this);
+            }
+        }
+}
 }

@@ -51,6 +51,13 @@ namespace LDProgrammer
             this.deleteRangeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.commentToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemChangeIB = new System.Windows.Forms.ToolStripMenuItem();
+            this.discoveryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.firmwareUpdateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.hostClearToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.lifeTimeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.currentMonitorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.autoDownloadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.logicDownloadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addToolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
             this.inportToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -103,7 +110,13 @@ namespace LDProgrammer
             this.stopToolStripMenuItem1,
             this.lDRecorderToolStripMenuItem,
             this.jogMultiToolStripMenuItem,
-            this.金具診断ToolStripMenuItem});
+            this.金具診断ToolStripMenuItem,
+            this.discoveryToolStripMenuItem,
+            this.firmwareUpdateToolStripMenuItem,
+            this.hostClearToolStripMenuItem,
+            this.lifeTimeToolStripMenuItem,
+            this.currentMonitorToolStripMenuItem,
+            this.autoDownloadToolStripMenuItem});
             resources.ApplyResources(this.onlineToolStripMenuItem, "onlineToolStripMenuItem");
             this.onlineToolStripMenuItem.Name = "onlineToolStripMenuItem";
             this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -235,6 +248,27 @@ namespace LDProgrammer
             resources.ApplyResources(this.toolStripMenuItemChangeIB, "toolStripMenuItemChangeIB");
             this.toolStripMenuItemChangeIB.Name = "toolStripMenuItemChangeIB";
             this.toolStripMenuItemChangeIB.Click += new System.EventHandler(this.toolStripMenuItemChangeIB_Click);
+            resources.ApplyResources(this.discoveryToolStripMenuItem, "discoveryToolStripMenuItem");
+            this.discoveryToolStripMenuItem.Name = "discoveryToolStripMenuItem";
+            this.discoveryToolStripMenuItem.Click += new System.EventHandler(this.discoveryToolStripMenuItem_Click);
+            resources.ApplyResources(this.firmwareUpdateToolStripMenuItem, "firmwareUpdateToolStripMenuItem");
+            this.firmwareUpdateToolStripMenuItem.Name = "firmwareUpdateToolStripMenuItem";
+            this.firmwareUpdateToolStripMenuItem.Click += new System.EventHandler(this.firmwareUpdateToolStripMenuItem_Click);
+            resources.ApplyResources(this.hostClearToolStripMenuItem, "hostClearToolStripMenuItem");
+            this.hostClearToolStripMenuItem.Name = "hostClearToolStripMenuItem";
+            this.hostClearToolStripMenuItem.Click += new System.EventHandler(this.hostClearToolStripMenuItem_Click);
+            resources.ApplyResources(this.lifeTimeToolStripMenuItem, "lifeTimeToolStripMenuItem");
+            this.lifeTimeToolStripMenuItem.Name = "lifeTimeToolStripMenuItem";
+            this.lifeTimeToolStripMenuItem.Click += new System.EventHandler(this.lifeTimeToolStripMenuItem_Click);
+            resources.ApplyResources(this.currentMonitorToolStripMenuItem, "currentMonitorToolStripMenuItem");
+            this.currentMonitorToolStripMenuItem.Name = "currentMonitorToolStripMenuItem";
+            this.currentMonitorToolStripMenuItem.Click += new System.EventHandler(this.currentMonitorToolStripMenuItem_Click);
+            resources.ApplyResources(this.autoDownloadToolStripMenuItem, "autoDownloadToolStripMenuItem");
+            this.autoDownloadToolStripMenuItem.Name = "autoDownloadToolStripMenuItem";
+            this.autoDownloadToolStripMenuItem.Click += new System.EventHandler(this.autoDownloadToolStripMenuItem_Click);
+            resources.ApplyResources(this.logicDownloadToolStripMenuItem, "logicDownloadToolStripMenuItem");
+            this.logicDownloadToolStripMenuItem.Name = "logicDownloadToolStripMenuItem";
+            this.logicDownloadToolStripMenuItem.Click += new System.EventHandler(this.logicDownloadToolStripMenuItem_Click);
             resources.ApplyResources(this.addToolStripMenuItem3, "addToolStripMenuItem3");
             this.addToolStripMenuItem3.Name = "addToolStripMenuItem3";
             this.addToolStripMenuItem3.Click += new System.EventHandler(this.addToolStripMenuItem3_Click);
@@ -288,7 +322,8 @@ namespace LDProgrammer
             this.delToolStripMenuItem,
             this.deleteRangeToolStripMenuItem,
             this.commentToolStripMenuItem1,
-            this.toolStripMenuItemChangeIB});
+            this.toolStripMenuItemChangeIB,
+            this.logicDownloadToolStripMenuItem});
             this.contextMenuStrip_Device.Name = "contextMenuStrip_Device";
             this.contextMenuStrip_Logic.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.addToolStripMenuItem3,
@@ -366,6 +401,13 @@ namespace LDProgrammer
         private System.Windows.Forms.ToolStripMenuItem deleteRangeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem commentToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemChangeIB;
+        private System.Windows.Forms.ToolStripMenuItem discoveryToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem firmwareUpdateToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem hostClearToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem lifeTimeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem currentMonitorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem autoDownloadToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem logicDownloadToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addToolStripMenuItem3;
         private System.Windows.Forms.ToolStripMenuItem inportToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;

@@ -157,6 +157,7 @@ namespace IBUnit
         void Reboot()
         {
             Console.WriteLine(Ip + " reset");
+            IPAddress old = Ip;
             lock (gate)
             {
                 udp.Close();
@@ -176,7 +177,16 @@ namespace IBUnit
                 }
             }
             Thread.Sleep(3000);
-            Start();
+            try
+            {
+                Start();
+            }
+            catch (SocketException ex)
+            {
+                Console.WriteLine(Ip + ": " + ex.Message + ", staying at " + old);
+                Ip = old;
+                Start();
+            }
             Console.WriteLine(Ip + " up");
         }
 
