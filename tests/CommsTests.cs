@@ -15,12 +15,16 @@ namespace LDProgrammer.Tests
     /// Runs stubs/IBUnit on 127.0.0.31-32 (broadcast 127.0.0.39) and builds stubs/wininet beside
     /// LDProgrammer.exe, where its .config maps wininet.dll to it.
     /// </summary>
-    public sealed class IBUnitFixture : IDisposable
+    public class IBUnitFixture : IDisposable
     {
         public const string Unit = "127.0.0.31", Unit2 = "127.0.0.32", Bcast = "127.0.0.39", Pc = "127.0.0.30";
         readonly Process proc;
 
-        public IBUnitFixture()
+        public IBUnitFixture() : this(Bcast, Unit, Unit2)
+        {
+        }
+
+        protected IBUnitFixture(string bcast, params string[] units)
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "stubs", "IBUnit")))
@@ -31,7 +35,7 @@ namespace LDProgrammer.Tests
             Process.Start("sh", Path.Combine(root, "stubs", "wininet", "build.sh") + " " + bin).WaitForExit();
             string project = Path.Combine(root, "stubs", "IBUnit");
             Start("build " + project + " -o " + Path.Combine(project, "bin", "test")).StandardOutput.ReadToEnd();
-            proc = Start(Path.Combine(project, "bin", "test", "IBUnit.dll") + " --stdin -b " + Bcast + " " + Unit + " " + Unit2);
+            proc = Start(Path.Combine(project, "bin", "test", "IBUnit.dll") + " --stdin -b " + bcast + " " + string.Join(" ", units));
             string line;
             while ((line = proc.StandardOutput.ReadLine()) != null && !line.StartsWith("IB units on"))
             {
@@ -163,7 +167,7 @@ namespace LDProgrammer.Tests
         }
 
         [Fact]
-        public void Ftp_WrongUser_ShowsWinInetError()
+        public void Ftp_WrongUser_ShowsWinInetError() => Ui.Run(() =>
         {
             string text = null;
             using (TempDir dir = new TempDir())
@@ -179,7 +183,7 @@ namespace LDProgrammer.Tests
                 Assert.False(Upload(IBUnitFixture.Unit, "user9", file));
             }
             Assert.StartsWith("InternetConnect Error:(12015)\nThe request to connect and log on to an FTP server failed.", text);
-        }
+        });
 
         [Fact]
         public void Udp_StatusReply_ToOnRcv()

@@ -1,0 +1,355 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LDProgrammer.Properties;
+using Xunit;
+
+namespace LDProgrammer.Tests
+{
+    /// <summary>Stand-in units on 127.0.0.51-52 (broadcast 127.0.0.59), where the program broadcasts.</summary>
+    public sealed class OnlineUnits : IBUnitFixture
+    {
+        public const string U1 = "127.0.0.51", U2 = "127.0.0.52", Net = "127.0.0.xx", Host = "127.0.0.50";
+
+        public OnlineUnits() : base("127.0.0.59", U1, U2)
+        {
+            typeof(CUdpComm).GetField("broadcast_address", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, System.Net.IPAddress.Parse("127.0.0.59"));
+        }
+    }
+
+    /// <summary>The Online jobs of the main window against the unit stand-in.</summary>
+    [Collection("App")]
+    public class OnlineTests : IClassFixture<OnlineUnits>
+    {
+        const string U1 = OnlineUnits.U1, U2 = OnlineUnits.U2, Pc = OnlineUnits.Host;
+
+        /// <summary>A project with nodes 51 and 52 on 127.0.0.xx; with a ladder L1 run by node logic_node.</summary>
+        static frmMain Project(int logic_node = 0)
+        {
+            frmMain main = App.Main();
+            frmMain.FilePass = Path.Combine(Path.GetTempPath(), "ldp-online");
+            if (Directory.Exists(frmMain.FilePass))
+            {
+                Directory.Delete(frmMain.FilePass, true);
+            }
+            Directory.CreateDirectory(Path.Combine(frmMain.FilePass, "Logic"));
+            frmMain.Project_Name = "on.prj2";
+            frmMain.Default_PC_Address = Pc;
+            Program.mac_chk_less = true;
+            main.share = new clsshare { IB_Type = IB_Series.IB_E };
+            main.share.network_list[OnlineUnits.Net] = new SortedDictionary<int, clsNodeProperty>
+            {
+                { 51, new clsNodeProperty(51) { IP_Address = U1, LogicName = logic_node == 51 ? "L1" : "" } },
+                { 52, new clsNodeProperty(52) { IP_Address = U2, LogicName = logic_node == 52 ? "L1" : "" } },
+            };
+            main.Tree_Reflesh();
+            if (logic_node != 0)
+            {
+                LicenceType lic = Program.lisence;
+                Program.lisence = LicenceType.Pro;
+                using (new Dialogs(f =>
+                {
+                    App.Field<TextBox>(f, "textBox_Name").Text = "L1";
+                    App.Field<TextBox>(f, "textBox_Writer").Text = "me";
+                    Dialogs.Handler(f, "button_OK_Click");
+                }))
+                {
+                    App.Click("addToolStripMenuItem3_Click");
+                }
+                Program.lisence = lic;
+            }
+            return main;
+        }
+
+        /// <summary>Pumps the UI until cond holds or 3 s pass.</summary>
+        static bool Pump(Func<bool> cond)
+        {
+            DateTime end = DateTime.Now.AddSeconds(3);
+            while (!cond() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return cond();
+        }
+
+        /// <summary>Runs a form's handler with the control that raised it.</summary>
+        static void Call(object f, string name, object sender)
+        {
+            f.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(f, new[] { sender, EventArgs.Empty });
+        }
+
+        /// <summary>A step answering a message box with r and keeping its text.</summary>
+        static Action<Form> Msg(List<string> texts, DialogResult r = DialogResult.OK)
+        {
+            return f =>
+            {
+                texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                f.DialogResult = r;
+            };
+        }
+
+        static T Open<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        static ulong Param(string ip, int idx, int sub, long write = -1)
+        {
+            clstcp_com tcp = new clstcp_com(ip);
+            Assert.True(tcp.Connect());
+            ulong v;
+            Assert.True(write < 0 ? tcp.Read_Parameter_Single(idx, sub, 2, out v) : tcp.Write_Parameter_Single(idx, sub, 2, (uint)(v = (ulong)write)));
+            tcp.Closed();
+            return v;
+        }
+
+        [Fact]
+        public void Discovery_FindsTheUnits() => Ui.Run(() =>
+        {
+            Project();
+            CNetworkState.node_list.Clear();
+            using (new Dialogs(f =>
+            {
+                ComboBox gw = App.Field<ComboBox>(f, "cmbox_GatewayIpAddress");
+                gw.SelectedIndex = gw.Items.Add(Pc);
+                Dialogs.Handler(f, "btn_Discovery_Click");
+                Pump(() => CNetworkState.node_list.ContainsKey(OnlineUnits.Net) && CNetworkState.node_list[OnlineUnits.Net].Count == 2);
+                Dialogs.Handler(f, "btn_Close_Click");
+            }))
+            {
+                App.Click("discoveryToolStripMenuItem_Click");
+            }
+            Thread.Sleep(100);
+            Assert.Equal(new[] { 51, 52 }, CNetworkState.node_list[OnlineUnits.Net].OrderBy(n => n));
+            Assert.Equal(Pc, frmMain.PC_Address_String);
+        });
+
+        [Fact]
+        public void HostClear_ReadsErrorState_ClearsHostAndHistory() => Ui.Run(() =>
+        {
+            Project();
+            App.Click("hostClearToolStripMenuItem_Click");
+            frmHostClear2 hc = Open<frmHostClear2>();
+            ListView list = App.Field<ListView>(hc, "listView1");
+            Assert.True(Pump(() => list.Items.Cast<ListViewItem>().All(i => i.SubItems[1].Text == Resources.HostClear_NoError)));
+            list.Items[0].Selected = true;
+            Dialogs.Handler(hc, "listView1_Click");
+            App.Field<RadioButton>(hc, "radioButton_All").Checked = true;
+            var texts = new List<string>();
+            using (new Dialogs(Msg(texts)))
+            {
+                Dialogs.Handler(hc, "button_host_clear_Click");
+            }
+            Assert.Equal(new ulong[] { 1, 1, 1 }, new[] { 1, 2, 3 }.Select(s => Param(U1, 25, s)));
+            using (new Dialogs(Msg(texts, DialogResult.Yes), Msg(texts)))
+            {
+                Dialogs.Handler(hc, "clearHistoryAllNodeToolStripMenuItem_Click");
+            }
+            hc.Close();
+            Assert.Equal(new[] { Resources.frmHostClear2_249, Resources.frmHostClear2_1106, Resources.frmHostClear2_1148 }, texts);
+        });
+
+        [Fact]
+        public void ErrorHistory_ListsEachUnit() => Ui.Run(() =>
+        {
+            Project();
+            App.Click("hostClearToolStripMenuItem_Click");
+            frmHostClear2 hc = Open<frmHostClear2>();
+            App.Field<ListView>(hc, "listView1").Items[1].Selected = true;
+            TreeNode[] nodes = null;
+            string shown = null;
+            using (new Dialogs(f =>
+            {
+                Pump(() => App.Field<Button>(f, "button1").Enabled);
+                nodes = App.Field<TreeView>(f, "treeView1").Nodes.Cast<TreeNode>().ToArray();
+                shown = App.Field<Label>(f, "label2").Text;
+                Dialogs.Handler(f, "button1_Click");
+            }))
+            {
+                Dialogs.Handler(hc, "errorHistoryToolStripMenuItem_Click");
+            }
+            hc.Close();
+            Assert.Equal(new[] { U1, U2 }, nodes.Select(n => n.Text));
+            Assert.All(nodes, n => Assert.Equal(System.Drawing.Color.Blue, n.ForeColor));
+            Assert.Equal(U2, shown);
+        });
+
+        [Fact]
+        public void LifeTime_ReadsAndWrites() => Ui.Run(() =>
+        {
+            frmMain main = Project();
+            Param(U1, 20, 2, 1500);
+            Param(U1, 20, 3, 300);
+            // an MDI child loads once the main window shows (its start dialog is cancelled)
+            using (new Dialogs())
+            {
+                main.Show();
+            }
+            App.Click("lifeTimeToolStripMenuItem_Click");
+            frmLifeTime lt = main.MdiChildren.OfType<frmLifeTime>().Last();
+            ListView list = App.Field<ListView>(lt, "listView1");
+            int ma = App.Field<ColumnHeader>(lt, "columnHeader_ma").Index;
+            Assert.True(Pump(() => list.Items[0].SubItems[ma].Text == "010% / 002% / 000%"));
+            list.Items[0].Selected = true;
+            var texts = new List<string>();
+            string shown = null;
+            using (new Dialogs(f =>
+            {
+                shown = App.Field<TextBox>(f, "textBox_ma").Text + " " + App.Field<TextBox>(f, "textBox_sl").Text;
+                App.Field<TextBox>(f, "textBox_ma").Text = "20";
+                App.Field<TextBox>(f, "textBox_sl").Text = "5";
+                Dialogs.Handler(f, "button_write_Click");
+            }, Msg(texts, DialogResult.Yes)))
+            {
+                Dialogs.Handler(lt, "setLifeTimeToolStripMenuItem_Click");
+            }
+            Assert.Equal("010.0 000.0", shown);
+            Assert.Equal(new[] { Resources.frmLifeTimeWrite_59 }, texts);
+            Assert.Equal(3000UL, Param(U1, 20, 2));
+            Assert.Equal(750UL, Param(U1, 20, 22));
+            Dialogs.Handler(lt, "reloadToolStripMenuItem_Click");
+            Assert.True(Pump(() => list.Items[0].SubItems[ma].Text == "020% / 002% / 000%"));
+            lt.Close();
+        });
+
+        [Fact]
+        public void CurrentMonitor_ShowsTheUnitsCurrents() => Ui.Run(() =>
+        {
+            Project();
+            Param(U1, 21, 1, 1);
+            Param(U1, 21, 3, 1);
+            try
+            {
+                App.Click("currentMonitorToolStripMenuItem_Click");
+                frmCurrentMonitorSetting set = Open<frmCurrentMonitorSetting>();
+                App.Field<ComboBox>(set, "readOnlyComboBox1").SelectedIndex = 0;
+                Dialogs.Handler(set, "button_start_Click");
+                Label a = App.Field<Label>(set, "label_1A_MAX_C"), b = App.Field<Label>(set, "label_1B_MAX_C");
+                Assert.True(Pump(() => a.Text == "1.0A"), a.Text);
+                Assert.Equal("0.0A", b.Text);
+                Assert.True(App.Field<Button>(set, "button_stop").Enabled);
+                Dialogs.Handler(set, "button_stop_Click");
+                set.Close();
+                Assert.Empty(Application.OpenForms.OfType<frmCurrentMonitor2>());
+            }
+            finally
+            {
+                Param(U1, 21, 1, 0);
+                Param(U1, 21, 3, 0);
+            }
+        });
+
+        [Fact]
+        public void FittingDiagnosis_ShowsCurrentsAndPeaks() => Ui.Run(() =>
+        {
+            Project();
+            Param(U2, 21, 2, 1);
+            Param(U2, 21, 4, 0x11);
+            try
+            {
+                string[] row = null;
+                using (new Dialogs(f =>
+                {
+                    ComboBox ip = App.Field<ComboBox>(f, "comboBox_IP");
+                    ip.SelectedIndex = ip.Items.Add(Pc);
+                    Dialogs.Handler(f, "button_OK_Click");
+                }, f =>
+                {
+                    Dialogs.Handler(f, "button_start_Click");
+                    ListViewItem item = App.Field<ListView>(f, "listView1").Items[1];
+                    Pump(() => item.SubItems[3].Text == "1.0");
+                    row = item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+                    Dialogs.Handler(f, "button_stop_Click");
+                    f.Close();
+                }))
+                {
+                    App.Click("金具診断ToolStripMenuItem_Click");
+                }
+                Assert.Equal(new[] { U2, "0.0", "0.0", "1.0", "1.0", "0.0", "0.0" }, row);
+            }
+            finally
+            {
+                Param(U2, 21, 2, 0);
+                Param(U2, 21, 4, 0);
+            }
+        });
+
+        [Fact]
+        public void Jog_RunsMotorA_AndSwitchesOffOnClose() => Ui.Run(() =>
+        {
+            Project();
+            ulong[] running = null;
+            using (new Dialogs(f =>
+            {
+                frmJog_Control jog = App.Field<FlowLayoutPanel>(f, "flowLayoutPanel1").Controls.OfType<frmJog_Control>().First();
+                Assert.Equal(U1, App.Field<ComboBox>(jog, "comboBox_ip").Text);
+                Dialogs.Handler(jog, "button_enable_Click");
+                Call(jog, "button_MA_Click", App.Field<Button>(jog, "button_MA"));
+                running = new[] { Param(U1, 21, 1), Param(U1, 21, 2), Param(U1, 21, 3), Param(U1, 21, 6) };
+                f.Close();
+            }))
+            {
+                App.Click("jogMultiToolStripMenuItem_Click");
+            }
+            Assert.Equal(new ulong[] { 1, 1, 1, 1 }, running);
+            Assert.Equal(new ulong[] { 0, 0, 0, 0 }, new[] { 1, 2, 3, 6 }.Select(s => Param(U1, 21, s)));
+        });
+
+        [Fact]
+        public void MonitorStart_ShowsForcedValues_Stop() => Ui.Run(() =>
+        {
+            frmMain main = Project(52);
+            clstcp_com tcp = new clstcp_com(U2);
+            Assert.True(tcp.Connect());
+            Assert.True(tcp.Force_Monitor_Setting(true, 0, 5, 0, true));
+            Assert.True(tcp.Force_Write_Value(10, 0x1234));
+            try
+            {
+                TreeView tree = App.Field<TreeView>(main, "treeView_Exploer");
+                TreeNode node = tree.Nodes[0].Nodes[1].Nodes["L1"];
+                tree.SelectedNode = node;
+                using (new Dialogs(f => Dialogs.Handler(f, "button_OK_Click")))
+                {
+                    App.Click("monitorStartToolStripMenuItem_Click");
+                }
+                frmLD ld = main.MdiChildren.OfType<frmLD>().Single(f => f.Text == "L1");
+                Assert.Equal(7, node.ImageIndex);
+                Assert.True(Pump(() => ld.Get_Monitor_Data() != null && ld.Get_Monitor_Data().X_data[5] && ld.Get_Monitor_Data().D_data[10] == 0x1234));
+                App.Click("monitorStopToolStripMenuItem_Click");
+                Assert.Equal(4, node.ImageIndex);
+                Assert.Null(ld.Get_Monitor_Data());
+                ld.Close();
+            }
+            finally
+            {
+                tcp.Force_Monitor_Setting(false, 0, 5, 0, false);
+                tcp.Closed();
+            }
+        });
+
+        [Fact]
+        public void LogicDownload_UncompiledLogic_SaysSo() => Ui.Run(() =>
+        {
+            frmMain main = Project(51);
+            TreeView tree = App.Field<TreeView>(main, "treeView_Exploer");
+            tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[OnlineUnits.Net].Nodes["Node51"];
+            string shown = null;
+            using (new Dialogs(f =>
+            {
+                frmLogicDL_Single dl = (frmLogicDL_Single)f;
+                Pump(() => !App.Field<System.ComponentModel.BackgroundWorker>(dl, "backworker").IsBusy);
+                shown = dl.Get_Label();
+                f.Close();
+            }))
+            {
+                App.Click("logicDownloadToolStripMenuItem_Click");
+            }
+            Assert.Equal(Resources.frmLogicDL_Single_247, shown);
+        });
+    }
+}
