@@ -14,7 +14,7 @@ namespace LDProgrammer.Tests
     [Collection("App")]
     public class EditorTests
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
         /// <summary>Runs body on the shown main window with an empty project in a temporary folder and a Pro licence.</summary>
         static void Run(Action<frmMain> body) => Ui.Run(() =>
@@ -67,17 +67,17 @@ namespace LDProgrammer.Tests
             }
         }
 
-        static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Any).Invoke(o, args);
+        static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Flags).Invoke(o, args);
         static TreeView Tree(frmMain main) => App.Field<TreeView>(main, "treeView_Exploer");
 
         /// <summary>A click on the tree item Logic &gt; ladder &gt; item.</summary>
         static void Node(frmMain main, string ladder, string item) =>
             Call(main, "treeView_Exploer_NodeMouseClick", Tree(main), new TreeNodeMouseClickEventArgs(Tree(main).Nodes[0].Nodes[1].Nodes[ladder].Nodes[item], MouseButtons.Left, 1, 0, 0));
 
-        /// <summary>Closes a message box with r, noting its text.</summary>
+        /// <summary>Closes a message box with r, noting its text (Mono's MessageBoxForm keeps it in msgbox_text).</summary>
         static Action<Form> Msg(List<string> log, DialogResult r = DialogResult.OK) => f =>
         {
-            log.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+            log.Add((string)f.GetType().GetField("msgbox_text", Flags).GetValue(f));
             f.DialogResult = r;
         };
 
