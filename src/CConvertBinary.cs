@@ -808,10 +808,8 @@ namespace LDProgrammer
                                     arg1_num = comm[3];
                                     break;
                                 case 7:
-                                    arg1 = "K";
+                                    arg1 = "S";
                                     arg1_num = (comm[2] << 8) | comm[3];
-                                    if (clsItemList.commandlist.ContainsKey(function))
-                                        arg1_num += clsItemList.commandlist[function].arg1.min_K;
                                     break;
                             }
 
@@ -822,20 +820,18 @@ namespace LDProgrammer
                             if (func_info == null)
                             {
                                 arg1 += arg1_num.ToString();
-                                arg1_length = comm[4];
-                                if (comm[5] == 0)
+                                if ((comm[4] | comm[5]) == 0)
                                 {
                                     bit_num = -1;
                                     arg1_length = 0;
                                 }
                                 else
                                 {
-                                    for (int j = 0; j <= 7; j++)
+                                    for (int j = 0; j <= 15; j++)
                                     {
-                                        // Equals 1 only when j is the highest set bit, so a
-                                        // one-hot mask yields its bit number. Byte 4's upper-bit
-                                        // mask is read as a length, not as bits 8 to 15.
-                                        if ((comm[5] >> j) == 1)
+                                        // Equals 1 only when j is the highest set bit, so the
+                                        // one-hot mask in bytes 4-5 yields its bit number.
+                                        if ((((comm[4] << 8) | comm[5]) >> j) == 1)
                                         {
                                             bit_num = j;
                                             break;
@@ -859,25 +855,7 @@ namespace LDProgrammer
                                     case 0:
                                         {
                                             arg1 += arg1_num.ToString();
-
-                                            arg1_length = comm[4];
-
-                                            if (comm[5] == 0)
-                                            {
-                                                bit_num = -1;
-                                                arg1_length = 0;
-                                            }
-                                            else
-                                            {
-                                                for (int j = 0; j <= 7; j++)
-                                                {
-                                                    if ((comm[5] >> j) == 1)
-                                                    {
-                                                        bit_num = j;
-                                                        break;
-                                                    }
-                                                }
-                                            }
+                                            arg2 = "K" + ((comm[4] << 8) | comm[5]);
                                             break;
                                         }
                                     //バイナリ仕様，引数は２つ，内部型あり
@@ -885,6 +863,8 @@ namespace LDProgrammer
                                         {
                                             switch (function)
                                             {
+                                                case "TOF":
+                                                case "TP":
                                                 case "TON":
                                                     arg1 = "T";
                                                     break;
@@ -897,10 +877,7 @@ namespace LDProgrammer
                                             }
 
                                             arg1 += comm[3];
-                                            // Mode 1's second operand is always rebuilt as a
-                                            // decimal constant. The D flag set by the encoder is
-                                            // not read back.
-                                            arg2 = "K" + ((comm[4] << 8) | comm[5]);
+                                            arg2 = (comm[1] == 1 ? "D" : "K") + ((comm[4] << 8) | comm[5]);
 
                                             bit_num = -1;
                                             bit_num2 = -1;
@@ -960,7 +937,8 @@ namespace LDProgrammer
                                     //バイナリ仕様，引数が3つ
                                     case 3:
                                         {
-                                            if (func_info.arg1_enable) arg1 += arg1_num.ToString();
+                                            // Byte 1 holds the length, not the type; operand 1 of these commands is always M.
+                                            if (func_info.arg1_enable) arg1 = "M" + arg1_num;
                                             else arg1 = "";
 
                                             // Adds back the min_K offset removed during encoding.
@@ -970,7 +948,7 @@ namespace LDProgrammer
                                             bit_num = -1;
                                             bit_num2 = -1;
 
-                                            arg1_length = 0;
+                                            arg1_length = (byte)((comm[1] >> 4) + 1);
                                             arg2_length = 0;
 
                                             // For binary_mode 3 the high nibble held length minus

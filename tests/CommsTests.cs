@@ -206,7 +206,7 @@ namespace LDProgrammer.Tests
             Assert.True(done.WaitOne(2000));
             udp.Close();
             Assert.Equal(IBUnitFixture.Unit, from.ToString());
-            Assert.Equal(80, got.Length);
+            Assert.Equal(100, got.Length);
             Assert.Equal(new byte[] { 255, 255, 255, 0 }, got.Skip(5).Take(4));
         }
 

@@ -501,8 +501,14 @@ namespace LDProgrammer.Tests
                 new clsNemoniccs(true, false, "LDI", "M3"),
                 new clsNemoniccs(false, true, "LD", "D10") { Source_bit = new[] { 3, -1 } },
                 new clsNemoniccs("OUT", "Y3"),
+                new clsNemoniccs("LD", "S3"),
+                new clsNemoniccs("LD", "D10") { Source_bit = new[] { 9, -1 } },
                 new clsNemoniccs("END_LINE"),
                 new clsNemoniccs("TON", "T1", "K10", -1),
+                new clsNemoniccs("TON", "T1", "D5", -1),
+                new clsNemoniccs("TOF", "T2", "K7", -1),
+                new clsNemoniccs("MRA", "M0", "K-100", 0) { Length = new byte[] { 1, 0 } },
+                new clsNemoniccs("ZRST", "M4", "K10", -1),
                 new clsNemoniccs("MOV", "K5", "D10", -1) { Length = new byte[] { 1, 0 } },
                 new clsNemoniccs("JMP", "P7"),
                 new clsNemoniccs("END"),
@@ -511,9 +517,9 @@ namespace LDProgrammer.Tests
             Assert.Equal(il.Count * 6, body.Length);
             var back = new List<clsNemoniccs>();
             CConvertBinary.BinaryToNemonics(body, ref back);
-            Func<clsNemoniccs, string> show = n => string.Join(",", n.Function, n.AND_Flag, n.OR_Flag, n.Argument1, n.Argument2, n.Source_bit[0], n.Length[0]);
+            Func<clsNemoniccs, string> show = n => string.Join(",", n.Function, n.AND_Flag, n.OR_Flag, n.Argument1, n.Argument2, n.Source_bit[0], n.Length[0], n.sub_cmd);
             Assert.Equal(il.Select(show), back.Select(show));
-            Assert.Equal(new[] { "OUT", "TON", "MOV", "JMP" }, back.Where(n => n.Out_flag).Select(n => n.Function));
+            Assert.Equal(new[] { "OUT", "TON", "TON", "TOF", "MRA", "ZRST", "MOV", "JMP" }, back.Where(n => n.Out_flag).Select(n => n.Function));
 
             DateTime t0 = DateTime.Now.AddSeconds(-2);
             byte[] header = CConvertBinary.CreateHeaderBlock(52, "BinLogic", body);

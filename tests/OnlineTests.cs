@@ -65,10 +65,10 @@ namespace LDProgrammer.Tests
             return main;
         }
 
-        /// <summary>Pumps the UI until cond holds or 3 s pass.</summary>
-        static bool Pump(Func<bool> cond)
+        /// <summary>Pumps the UI until cond holds or s seconds pass.</summary>
+        static bool Pump(Func<bool> cond, int s = 3)
         {
-            DateTime end = DateTime.Now.AddSeconds(3);
+            DateTime end = DateTime.Now.AddSeconds(s);
             while (!cond() && DateTime.Now < end)
             {
                 Application.DoEvents();
@@ -330,6 +330,47 @@ namespace LDProgrammer.Tests
                 tcp.Force_Monitor_Setting(false, 0, 5, 0, false);
                 tcp.Closed();
             }
+        });
+
+        /// <summary>The control (NxP) version in a unit's status reply, once it answers again (≤ 5 s).</summary>
+        static uint NxpVersion(string ip)
+        {
+            using (var c = new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Parse(Pc), 0)))
+            {
+                c.Client.ReceiveTimeout = 500;
+                System.Net.IPEndPoint ep = null;
+                for (int i = 0; i < 10; i++)
+                {
+                    c.Send(new byte[] { 255, 255, 255, 255 }, 4, ip, 40002);
+                    try { return BitConverter.ToUInt32(c.Receive(ref ep), 70); } catch (System.Net.Sockets.SocketException) { }
+                }
+            }
+            return 0;
+        }
+
+        [Fact]
+        public void FirmwareUpdate_WritesNxpImage_UnitsReportItsVersion() => Ui.Run(() =>
+        {
+            Project();
+            string image = Path.Combine(frmMain.FilePass, "ib-e05.bin");
+            File.WriteAllBytes(image, System.Text.Encoding.ASCII.GetBytes("IDK_IB-E05 VER_10000200 ").Concat(new byte[600]).ToArray());
+            Form fw = null;
+            using (new Dialogs(f =>
+            {
+                fw = f;
+                ComboBox gw = App.Field<ComboBox>(f, "cmbox_GatewayIpAddress"), nets = App.Field<ComboBox>(f, "comboBox_iplist");
+                gw.SelectedIndex = gw.Items.Add(Pc);
+                Dialogs.Handler(f, "btn_Discovery_Click");
+                Pump(() => nets.Items.Count > 0, 8);
+                nets.SelectedIndex = nets.Items.IndexOf(OnlineUnits.Net);
+                Call(f, "button_nxp_file_Click", App.Field<Button>(f, "button_nxp_file"));
+                Dialogs.Handler(f, "button_nxp_uppdate_Click");
+            }, ProjectTests.Pick(image), Dialogs.Answer(DialogResult.OK), Dialogs.Answer(DialogResult.OK)))
+            {
+                App.Click("firmwareUpdateToolStripMenuItem_Click");
+            }
+            Assert.Equal(new[] { "[51, OK]", "[52, OK]" }, App.Field<System.Collections.IEnumerable>(fw, "firmware_result").Cast<object>().Select(r => r.ToString()));
+            Assert.Equal(new uint[] { 0x10000200, 0x10000200 }, new[] { U1, U2 }.Select(NxpVersion));
         });
 
         [Fact]

@@ -120,7 +120,7 @@ namespace LDProgrammer.Tests
         static Action<Form> Msg(List<string> log, DialogResult r) => f => { log.Add(App.Field<string>(f, "msgbox_text")); f.DialogResult = r; };
 
         /// <summary>Answers Mono's OpenFileDialog form through the dialog's own file name box and Open button.</summary>
-        static Action<Form> Pick(string file) => f =>
+        internal static Action<Form> Pick(string file) => f =>
         {
             const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
             var t = f.GetType();

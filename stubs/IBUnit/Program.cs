@@ -1,9 +1,12 @@
 // IB unit stand-in: plays one or more IB-E units on loopback addresses for LDProgrammer, in place
 // of the real controllers. Each unit answers TCP 50001 (the clstcp_com command set), UDP 40002
-// (FF FF FF FF status probe, NMT messages as CUdpComm.Send_Network_Message sends them; monitor and
-// current-monitor streams to the PC) and FTP 21 (passive; user0..user3, empty password, STOR into
-// the own / down / up / backup logic slot). Datagrams to the broadcast address (-b, default
-// 127.0.0.255, the app setting Broadcast_Address of a run) reach every unit.
+// (FF FF FF FF status probe with the 100-byte IB-E05 status, NMT messages as
+// CUdpComm.Send_Network_Message sends them; monitor and current-monitor streams to the PC) and
+// FTP 21 (passive; user0..user3, empty password, STOR into the own / down / up / backup logic
+// slot). A firmware image written by 09 01-08 sets the versions it carries (VER_/Ver_/Ver= and 8
+// hex digits, model code in the top byte) on the chips of that model it was written to. Datagrams
+// to the broadcast address (-b, default 127.0.0.255, the app setting Broadcast_Address of a run)
+// reach every unit.
 // Usage: dotnet run --project stubs/IBUnit -- [-b 127.0.0.255] [--stdin] 127.0.0.2 [127.0.0.3 ...]
 using System;
 using System.Collections.Generic;
@@ -12,6 +15,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace IBUnit
@@ -79,7 +83,8 @@ namespace IBUnit
         string name = "IB-E";
         byte io_default, mode, fw_mode;
         bool io_run, running = true, fw_done;
-        ushort nxp_ver = 0x0100, r8_ver = 0x0100;
+        /// <summary>Firmware versions of control NxP, R8C and EB1 (status 70-81); the top byte is the model code (R8C 0x80: IB-E05).</summary>
+        readonly uint[] ver = { 0x10000100, 0x80000100, 0x80000100 };
         IPEndPoint mon_to, cur_to;
         readonly bool[] X = new bool[800], Y = new bool[800], M = new bool[600], S = new bool[64];
         readonly bool[] t_en = new bool[64], c_en = new bool[64];
@@ -220,10 +225,10 @@ namespace IBUnit
             }
         }
 
-        /// <summary>80-byte status reply (IB-E).</summary>
+        /// <summary>100-byte status reply (IB-E): versions only in the extended fields (53-56 zero).</summary>
         byte[] Status()
         {
-            byte[] r = new byte[80];
+            byte[] r = new byte[100];
             Ip.GetAddressBytes().CopyTo(r, 1);
             mask.CopyTo(r, 5);
             gw.CopyTo(r, 9);
@@ -235,9 +240,11 @@ namespace IBUnit
             LE(r, 45, Param(20, 2), 2);
             LE(r, 47, Param(20, 3), 2);
             LE(r, 49, serial, 4);
-            LE(r, 53, nxp_ver, 2);
-            r[55] = (byte)(r8_ver >> 8);
-            r[56] = (byte)r8_ver;
+            for (int i = 0; i < 3; i++)
+            {
+                LE(r, 70 + 4 * i, ver[i], 4);
+            }
+            LE(r, 86, Param(20, 42), 2);
             return r;
         }
 
@@ -436,6 +443,7 @@ namespace IBUnit
                     if (fw_done)
                     {
                         Console.WriteLine(Ip + " firmware " + fw_mode + " updated, " + fw.Length + " bytes");
+                        Apply_Firmware();
                         mode = 0;
                     }
                     return W(cmd, fw_done);
@@ -477,9 +485,25 @@ namespace IBUnit
                     return W(cmd, true);
                 case 0x0E01:
                 case 0x0E04: return W(cmd, true);
-                case 0x0E03: return R(cmd, new[] { (byte)(nxp_ver >> 8), (byte)nxp_ver, (byte)(r8_ver >> 8), (byte)r8_ver });
+                case 0x0E03: return R(cmd, new[] { (byte)(ver[0] >> 8), (byte)ver[0], (byte)(ver[1] >> 8), (byte)ver[1] });
             }
             return W(cmd, false);
+        }
+
+        /// <summary>
+        /// The image's versions (first 8 hex digits within 48 bytes of the marker, as the program reads
+        /// them) replace those of the written chips (mode 1 NxP, 2 both R8C, 3 EB1) with the same model code.
+        /// </summary>
+        void Apply_Firmware()
+        {
+            string s = Encoding.Latin1.GetString(fw);
+            List<uint> found = Regex.Matches(s, "VER_|Ver_|V..e..r..=", RegexOptions.Singleline)
+                .Select(m => new string(s.Skip(m.Index + m.Length).Take(48).Where(Uri.IsHexDigit).Take(8).ToArray()))
+                .Where(h => h.Length == 8).Select(h => Convert.ToUInt32(h, 16)).ToList();
+            foreach (int i in fw_mode == 1 ? new[] { 0 } : fw_mode == 2 ? new[] { 1, 2 } : new[] { 2 })
+            {
+                ver[i] = found.FirstOrDefault(v => v >> 24 == ver[i] >> 24, ver[i]);
+            }
         }
 
         bool Bit(int type, int addr, bool v)
