@@ -174,6 +174,17 @@ namespace LDProgrammer
             Get_Select_Form()?.Undo();
         }
 
+        /// <summary>Edit &gt; Build: compiles the active editor's ladder to FilePass\Logic\&lt;Name&gt;.bin.</summary>
+        private void buildToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            frmLD frm = Get_Select_Form();
+            if (frm != null)
+            {
+                int line = clsCompile.Build(share.ld_list[frm.Name]);
+                MessageBox.Show(line < 0 ? Properties.Resources.frmBuildResult_70 : Properties.Resources.frmBuildResult_75 + "\r\n" + line);
+            }
+        }
+
         /// <summary>Stops online mode: ends the monitoring of every open ladder editor.</summary>
         private void stopToolStripMenuItem1_Click(object sender, EventArgs e)
         {

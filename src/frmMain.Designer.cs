@@ -30,6 +30,7 @@ namespace LDProgrammer
             this.insertToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deletToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.commentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.buildToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stopToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.lDRecorderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jogMultiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -103,7 +104,8 @@ namespace LDProgrammer
             this.undoToolStripMenuItem,
             this.insertToolStripMenuItem,
             this.deletToolStripMenuItem,
-            this.commentToolStripMenuItem});
+            this.commentToolStripMenuItem,
+            this.buildToolStripMenuItem});
             resources.ApplyResources(this.editToolStripMenuItem, "editToolStripMenuItem");
             this.editToolStripMenuItem.Name = "editToolStripMenuItem";
             this.onlineToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -174,6 +176,9 @@ namespace LDProgrammer
             this.commentToolStripMenuItem.Name = "commentToolStripMenuItem";
             this.commentToolStripMenuItem.CheckOnClick = true;
             this.commentToolStripMenuItem.Click += new System.EventHandler(this.commentToolStripMenuItem_Click);
+            resources.ApplyResources(this.buildToolStripMenuItem, "buildToolStripMenuItem");
+            this.buildToolStripMenuItem.Name = "buildToolStripMenuItem";
+            this.buildToolStripMenuItem.Click += new System.EventHandler(this.buildToolStripMenuItem_Click);
             resources.ApplyResources(this.stopToolStripMenuItem1, "stopToolStripMenuItem1");
             this.stopToolStripMenuItem1.Name = "stopToolStripMenuItem1";
             this.stopToolStripMenuItem1.Click += new System.EventHandler(this.stopToolStripMenuItem1_Click);
@@ -380,6 +385,7 @@ namespace LDProgrammer
         private System.Windows.Forms.ToolStripMenuItem insertToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem deletToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem commentToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem buildToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stopToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem lDRecorderToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem jogMultiToolStripMenuItem;

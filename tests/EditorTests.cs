@@ -511,15 +511,36 @@ namespace LDProgrammer.Tests
                 new clsNemoniccs("ZRST", "M4", "K10", -1),
                 new clsNemoniccs("MOV", "K5", "D10", -1) { Length = new byte[] { 1, 0 } },
                 new clsNemoniccs("JMP", "P7"),
+                new clsNemoniccs("CTD", "C2", "K5", -1),
+                new clsNemoniccs("PCT", "PC1", "D3", -1),
+                new clsNemoniccs("ZRST", "D4", "K3", -1),
+                new clsNemoniccs("RZP", "", "", 1) { Length = new byte[] { 2, 0 } },
+                new clsNemoniccs("MOV", "D1", "D10", -1) { Length = new byte[] { 3, 0 } },
+                new clsNemoniccs(false, true, "LT (<)", "D1", "D2", -1) { Length = new byte[] { 2, 0 } },
+                new clsNemoniccs("FMOV", "K5", "D10", "K3"),
+                new clsNemoniccs("FMOV", "D1", "D20", "K4"),
+                new clsNemoniccs("BMOV", "D1", "D30", "K2"),
+                new clsNemoniccs("SFTR", "D1", "D2", "K3"),
+                new clsNemoniccs("ADD", "D1", "D2", "D3"),
+                new clsNemoniccs("SUB", "D1", "K5", "D4"),
+                new clsNemoniccs("MUL", "K7", "D2", "D5"),
+                new clsNemoniccs("ANDD", "D1", "D2", "K255"),
+                new clsNemoniccs("ORD", "K9", "D3", "D4"),
+                new clsNemoniccs("ANDD", "D5", "D6", "D7"),
                 new clsNemoniccs("END"),
             };
+            // binary_mode 2: MOV's own sources, then the compares' operand pairs (T, C and PC ones raise the opcode by 0x10)
+            string[] cmps = { "EQ (=)", "GT (>)", "GE (>=)", "LT (<)", "LE (<=)", "NE (!=)" };
+            il.InsertRange(il.Count - 1, ("C1,D2 SD3,D4 T5,D6 PC7,D8 D1,D2 K1,D2 D1,K2 K1,SD2 SD3,K4 SD5,SD6 D7,SD8 SD9,D10 K1,T2 T3,K4 T5,T6 D7,T8 T9,D10"
+                + " K11,C12 C13,K14 C15,C16 D17,C18 C19,D20 K21,PC22 PC23,K24 PC25,PC26 D27,PC28 PC29,D30").Split(' ')
+                .Select((p, n) => new clsNemoniccs(n > 3, false, n < 4 ? "MOV" : cmps[n % 6], p.Split(',')[0], p.Split(',')[1], -1) { Length = new byte[] { 1, 0 } }));
             Assert.True(CConvertBinary.Convert_to_binary(il, out byte[] body));
             Assert.Equal(il.Count * 6, body.Length);
             var back = new List<clsNemoniccs>();
             CConvertBinary.BinaryToNemonics(body, ref back);
-            Func<clsNemoniccs, string> show = n => string.Join(",", n.Function, n.AND_Flag, n.OR_Flag, n.Argument1, n.Argument2, n.Source_bit[0], n.Length[0], n.sub_cmd);
+            Func<clsNemoniccs, string> show = n => string.Join(",", n.Function, n.AND_Flag, n.OR_Flag, n.Argument1, n.Argument2, n.Argument3, n.Source_bit[0], n.Length[0], n.sub_cmd);
             Assert.Equal(il.Select(show), back.Select(show));
-            Assert.Equal(new[] { "OUT", "TON", "TON", "TOF", "MRA", "ZRST", "MOV", "JMP" }, back.Where(n => n.Out_flag).Select(n => n.Function));
+            Assert.Equal(il.Where(n => clsItemList.Check_Function_Out(n.Function)).Select(n => n.Function), back.Where(n => n.Out_flag).Select(n => n.Function));
 
             DateTime t0 = DateTime.Now.AddSeconds(-2);
             byte[] header = CConvertBinary.CreateHeaderBlock(52, "BinLogic", body);
