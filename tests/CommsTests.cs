@@ -173,8 +173,7 @@ namespace LDProgrammer.Tests
             using (TempDir dir = new TempDir())
             using (new Dialogs(f =>
             {
-                // Mono's message box draws its text itself
-                text = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                text = Dialogs.MessageText(f);
                 f.DialogResult = DialogResult.OK;
             }))
             {

@@ -87,7 +87,7 @@ namespace LDProgrammer.Tests
                 new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes[1].Nodes["L1"].Nodes["Program"], MouseButtons.Left, 1, 0, 0) });
             Pump(() => ld.frmld != null && ld.frmld.Visible && main.ActiveMdiChild == ld.frmld);
             string msg = null;
-            using (new Dialogs(f => { msg = App.Field<string>(f, "msgbox_text"); f.DialogResult = DialogResult.OK; }))
+            using (new Dialogs(f => { msg = Dialogs.MessageText(f); f.DialogResult = DialogResult.OK; }))
             {
                 App.Click("buildToolStripMenuItem_Click");
             }

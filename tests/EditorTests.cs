@@ -74,13 +74,6 @@ namespace LDProgrammer.Tests
         static void Node(frmMain main, string ladder, string item) =>
             Call(main, "treeView_Exploer_NodeMouseClick", Tree(main), new TreeNodeMouseClickEventArgs(Tree(main).Nodes[0].Nodes[1].Nodes[ladder].Nodes[item], MouseButtons.Left, 1, 0, 0));
 
-        /// <summary>Closes a message box with r, noting its text (Mono's MessageBoxForm keeps it in msgbox_text).</summary>
-        static Action<Form> Msg(List<string> log, DialogResult r = DialogResult.OK) => f =>
-        {
-            log.Add((string)f.GetType().GetField("msgbox_text", Flags).GetValue(f));
-            f.DialogResult = r;
-        };
-
         /// <summary>Logic &gt; Add, answering frmInformation.</summary>
         static Action<Form> Info(string name, string writer = "w") => f =>
         {
@@ -177,7 +170,7 @@ namespace LDProgrammer.Tests
 
             // an empty name is refused by the dialog, an existing one by Add_Logic
             var msgs = new List<string>();
-            using (new Dialogs(Info(""), Msg(msgs), Info("L1", "other")))
+            using (new Dialogs(Info(""), Dialogs.Note(msgs), Info("L1", "other")))
             {
                 App.Click("addToolStripMenuItem3_Click");
                 App.Click("addToolStripMenuItem3_Click");
@@ -249,7 +242,7 @@ namespace LDProgrammer.Tests
             Key(f, Keys.Left);
             Assert.Equal(new[] { f.project[0].block_list[0] }, f.Get_click_list());
             var msgs = new List<string>();
-            using (var d = new Dialogs(Cmd("LD", "X900"), Msg(msgs), Cmd("LD", "D10.3"), Cmd("TON", "T0", "K10"), Cmd(null)))
+            using (var d = new Dialogs(Cmd("LD", "X900"), Dialogs.Note(msgs), Cmd("LD", "D10.3"), Cmd("TON", "T0", "K10"), Cmd(null)))
             {
                 Key(f, Keys.L);
                 Assert.Equal(clsItemList.Func.Non, Cell(ld, 0, 0).mode);
@@ -387,7 +380,7 @@ namespace LDProgrammer.Tests
             App.Field<TabControl>(s, "tabControl1").SelectedIndex = 1;
             App.Field<TextBox>(s, "textBox_serchword1").Text = "X1";
             var msgs = new List<string>();
-            using (new Dialogs(Msg(msgs), Msg(msgs)))
+            using (new Dialogs(Dialogs.Note(msgs), Dialogs.Note(msgs)))
             {
                 App.Field<TextBox>(s, "textBox_replace_word").Text = "Z5";
                 Dialogs.Handler(s, "button_replaceAll_Click");
@@ -477,7 +470,7 @@ namespace LDProgrammer.Tests
             var msgs = new List<string>();
             Program.lisence = LicenceType.Custom;
             back.compile_end_flag = true;
-            using (new Dialogs(Msg(msgs, DialogResult.Yes)))
+            using (new Dialogs(Dialogs.Note(msgs, DialogResult.Yes)))
             {
                 App.Click("saveToolStripMenuItem_Click");
             }
@@ -566,7 +559,7 @@ namespace LDProgrammer.Tests
             File.WriteAllBytes(file, bad.Concat(body).ToArray());
             Assert.True((bool)Call(main, "Inport_Logic_Binary", file));
             File.WriteAllBytes(file, CConvertBinary.CreateHeaderBlock(50, "Old", body).Concat(body).ToArray());
-            using (new Dialogs(Msg(msgs)))
+            using (new Dialogs(Dialogs.Note(msgs)))
             {
                 Assert.False((bool)Call(main, "Inport_Logic_Binary", file));
             }

@@ -83,16 +83,6 @@ namespace LDProgrammer.Tests
             f.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(f, new[] { sender, EventArgs.Empty });
         }
 
-        /// <summary>A step answering a message box with r and keeping its text.</summary>
-        static Action<Form> Msg(List<string> texts, DialogResult r = DialogResult.OK)
-        {
-            return f =>
-            {
-                texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                f.DialogResult = r;
-            };
-        }
-
         static T Open<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().Last();
@@ -141,12 +131,12 @@ namespace LDProgrammer.Tests
             Dialogs.Handler(hc, "listView1_Click");
             App.Field<RadioButton>(hc, "radioButton_All").Checked = true;
             var texts = new List<string>();
-            using (new Dialogs(Msg(texts)))
+            using (new Dialogs(Dialogs.Note(texts)))
             {
                 Dialogs.Handler(hc, "button_host_clear_Click");
             }
             Assert.Equal(new ulong[] { 1, 1, 1 }, new[] { 1, 2, 3 }.Select(s => Param(U1, 25, s)));
-            using (new Dialogs(Msg(texts, DialogResult.Yes), Msg(texts)))
+            using (new Dialogs(Dialogs.Note(texts, DialogResult.Yes), Dialogs.Note(texts)))
             {
                 Dialogs.Handler(hc, "clearHistoryAllNodeToolStripMenuItem_Click");
             }
@@ -204,7 +194,7 @@ namespace LDProgrammer.Tests
                 App.Field<TextBox>(f, "textBox_ma").Text = "20";
                 App.Field<TextBox>(f, "textBox_sl").Text = "5";
                 Dialogs.Handler(f, "button_write_Click");
-            }, Msg(texts, DialogResult.Yes)))
+            }, Dialogs.Note(texts, DialogResult.Yes)))
             {
                 Dialogs.Handler(lt, "setLifeTimeToolStripMenuItem_Click");
             }
@@ -365,7 +355,7 @@ namespace LDProgrammer.Tests
                 nets.SelectedIndex = nets.Items.IndexOf(OnlineUnits.Net);
                 Call(f, "button_nxp_file_Click", App.Field<Button>(f, "button_nxp_file"));
                 Dialogs.Handler(f, "button_nxp_uppdate_Click");
-            }, ProjectTests.Pick(image), Dialogs.Answer(DialogResult.OK), Dialogs.Answer(DialogResult.OK)))
+            }, Dialogs.Pick(image), Dialogs.Answer(DialogResult.OK), Dialogs.Answer(DialogResult.OK)))
             {
                 App.Click("firmwareUpdateToolStripMenuItem_Click");
             }

@@ -116,20 +116,6 @@ namespace LDProgrammer.Tests
             finally { Program.init_file_path = ""; }
         }
 
-        /// <summary>Answers a message box, noting its text.</summary>
-        static Action<Form> Msg(List<string> log, DialogResult r) => f => { log.Add(App.Field<string>(f, "msgbox_text")); f.DialogResult = r; };
-
-        /// <summary>Answers Mono's OpenFileDialog form through the dialog's own file name box and Open button.</summary>
-        internal static Action<Form> Pick(string file) => f =>
-        {
-            const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
-            var t = f.GetType();
-            while (t.GetField("owner", any) == null) t = t.BaseType;
-            var d = t.GetField("owner", any).GetValue(f);
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(d)).Text = file;
-            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", any).Invoke(d, new object[] { null, EventArgs.Empty });
-        };
-
         /// <summary>Runs the exit question; true when the exit was cancelled.</summary>
         static bool Exit()
         {
@@ -205,7 +191,7 @@ namespace LDProgrammer.Tests
                 var log = new List<string>();
                 string undone = null, redone = null;
                 bool keptOnNo = false;
-                var ok = Msg(log, DialogResult.OK);
+                var ok = Dialogs.Note(log, DialogResult.OK);
                 Reset();
                 using (new Dialogs(f =>
                 {
@@ -229,7 +215,7 @@ namespace LDProgrammer.Tests
                     Dialogs.Handler(f, "button_newOK_click");
                     keptOnNo = File.Exists(Path.Combine(dir, "old.txt"));
                     Dialogs.Handler(f, "button_newOK_click");
-                }, ok, ok, ok, Msg(log, DialogResult.No), Msg(log, DialogResult.Yes)))
+                }, ok, ok, ok, Dialogs.Note(log, DialogResult.No), Dialogs.Note(log, DialogResult.Yes)))
                 {
                     App.Click("frmMain_Shown");
                 }
@@ -272,7 +258,7 @@ namespace LDProgrammer.Tests
                 string file = Path.Combine(t.Path, "Op", "Op.prj2");
 
                 Reset();
-                using (new Dialogs(Pick(file)))
+                using (new Dialogs(Dialogs.Pick(file)))
                 {
                     App.Click("openProjectToolStripMenuItem_Click");
                 }
@@ -313,11 +299,11 @@ namespace LDProgrammer.Tests
                 Directory.CreateDirectory(Path.Combine(t.Path, "Logic"));
                 var log = new List<string>();
                 Reset();
-                using (new Dialogs(Pick(file), Msg(log, DialogResult.OK)))
+                using (new Dialogs(Dialogs.Pick(file), Dialogs.Note(log, DialogResult.OK)))
                 {
                     App.Click("openProjectToolStripMenuItem_Click");
                 }
-                using (new Dialogs(Msg(log, DialogResult.OK)))
+                using (new Dialogs(Dialogs.Note(log, DialogResult.OK)))
                 {
                     OpenArg(file);
                 }
@@ -336,13 +322,13 @@ namespace LDProgrammer.Tests
                 string before = Snap();
                 App.Click("frmMain_KeyDown", new KeyEventArgs(Keys.Control | Keys.S));
                 var log = new List<string>();
-                using (new Dialogs(Msg(log, DialogResult.Cancel)))
+                using (new Dialogs(Dialogs.Note(log, DialogResult.Cancel)))
                 {
                     App.Click("closeToolStripMenuItem_Click");
                 }
                 Assert.Equal(t.Path + "\\Sv", frmMain.FilePass);
                 Assert.Equal(before, Snap());
-                using (new Dialogs(Msg(log, DialogResult.No)))
+                using (new Dialogs(Dialogs.Note(log, DialogResult.No)))
                 {
                     App.Click("closeToolStripMenuItem_Click");
                 }
@@ -391,18 +377,18 @@ namespace LDProgrammer.Tests
                 var log = new List<string>();
                 string dir = Path.Combine(t.Path, "Ex");
                 NewProject(t.Path, "Ex", false);
-                using (new Dialogs(Msg(log, DialogResult.Cancel)))
+                using (new Dialogs(Dialogs.Note(log, DialogResult.Cancel)))
                 {
                     Assert.True(Exit());
                 }
                 Assert.True(Directory.Exists(dir));
-                using (new Dialogs(Msg(log, DialogResult.No)))
+                using (new Dialogs(Dialogs.Note(log, DialogResult.No)))
                 {
                     Assert.False(Exit());
                 }
                 Assert.False(Directory.Exists(dir));
                 NewProject(t.Path, "Ex", true);
-                using (new Dialogs(Msg(log, DialogResult.Yes)))
+                using (new Dialogs(Dialogs.Note(log, DialogResult.Yes)))
                 {
                     Assert.False(Exit());
                 }
@@ -427,7 +413,7 @@ namespace LDProgrammer.Tests
             try
             {
                 Program.language = LANGUAGE.en;
-                using (new Dialogs(Msg(log, DialogResult.OK)))
+                using (new Dialogs(Dialogs.Note(log, DialogResult.OK)))
                 {
                     ja.Checked = true;
                 }
@@ -435,7 +421,7 @@ namespace LDProgrammer.Tests
                 Assert.False(Exit());
                 Assert.True(File.Exists(marker));
                 Program.language = LANGUAGE.ja;
-                using (new Dialogs(Msg(log, DialogResult.OK)))
+                using (new Dialogs(Dialogs.Note(log, DialogResult.OK)))
                 {
                     en.Checked = true;
                 }

@@ -73,6 +73,32 @@ namespace LDProgrammer.Tests
                 .Invoke(f, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>Text of a message box (Mono's message box keeps it in msgbox_text).</summary>
+        public static string MessageText(Form f)
+        {
+            return (string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+        }
+
+        /// <summary>A step that answers a message box with r, noting its text.</summary>
+        public static Action<Form> Note(List<string> log, DialogResult r = DialogResult.OK)
+        {
+            return f => { log.Add(MessageText(f)); f.DialogResult = r; };
+        }
+
+        /// <summary>Answers Mono's file dialog form with a path, as typing it and pressing Open/Save does.</summary>
+        public static Action<Form> Pick(string path)
+        {
+            return f =>
+            {
+                const System.Reflection.BindingFlags any = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                System.Reflection.FieldInfo owner = null;
+                for (Type t = f.GetType(); owner == null; t = t.BaseType) owner = t.GetField("owner", any);
+                var fd = owner.GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(fd)).Text = path.Replace('\\', '/');
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", any).Invoke(fd, new object[] { null, EventArgs.Empty });
+            };
+        }
+
         public static IEnumerable<Control> AllControls(Control c)
         {
             foreach (Control x in c.Controls)

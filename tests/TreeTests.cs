@@ -22,25 +22,6 @@ namespace LDProgrammer.Tests
 
         static TreeNode Device { get { return Tree.Nodes[0].Nodes[0]; } }
 
-        /// <summary>Text of a message box (Mono draws it; the form keeps it in msgbox_text).</summary>
-        static string Msg(Form f) { return (string)f.GetType().GetField("msgbox_text", Any).GetValue(f); }
-
-        /// <summary>A step that notes a message box's text and answers it.</summary>
-        static Action<Form> Note(List<string> msgs, DialogResult r) { return f => { msgs.Add(Msg(f)); f.DialogResult = r; }; }
-
-        /// <summary>Answers Mono's file dialog form with a path, as typing it and pressing Open/Save does.</summary>
-        static Action<Form> File_(string path)
-        {
-            return f =>
-            {
-                FieldInfo owner = null;
-                for (Type t = f.GetType(); owner == null; t = t.BaseType) owner = t.GetField("owner", Any);
-                var fd = owner.GetValue(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(fd)).Text = path.Replace('\\', '/');
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(fd, new object[] { null, EventArgs.Empty });
-            };
-        }
-
         /// <summary>File > New (the open project, if any, is closed unsaved).</summary>
         static frmMain NewProject(IB_Series series)
         {
@@ -190,7 +171,7 @@ namespace LDProgrammer.Tests
                 App.Field<TextBox>(f, "textBoxFrom").Text = "1";
                 App.Field<TextBox>(f, "textBoxTo").Text = "4";
                 Dialogs.Handler(f, "btnOK_Click");
-            }, Note(msgs, DialogResult.Yes)))
+            }, Dialogs.Note(msgs, DialogResult.Yes)))
             {
                 App.Click("deleteRangeToolStripMenuItem_Click");
             }
@@ -204,7 +185,7 @@ namespace LDProgrammer.Tests
                 App.Field<TextBox>(f, "textBoxFrom").Text = "5";
                 App.Field<TextBox>(f, "textBoxTo").Text = "5";
                 Dialogs.Handler(f, "btnOK_Click");
-            }, Note(msgs, DialogResult.No)))
+            }, Dialogs.Note(msgs, DialogResult.No)))
             {
                 App.Click("deleteRangeToolStripMenuItem_Click");
             }
@@ -343,7 +324,7 @@ namespace LDProgrammer.Tests
             string path = frmMain.FilePass + "\\" + frmMain.Project_Name;
             App.Click("saveToolStripMenuItem_Click");
             var saved = net;
-            using (new Dialogs(Dialogs.Answer(DialogResult.No), File_(path))) App.Click("openProjectToolStripMenuItem_Click");
+            using (new Dialogs(Dialogs.Answer(DialogResult.No), Dialogs.Pick(path))) App.Click("openProjectToolStripMenuItem_Click");
             var opened = main.share.network_list["10.5.5.xx"];
             Assert.NotSame(saved, opened);
             Assert.Equal(IB_Series.IB_P, main.share.IB_Type);
@@ -372,9 +353,9 @@ namespace LDProgrammer.Tests
                 }
                 Assert.True((DateTime.Now - main.share.ld_list["L51"].created_date).TotalMinutes < 2);
 
-                using (new Dialogs(Note(msgs, DialogResult.OK))) Assert.False(ImportBin(Bin(dir.Path, "OLD", 50, 4)));
+                using (new Dialogs(Dialogs.Note(msgs, DialogResult.OK))) Assert.False(ImportBin(Bin(dir.Path, "OLD", 50, 4)));
                 using (var d = new Dialogs()) { ImportBin(Bin(dir.Path, "BADSUM", 51, 4, 1)); Assert.Empty(d.Seen); }
-                using (new Dialogs(Note(msgs, DialogResult.OK))) ImportBin(Bin(dir.Path, "L51", 52, 4));
+                using (new Dialogs(Dialogs.Note(msgs, DialogResult.OK))) ImportBin(Bin(dir.Path, "L51", 52, 4));
                 Assert.Equal(new[] { Resources.frmMain_4545, Resources.frmMain_4316 }, msgs.Select(m => m.Split('\r')[0]));
                 Assert.Equal(new[] { "L51", "L52", "L53" }, main.share.ld_list.Keys);
                 Assert.Equal(clsNodeProperty.axis_type.Axis2, main.share.ld_list["L51"].comment_type[0]);
@@ -382,7 +363,7 @@ namespace LDProgrammer.Tests
                 App.Click("saveToolStripMenuItem_Click");
                 string lpg2 = frmMain.FilePass + "\\Logic\\L52.lpg2";
                 NewProject(IB_Series.IB_E);
-                using (new Dialogs(File_(lpg2))) App.Click("inportToolStripMenuItem1_Click");
+                using (new Dialogs(Dialogs.Pick(lpg2))) App.Click("inportToolStripMenuItem1_Click");
                 Assert.Equal(new[] { "L52" }, main.share.ld_list.Keys);
                 Assert.Equal(clsNodeProperty.axis_type.Axis3, main.share.ld_list["L52"].comment_type[0]);
                 Assert.True(File.Exists(frmMain.FilePass + "\\Logic\\L52.lpg2"));
@@ -418,7 +399,7 @@ namespace LDProgrammer.Tests
                 {
                     main.share.IB_Type = series;
                     Tree.SelectedNode = Tree.Nodes[0].Nodes[1].Nodes["LA"];
-                    using (new Dialogs(Note(msgs, DialogResult.OK))) App.Click("deleteToolStripMenuItem_Click");
+                    using (new Dialogs(Dialogs.Note(msgs, DialogResult.OK))) App.Click("deleteToolStripMenuItem_Click");
                 }
                 Assert.Equal(new[] { Resources.frmMain_1752, Resources.frmMain_1747 }, msgs);
                 Assert.True(main.share.ld_list.ContainsKey("LA"));
@@ -442,7 +423,7 @@ namespace LDProgrammer.Tests
                 main.share.ld_list["LX"].writer_name = "me";
                 Tree.SelectedNode = Tree.Nodes[0].Nodes[1].Nodes["LX"];
                 string file = Path.Combine(dir.Path, "LX.lcmt");
-                using (new Dialogs(File_(file))) App.Click("exportToolStripMenuItem_Click");
+                using (new Dialogs(Dialogs.Pick(file))) App.Click("exportToolStripMenuItem_Click");
                 clsLDData ld;
                 using (var s = File.OpenRead(file)) ld = (clsLDData)new BinaryFormatter().Deserialize(s);
                 Assert.Equal("LX", ld.Name);
