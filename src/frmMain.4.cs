@@ -128,6 +128,18 @@ namespace LDProgrammer
             {
                 data.comment_type = new clsLDData("").comment_type;
             }
+            // Board types of old files, as File > Open converts them (the other open paths rely on this).
+            for (int i = 0; i < data.comment_type.Length; i++)
+            {
+                if (data.comment_type[i] == clsNodeProperty.axis_type.None)
+                {
+                    data.comment_type[i] = clsNodeProperty.axis_type.Axis2;
+                }
+                else if (data.comment_type[i] == clsNodeProperty.axis_type.Axis2_Ring)
+                {
+                    data.comment_type[i] = clsNodeProperty.axis_type.Axis3;
+                }
+            }
             if (data.Logic_param != null)
             {
                 foreach (lien_parmeter line in data.Logic_param)

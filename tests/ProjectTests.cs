@@ -284,6 +284,7 @@ namespace LDProgrammer.Tests
                 OpenArg(file);
                 Assert.Equal(tree, Dump(Tree.Nodes));
                 ld = App.Main().share.ld_list["L1"];
+                Assert.Equal(new[] { Axis.Axis3, Axis.Axis2, Axis.IO, Axis.Axis3 }, ld.comment_type.Take(4).ToArray());
                 Assert.Equal(LicenceType.Custom, ld.Ltype);
                 Assert.NotNull(ld.PG_Comment);
             }
