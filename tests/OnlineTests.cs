@@ -382,5 +382,52 @@ namespace LDProgrammer.Tests
             }
             Assert.Equal(Resources.frmLogicDL_Single_247, shown);
         });
+
+        [Fact]
+        public void LogicDownload_BuiltLogic_UnitHoldsIt() => Ui.Run(() =>
+        {
+            frmMain main = Project(51);
+            using (new Dialogs())
+            {
+                main.Show();
+            }
+            TreeView tree = App.Field<TreeView>(main, "treeView_Exploer");
+            clsLDData ld = main.share.ld_list["L1"];
+            typeof(frmMain).GetMethod("treeView_Exploer_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { tree,
+                new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes[1].Nodes["L1"].Nodes["Program"], MouseButtons.Left, 1, 0, 0) });
+            Assert.True(Pump(() => ld.frmld != null && main.ActiveMdiChild == ld.frmld));
+            using (new Dialogs(f => f.DialogResult = DialogResult.OK))
+            {
+                App.Click("buildToolStripMenuItem_Click");
+            }
+            ld.frmld.Close();
+            Assert.True(ld.compile_end_flag);
+            tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[OnlineUnits.Net].Nodes["Node51"];
+            string shown = null;
+            using (new Dialogs(f =>
+            {
+                frmLogicDL_Single dl = (frmLogicDL_Single)f;
+                Pump(() => !App.Field<System.ComponentModel.BackgroundWorker>(dl, "backworker").IsBusy, 45);
+                Application.DoEvents();
+                shown = dl.Get_Label();
+                f.Close();
+            }))
+            {
+                App.Click("logicDownloadToolStripMenuItem_Click");
+            }
+            Assert.Equal(Resources.frmLogicDL_Single_336, shown);
+            clstcp_com tcp = new clstcp_com(U1);
+            Assert.True(tcp.Connect());
+            byte[] header;
+            Assert.True(tcp.Read_Heder_Information(out header));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(frmMain.FilePass, "Logic", "L1.bin")).Take(32), header);
+            Assert.True(tcp.Logic_SumCheck_Self());
+            string name;
+            DateTime built;
+            int length;
+            Assert.True(tcp.Read_Zip_Information(out name, out built, out length));
+            Assert.Equal(new object[] { "L1", new FileInfo(Path.Combine(frmMain.FilePass, "Logic", "backup", "L1")).Length }, new object[] { name, (long)length });
+            tcp.Closed();
+        });
     }
 }

@@ -169,7 +169,12 @@ int FtpPutFile(void *hc, const char *local, const char *remote, unsigned flags, 
         errno = ERROR_INVALID_HANDLE;
         return 0;
     }
-    if (!(f = fopen(local, "rb")))
+    char path[4096];
+    snprintf(path, sizeof path, "%s", local);
+    for (p = path; *p; p++)
+        if (*p == '\\')
+            *p = '/';
+    if (!(f = fopen(path, "rb")))
     {
         errno = ERROR_FILE_NOT_FOUND;
         return 0;
