@@ -27,8 +27,8 @@ namespace LDProgrammer.Tests
     {
         const string U1 = OnlineUnits.U1, U2 = OnlineUnits.U2, Pc = OnlineUnits.Host;
 
-        /// <summary>A project with nodes 51 and 52 on 127.0.0.xx; with a ladder L1 run by node logic_node.</summary>
-        static frmMain Project(int logic_node = 0)
+        /// <summary>A project with nodes 51 and 52 on 127.0.0.xx; ladder L1 (L2) run by node logic_nodes[0] ([1]).</summary>
+        static frmMain Project(params int[] logic_nodes)
         {
             frmMain main = App.Main();
             frmMain.FilePass = Path.Combine(Path.GetTempPath(), "ldp-online");
@@ -43,17 +43,17 @@ namespace LDProgrammer.Tests
             main.share = new clsshare { IB_Type = IB_Series.IB_E };
             main.share.network_list[OnlineUnits.Net] = new SortedDictionary<int, clsNodeProperty>
             {
-                { 51, new clsNodeProperty(51) { IP_Address = U1, LogicName = logic_node == 51 ? "L1" : "" } },
-                { 52, new clsNodeProperty(52) { IP_Address = U2, LogicName = logic_node == 52 ? "L1" : "" } },
+                { 51, new clsNodeProperty(51) { IP_Address = U1, LogicName = Logic(logic_nodes, 51) } },
+                { 52, new clsNodeProperty(52) { IP_Address = U2, LogicName = Logic(logic_nodes, 52) } },
             };
             main.Tree_Reflesh();
-            if (logic_node != 0)
+            for (int i = 0; i < logic_nodes.Length; i++)
             {
                 LicenceType lic = Program.lisence;
                 Program.lisence = LicenceType.Pro;
                 using (new Dialogs(f =>
                 {
-                    App.Field<TextBox>(f, "textBox_Name").Text = "L1";
+                    App.Field<TextBox>(f, "textBox_Name").Text = "L" + (i + 1);
                     App.Field<TextBox>(f, "textBox_Writer").Text = "me";
                     Dialogs.Handler(f, "button_OK_Click");
                 }))
@@ -63,6 +63,28 @@ namespace LDProgrammer.Tests
                 Program.lisence = lic;
             }
             return main;
+        }
+
+        static string Logic(int[] logic_nodes, int node)
+        {
+            int i = Array.IndexOf(logic_nodes, node);
+            return i < 0 ? "" : "L" + (i + 1);
+        }
+
+        /// <summary>Opens the ladder and builds it (Edit &gt; Build), as the user does.</summary>
+        static void Build(frmMain main, string name)
+        {
+            TreeView tree = App.Field<TreeView>(main, "treeView_Exploer");
+            clsLDData ld = main.share.ld_list[name];
+            typeof(frmMain).GetMethod("treeView_Exploer_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { tree,
+                new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes[1].Nodes[name].Nodes["Program"], MouseButtons.Left, 1, 0, 0) });
+            Assert.True(Pump(() => ld.frmld != null && main.ActiveMdiChild == ld.frmld));
+            using (new Dialogs(f => f.DialogResult = DialogResult.OK))
+            {
+                App.Click("buildToolStripMenuItem_Click");
+            }
+            ld.frmld.Close();
+            Assert.True(ld.compile_end_flag);
         }
 
         /// <summary>Pumps the UI until cond holds or s seconds pass.</summary>
@@ -391,17 +413,8 @@ namespace LDProgrammer.Tests
             {
                 main.Show();
             }
+            Build(main, "L1");
             TreeView tree = App.Field<TreeView>(main, "treeView_Exploer");
-            clsLDData ld = main.share.ld_list["L1"];
-            typeof(frmMain).GetMethod("treeView_Exploer_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { tree,
-                new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes[1].Nodes["L1"].Nodes["Program"], MouseButtons.Left, 1, 0, 0) });
-            Assert.True(Pump(() => ld.frmld != null && main.ActiveMdiChild == ld.frmld));
-            using (new Dialogs(f => f.DialogResult = DialogResult.OK))
-            {
-                App.Click("buildToolStripMenuItem_Click");
-            }
-            ld.frmld.Close();
-            Assert.True(ld.compile_end_flag);
             tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[OnlineUnits.Net].Nodes["Node51"];
             string shown = null;
             using (new Dialogs(f =>
@@ -428,6 +441,51 @@ namespace LDProgrammer.Tests
             Assert.True(tcp.Read_Zip_Information(out name, out built, out length));
             Assert.Equal(new object[] { "L1", new FileInfo(Path.Combine(frmMain.FilePass, "Logic", "backup", "L1")).Length }, new object[] { name, (long)length });
             tcp.Closed();
+        });
+
+        [Fact]
+        public void AutoDownload_WritesEachNodesNeighbours_ReportsCompleted() => Ui.Run(() =>
+        {
+            frmMain main = Project(51, 52);
+            using (new Dialogs())
+            {
+                main.Show();
+            }
+            Build(main, "L1");
+            Build(main, "L2");
+            main.share.network_list[OnlineUnits.Net][51].param["03-01"].value = 3;
+            main.share.network_list[OnlineUnits.Net][52].param["03-01"].value = 2;
+            string[][] rows = null;
+            var texts = new List<string>();
+            using (new Dialogs(f =>
+            {
+                Dialogs.Handler(f, "button1_Click");
+                Pump(() => App.Field<Button>(f, "button1").Enabled, 85);
+                rows = App.Field<ListView>(f, "listView1").Items.Cast<ListViewItem>().Select(i => new[] { i.Text, i.SubItems[1].Text, i.SubItems[2].Text }).ToArray();
+                Dialogs.Handler(f, "button_Close_Click");
+            }, Dialogs.Note(texts)))
+            {
+                App.Click("autoDownloadToolStripMenuItem_Click");
+            }
+            Assert.Equal(new[] { Resources.frmAutoDownload_1408 }, texts);
+            string na = Resources.AutoDownload_NA, done = Resources.AutoDownload_Completed;
+            Assert.Equal(new[] { new[] { U1, na, done }, new[] { U2, done, na } }, rows);
+            Func<string, byte[]> bin = n => File.ReadAllBytes(Path.Combine(frmMain.FilePass, "Logic", n + ".bin")).Take(32).ToArray();
+            byte[] erased = Enumerable.Repeat((byte)0xFF, 32).ToArray(), down, up;
+            // unit, down and up slot headers, the neighbour's block (whose first byte is its Motor Type MA), the removed block
+            foreach (var u in new[] { Tuple.Create(U1, erased, bin("L2"), 5, 3, (byte)2), Tuple.Create(U2, bin("L1"), erased, 3, 5, (byte)3) })
+            {
+                clstcp_com tcp = new clstcp_com(u.Item1);
+                Assert.True(tcp.Connect());
+                Assert.True(tcp.Read_Heder_Information_down(out down) & tcp.Read_Heder_Information_up(out up));
+                Assert.Equal(new[] { u.Item2, u.Item3 }, new[] { down, up });
+                Assert.Equal(u.Item2 != erased, tcp.Logic_SumCheck_down());
+                Assert.Equal(u.Item3 != erased, tcp.Logic_SumCheck_up());
+                Assert.Equal(u.Item6, tcp.Read_Parameter_All((byte)u.Item4)[4]);
+                Assert.Equal(new byte[] { 0, 0, 4, 0xF0 }, tcp.Read_Parameter_All((byte)(u.Item4 + 1)).Skip(4).Take(4));
+                Assert.Equal(4, tcp.Read_Parameter_All((byte)u.Item5).Length);
+                tcp.Closed();
+            }
         });
     }
 }
