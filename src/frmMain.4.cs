@@ -270,12 +270,6 @@ namespace LDProgrammer
             (device ? contextMenuStrip_Device : contextMenuStrip_Logic).Show(treeView_Exploer, e.Location);
         }
     
-        /// <summary>IP addresses of the project's nodes.</summary>
-        private string[] Node_IPs()
-        {
-            return clsshare_method.Get_Node_List(share).Keys.ToArray();
-        }
-
         private void discoveryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             using (frmDiscovery frm = new frmDiscovery())
@@ -314,7 +308,7 @@ namespace LDProgrammer
         {
             if (FilePass != "")
             {
-                new frmCurrentMonitor2(Node_IPs()).Show(this);
+                new frmCurrentMonitor2(clsshare_method.Get_Node_List(share).Keys.ToArray()).Show(this);
             }
         }
 
