@@ -172,8 +172,9 @@ namespace LDProgrammer
                         case "K":
                             k_flag_arg[0] = true;
                             // Constants are stored as an offset from the command's minimum so the
-                            // range min_K..max_K fits in 16 bits. Every first-operand min_K in
-                            // the table is 0, so BinaryToNemonics reads the value back as is.
+                            // range min_K..max_K fits in 16 bits. For example, with min_K = -100,
+                            // K-100 is stored as 0 and K50 as 150. BinaryToNemonics adds min_K
+                            // back.
                             if (clsItemList.commandlist.ContainsKey(i.Function))
                                 arg1 -= clsItemList.commandlist[i.Function].arg1.min_K;
                             break;
@@ -454,7 +455,7 @@ namespace LDProgrammer
                         case 3:
                             // Length is stored minus one in the high nibble, so lengths 1 to 16
                             // fit. For length 3 the result is 0x20. With no length (0) the byte
-                            // keeps the M type bits set above, and reads back as length 1.
+                            // stays 0.
                             int temp_length = i.Length[0] - 1;
 
                             if (temp_length >= 0)
@@ -744,7 +745,6 @@ namespace LDProgrammer
                         bool OR_Flag = false;
                         string arg1 = "";
                         string arg2 = "";
-                        string arg3 = "";
                         int arg1_num = 0;
                         int bit_num = -1;
                         int bit_num2 = -1;
@@ -753,10 +753,7 @@ namespace LDProgrammer
                         int del_tbl = -1;
 
                         //functionをバイナリから取得、バイトを後で書くリストから引いてるから時間がかかりそう
-                        string function = (from com in clsItemList.Comand where com.Value == comm[0] select com.Key).FirstOrDefault()
-                            // The encoder raises some opcodes by the operand form: +0x10 in binary_mode 2, +1 in 4, +1/+2 in 7, +4/+6 in 8.
-                            ?? (from com in clsItemList.commandlist let m = com.Value.binary_mode let d = comm[0] - com.Value.Com_No
-                                where d == 0x10 && m == 2 || d == 1 && (m == 4 || m == 7) || d == 2 && m == 7 || (d == 4 || d == 6) && m == 8 select com.Key).FirstOrDefault() ?? "";
+                        string function = (from com in clsItemList.Comand where com.Value == comm[0] select com.Key).FirstOrDefault() ?? "";
 
                         //modeを取得
                         switch (comm[1] >> 4)
@@ -811,8 +808,10 @@ namespace LDProgrammer
                                     arg1_num = comm[3];
                                     break;
                                 case 7:
-                                    arg1 = "S";
+                                    arg1 = "K";
                                     arg1_num = (comm[2] << 8) | comm[3];
+                                    if (clsItemList.commandlist.ContainsKey(function))
+                                        arg1_num += clsItemList.commandlist[function].arg1.min_K;
                                     break;
                             }
 
@@ -823,18 +822,20 @@ namespace LDProgrammer
                             if (func_info == null)
                             {
                                 arg1 += arg1_num.ToString();
-                                if ((comm[4] | comm[5]) == 0)
+                                arg1_length = comm[4];
+                                if (comm[5] == 0)
                                 {
                                     bit_num = -1;
                                     arg1_length = 0;
                                 }
                                 else
                                 {
-                                    for (int j = 0; j <= 15; j++)
+                                    for (int j = 0; j <= 7; j++)
                                     {
-                                        // Equals 1 only when j is the highest set bit, so the
-                                        // one-hot mask in bytes 4-5 yields its bit number.
-                                        if ((((comm[4] << 8) | comm[5]) >> j) == 1)
+                                        // Equals 1 only when j is the highest set bit, so a
+                                        // one-hot mask yields its bit number. Byte 4's upper-bit
+                                        // mask is read as a length, not as bits 8 to 15.
+                                        if ((comm[5] >> j) == 1)
                                         {
                                             bit_num = j;
                                             break;
@@ -852,14 +853,31 @@ namespace LDProgrammer
                                     OR_Flag = false;
                                 }
 
-                                int form = comm[0] - func_info.Com_No;
                                 switch (func_info.binary_mode)
                                 {
                                     //バイナリ仕様，引数は2つ、内部型なし
                                     case 0:
                                         {
                                             arg1 += arg1_num.ToString();
-                                            arg2 = "K" + ((comm[4] << 8) | comm[5]);
+
+                                            arg1_length = comm[4];
+
+                                            if (comm[5] == 0)
+                                            {
+                                                bit_num = -1;
+                                                arg1_length = 0;
+                                            }
+                                            else
+                                            {
+                                                for (int j = 0; j <= 7; j++)
+                                                {
+                                                    if ((comm[5] >> j) == 1)
+                                                    {
+                                                        bit_num = j;
+                                                        break;
+                                                    }
+                                                }
+                                            }
                                             break;
                                         }
                                     //バイナリ仕様，引数は２つ，内部型あり
@@ -867,12 +885,9 @@ namespace LDProgrammer
                                         {
                                             switch (function)
                                             {
-                                                case "TOF":
-                                                case "TP":
                                                 case "TON":
                                                     arg1 = "T";
                                                     break;
-                                                case "CTD":
                                                 case "CTU":
                                                     arg1 = "C";
                                                     break;
@@ -882,7 +897,10 @@ namespace LDProgrammer
                                             }
 
                                             arg1 += comm[3];
-                                            arg2 = (comm[1] == 1 ? "D" : "K") + ((comm[4] << 8) | comm[5]);
+                                            // Mode 1's second operand is always rebuilt as a
+                                            // decimal constant. The D flag set by the encoder is
+                                            // not read back.
+                                            arg2 = "K" + ((comm[4] << 8) | comm[5]);
 
                                             bit_num = -1;
                                             bit_num2 = -1;
@@ -893,14 +911,45 @@ namespace LDProgrammer
                                     //バイナリ仕様，引数は２つ，内部型＋（長さ＋）
                                     case 2:
                                         {
-                                            // Inverse of the combination codes in the low nibble: MOV's own, the compares', and with the
-                                            // opcode raised by 0x10 those with T, C or PC. D-to-D codes 0, 4, 8 and 12 carry the length.
-                                            string[] kinds = (function == "MOV" ? "D,D K,D C,D SD,D D,D T,D PC,D , D,D , , , D,D"
-                                                : form == 0x10 ? "K,T T,K T,T D,T T,D K,C C,K C,C D,C C,D K,PC PC,K PC,PC D,PC PC,D"
-                                                : "D,D K,D D,K , D,D , , , D,D , K,SD SD,K D,D SD,SD D,SD SD,D").Split(' ')[comm[1] & 0xf].Split(',');
-                                            arg1_length = (byte)(kinds[0] + kinds[1] == "DD" ? (comm[1] & 0xf) / 4 + 1 : 1);
-                                            arg1 = kinds[0] + ((comm[2] << 8) | comm[3]);
-                                            arg2 = kinds[1] + ((comm[4] << 8) | comm[5]);
+                                            // Inverse of the combination codes used for MOV and
+                                            // D-to-D in binary_mode 2. Other codes leave only the
+                                            // numeric text.
+                                            switch (comm[1] & 0xf)
+                                            {
+                                                case 0:
+                                                    arg1_length = 1;
+                                                    arg1 = "D";
+                                                    arg2 = "D";
+                                                    break;
+                                                case 1:
+                                                    arg1_length = 1;
+                                                    arg1 = "K";
+                                                    arg2 = "D";
+                                                    break;
+                                                case 2:
+                                                    arg1_length = 1;
+                                                    arg1 = "D";
+                                                    arg2 = "K";
+                                                    break;
+                                                case 4:
+                                                    arg1_length = 2;
+                                                    arg1 = "D";
+                                                    arg2 = "D";
+                                                    break;
+                                                case 8:
+                                                    arg1_length = 3;
+                                                    arg1 = "D";
+                                                    arg2 = "D";
+                                                    break;
+                                                case 12:
+                                                    arg1_length = 4;
+                                                    arg1 = "D";
+                                                    arg2 = "D";
+                                                    break;
+                                            }
+
+                                            arg1 += ((comm[2] << 8) | comm[3]).ToString();
+                                            arg2 += ((comm[4] << 8) | comm[5]).ToString();
 
                                             bit_num = -1;
                                             bit_num2 = -1;
@@ -911,8 +960,7 @@ namespace LDProgrammer
                                     //バイナリ仕様，引数が3つ
                                     case 3:
                                         {
-                                            // Byte 1 holds the length, not the type; operand 1 of these commands is always M.
-                                            if (func_info.arg1_enable) arg1 = "M" + arg1_num;
+                                            if (func_info.arg1_enable) arg1 += arg1_num.ToString();
                                             else arg1 = "";
 
                                             // Adds back the min_K offset removed during encoding.
@@ -922,7 +970,7 @@ namespace LDProgrammer
                                             bit_num = -1;
                                             bit_num2 = -1;
 
-                                            arg1_length = (byte)((comm[1] >> 4) + 1);
+                                            arg1_length = 0;
                                             arg2_length = 0;
 
                                             // For binary_mode 3 the high nibble held length minus
@@ -933,43 +981,13 @@ namespace LDProgrammer
 
                                             break;
                                         }
-
-                                    //バイナリ仕様，引数が3つ，第3引数は1バイトの定数
-                                    case 4:
-                                    case 6:
-                                        {
-                                            // FMOV from a constant is written as opcode + 1.
-                                            arg1 = (form == 1 ? "K" : "D") + ((comm[2] << 8) | comm[3]);
-                                            arg2 = "D" + ((comm[4] << 8) | comm[5]);
-                                            arg3 = "K" + comm[1];
-                                            break;
-                                        }
-
-                                    //バイナリ仕様，引数が3つ，第3引数はDの番地
-                                    case 7:
-                                        {
-                                            arg1 = (form == 2 ? "K" : "D") + ((comm[2] << 8) | comm[3]);
-                                            arg2 = (form == 1 ? "K" : "D") + ((comm[4] << 8) | comm[5]);
-                                            arg3 = "D" + comm[1];
-                                            break;
-                                        }
-
-                                    //バイナリ仕様，引数が3つ，第2引数はDの番地
-                                    case 8:
-                                        {
-                                            arg1 = (form == 4 ? "K" : "D") + ((comm[2] << 8) | comm[3]);
-                                            arg2 = "D" + comm[1];
-                                            arg3 = (form == 0 ? "K" : "D") + ((comm[4] << 8) | comm[5]);
-                                            break;
-                                        }
                                 }
                             }
                         }
 
-                        clsNemoniccs temp_nemo = arg3 == "" ? new clsNemoniccs(AND_Flag, OR_Flag, function, arg1, arg2, del_tbl) : new clsNemoniccs(function, arg1, arg2, arg3);
-                        temp_nemo.Length = new byte[] { arg1_length, arg2_length };
-                        temp_nemo.Source_bit = new int[] { bit_num, bit_num2 };
-                        temp_nemo.Out_flag = clsItemList.Check_Function_Out(comm[0]);
+                        clsNemoniccs temp_nemo = new clsNemoniccs(AND_Flag, OR_Flag, function, arg1, arg2, del_tbl) {
+                            Length = new byte[] { arg1_length, arg2_length }, Source_bit = new int[] { bit_num, bit_num2 } ,
+                            Out_flag = clsItemList.Check_Function_Out(comm[0]) };
 
                         nemolist.Add(temp_nemo);
                     }

@@ -403,7 +403,7 @@ namespace LDProgrammer
 			// The count operand is limited to 1 to 255, so a block operation always moves at least
 			// one word.
 			commandlist.Add("FMOV"		, new ld_command(0x89, true , new argument() { D = true, K = true, min_K = 0}, new argument() { D = true }, new argument() { K = true, max_K = 0xff, min_K = 1},  4));
-			commandlist.Add("BMOV"		, new ld_command(0x8E, true , new argument() { D = true}, new argument() { D = true }, new argument() { K = true, max_K = 0xff, min_K = 1},  4));
+			commandlist.Add("BMOV"		, new ld_command(0x8B, true , new argument() { D = true}, new argument() { D = true }, new argument() { K = true, max_K = 0xff, min_K = 1},  4));
 			commandlist.Add("ANDD"		, new ld_command(0xC0, true , new argument() { D = true, K = true}, new argument() { D = true }, new argument() { D = true , K = true}, 8));
 			commandlist.Add("ORD"		, new ld_command(0xC1, true , new argument() { D = true, K = true}, new argument() { D = true }, new argument() { D = true , K = true}, 8));
 			// The shift amount is limited to 1 to 15.

@@ -175,26 +175,10 @@ namespace LDProgrammer
             englishToolStripMenuItem.CheckedChanged += englishToolStripMenuItem_CheckedChanged;
         }
 
-        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         /// <summary>Undoes the last edit of the active ladder editor.</summary>
         private void undoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Get_Select_Form()?.Undo();
-        }
-
-        /// <summary>Edit &gt; Build: compiles the active editor's ladder to FilePass\Logic\&lt;Name&gt;.bin.</summary>
-        private void buildToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            frmLD frm = Get_Select_Form();
-            if (frm != null)
-            {
-                int line = clsCompile.Build(share.ld_list[frm.Name]);
-                MessageBox.Show(line < 0 ? Properties.Resources.frmBuildResult_70 : Properties.Resources.frmBuildResult_75 + "\r\n" + line);
-            }
         }
 
         /// <summary>Stops online mode: ends the monitoring of every open ladder editor.</summary>
@@ -260,7 +244,6 @@ namespace LDProgrammer
             deleteRangeToolStripMenuItem.Visible = level == 3;
             commentToolStripMenuItem1.Visible = level == 3;
             toolStripMenuItemChangeIB.Visible = level == 3;
-            logicDownloadToolStripMenuItem.Visible = level == 3;
             addToolStripMenuItem3.Visible = level == 1;
             inportToolStripMenuItem1.Visible = level == 1;
             deleteToolStripMenuItem.Visible = level == 2;
@@ -268,69 +251,6 @@ namespace LDProgrammer
             monitorStartToolStripMenuItem.Visible = level == 2;
             monitorStopToolStripMenuItem.Visible = level == 2;
             (device ? contextMenuStrip_Device : contextMenuStrip_Logic).Show(treeView_Exploer, e.Location);
-        }
-    
-        private void discoveryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            using (frmDiscovery frm = new frmDiscovery())
-            {
-                frm.ShowDialog(this);
-            }
-        }
-
-        private void firmwareUpdateToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            using (frmFirmwareUpdate frm = new frmFirmwareUpdate())
-            {
-                frm.ShowDialog(this);
-            }
-        }
-
-        private void hostClearToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            if (FilePass != "")
-            {
-                new frmHostClear2(share, null, PC_Address_String).Show(this);
-            }
-        }
-
-        private void lifeTimeToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            if (FilePass != "")
-            {
-                frmLifeTime frm = new frmLifeTime(share, PC_Address_String);
-                frm.MdiParent = this;
-                frm.Show();
-            }
-        }
-
-        private void currentMonitorToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            if (FilePass != "")
-            {
-                new frmCurrentMonitor2(clsshare_method.Get_Node_List(share).Keys.ToArray()).Show(this);
-            }
-        }
-
-        private void autoDownloadToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            if (FilePass != "")
-            {
-                using (frmAutoDownload frm = new frmAutoDownload(share))
-                {
-                    frm.ShowDialog(this);
-                }
-            }
-        }
-
-        /// <summary>Node &gt; Download Logic: writes the node's ladder to its unit.</summary>
-        private void logicDownloadToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            TreeNode node = treeView_Exploer.SelectedNode;
-            using (frmLogicDL_Single frm = new frmLogicDL_Single(share, share.network_list[node.Parent.Text][Convert.ToInt32(node.Name.Replace("Node", ""))]))
-            {
-                frm.ShowDialog(this);
-            }
         }
 }
 }

@@ -22,15 +22,12 @@ namespace LDProgrammer
             this.inportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.languageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.TimeoutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.japaneseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.englishToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.undoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.insertToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deletToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.commentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.buildToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stopToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.lDRecorderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jogMultiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -52,13 +49,6 @@ namespace LDProgrammer
             this.deleteRangeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.commentToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemChangeIB = new System.Windows.Forms.ToolStripMenuItem();
-            this.discoveryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.firmwareUpdateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.hostClearToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.lifeTimeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.currentMonitorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.autoDownloadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.logicDownloadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addToolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
             this.inportToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -95,30 +85,21 @@ namespace LDProgrammer
             this.toolStripSeparator1,
             this.inportToolStripMenuItem,
             this.languageToolStripMenuItem,
-            this.TimeoutToolStripMenuItem,
-            this.toolStripSeparator2,
-            this.exitToolStripMenuItem});
+            this.TimeoutToolStripMenuItem});
             resources.ApplyResources(this.fileToolStripMenuItem, "fileToolStripMenuItem");
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.editToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.undoToolStripMenuItem,
             this.insertToolStripMenuItem,
             this.deletToolStripMenuItem,
-            this.commentToolStripMenuItem,
-            this.buildToolStripMenuItem});
+            this.commentToolStripMenuItem});
             resources.ApplyResources(this.editToolStripMenuItem, "editToolStripMenuItem");
             this.editToolStripMenuItem.Name = "editToolStripMenuItem";
             this.onlineToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.stopToolStripMenuItem1,
             this.lDRecorderToolStripMenuItem,
             this.jogMultiToolStripMenuItem,
-            this.金具診断ToolStripMenuItem,
-            this.discoveryToolStripMenuItem,
-            this.firmwareUpdateToolStripMenuItem,
-            this.hostClearToolStripMenuItem,
-            this.lifeTimeToolStripMenuItem,
-            this.currentMonitorToolStripMenuItem,
-            this.autoDownloadToolStripMenuItem});
+            this.金具診断ToolStripMenuItem});
             resources.ApplyResources(this.onlineToolStripMenuItem, "onlineToolStripMenuItem");
             this.onlineToolStripMenuItem.Name = "onlineToolStripMenuItem";
             this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -152,10 +133,6 @@ namespace LDProgrammer
             resources.ApplyResources(this.TimeoutToolStripMenuItem, "TimeoutToolStripMenuItem");
             this.TimeoutToolStripMenuItem.Name = "TimeoutToolStripMenuItem";
             this.TimeoutToolStripMenuItem.Click += new System.EventHandler(this.TimeoutToolStripMenuItem_Click_1);
-            this.toolStripSeparator2.Name = "toolStripSeparator2";
-            resources.ApplyResources(this.exitToolStripMenuItem, "exitToolStripMenuItem");
-            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
-            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             resources.ApplyResources(this.japaneseToolStripMenuItem, "japaneseToolStripMenuItem");
             this.japaneseToolStripMenuItem.Name = "japaneseToolStripMenuItem";
             this.japaneseToolStripMenuItem.CheckOnClick = true;
@@ -176,9 +153,6 @@ namespace LDProgrammer
             this.commentToolStripMenuItem.Name = "commentToolStripMenuItem";
             this.commentToolStripMenuItem.CheckOnClick = true;
             this.commentToolStripMenuItem.Click += new System.EventHandler(this.commentToolStripMenuItem_Click);
-            resources.ApplyResources(this.buildToolStripMenuItem, "buildToolStripMenuItem");
-            this.buildToolStripMenuItem.Name = "buildToolStripMenuItem";
-            this.buildToolStripMenuItem.Click += new System.EventHandler(this.buildToolStripMenuItem_Click);
             resources.ApplyResources(this.stopToolStripMenuItem1, "stopToolStripMenuItem1");
             this.stopToolStripMenuItem1.Name = "stopToolStripMenuItem1";
             this.stopToolStripMenuItem1.Click += new System.EventHandler(this.stopToolStripMenuItem1_Click);
@@ -253,27 +227,6 @@ namespace LDProgrammer
             resources.ApplyResources(this.toolStripMenuItemChangeIB, "toolStripMenuItemChangeIB");
             this.toolStripMenuItemChangeIB.Name = "toolStripMenuItemChangeIB";
             this.toolStripMenuItemChangeIB.Click += new System.EventHandler(this.toolStripMenuItemChangeIB_Click);
-            resources.ApplyResources(this.discoveryToolStripMenuItem, "discoveryToolStripMenuItem");
-            this.discoveryToolStripMenuItem.Name = "discoveryToolStripMenuItem";
-            this.discoveryToolStripMenuItem.Click += new System.EventHandler(this.discoveryToolStripMenuItem_Click);
-            resources.ApplyResources(this.firmwareUpdateToolStripMenuItem, "firmwareUpdateToolStripMenuItem");
-            this.firmwareUpdateToolStripMenuItem.Name = "firmwareUpdateToolStripMenuItem";
-            this.firmwareUpdateToolStripMenuItem.Click += new System.EventHandler(this.firmwareUpdateToolStripMenuItem_Click);
-            resources.ApplyResources(this.hostClearToolStripMenuItem, "hostClearToolStripMenuItem");
-            this.hostClearToolStripMenuItem.Name = "hostClearToolStripMenuItem";
-            this.hostClearToolStripMenuItem.Click += new System.EventHandler(this.hostClearToolStripMenuItem_Click);
-            resources.ApplyResources(this.lifeTimeToolStripMenuItem, "lifeTimeToolStripMenuItem");
-            this.lifeTimeToolStripMenuItem.Name = "lifeTimeToolStripMenuItem";
-            this.lifeTimeToolStripMenuItem.Click += new System.EventHandler(this.lifeTimeToolStripMenuItem_Click);
-            resources.ApplyResources(this.currentMonitorToolStripMenuItem, "currentMonitorToolStripMenuItem");
-            this.currentMonitorToolStripMenuItem.Name = "currentMonitorToolStripMenuItem";
-            this.currentMonitorToolStripMenuItem.Click += new System.EventHandler(this.currentMonitorToolStripMenuItem_Click);
-            resources.ApplyResources(this.autoDownloadToolStripMenuItem, "autoDownloadToolStripMenuItem");
-            this.autoDownloadToolStripMenuItem.Name = "autoDownloadToolStripMenuItem";
-            this.autoDownloadToolStripMenuItem.Click += new System.EventHandler(this.autoDownloadToolStripMenuItem_Click);
-            resources.ApplyResources(this.logicDownloadToolStripMenuItem, "logicDownloadToolStripMenuItem");
-            this.logicDownloadToolStripMenuItem.Name = "logicDownloadToolStripMenuItem";
-            this.logicDownloadToolStripMenuItem.Click += new System.EventHandler(this.logicDownloadToolStripMenuItem_Click);
             resources.ApplyResources(this.addToolStripMenuItem3, "addToolStripMenuItem3");
             this.addToolStripMenuItem3.Name = "addToolStripMenuItem3";
             this.addToolStripMenuItem3.Click += new System.EventHandler(this.addToolStripMenuItem3_Click);
@@ -327,8 +280,7 @@ namespace LDProgrammer
             this.delToolStripMenuItem,
             this.deleteRangeToolStripMenuItem,
             this.commentToolStripMenuItem1,
-            this.toolStripMenuItemChangeIB,
-            this.logicDownloadToolStripMenuItem});
+            this.toolStripMenuItemChangeIB});
             this.contextMenuStrip_Device.Name = "contextMenuStrip_Device";
             this.contextMenuStrip_Logic.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.addToolStripMenuItem3,
@@ -377,15 +329,12 @@ namespace LDProgrammer
         private System.Windows.Forms.ToolStripMenuItem inportToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem languageToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem TimeoutToolStripMenuItem;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem japaneseToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem englishToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem undoToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem insertToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem deletToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem commentToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem buildToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stopToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem lDRecorderToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem jogMultiToolStripMenuItem;
@@ -407,13 +356,6 @@ namespace LDProgrammer
         private System.Windows.Forms.ToolStripMenuItem deleteRangeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem commentToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemChangeIB;
-        private System.Windows.Forms.ToolStripMenuItem discoveryToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem firmwareUpdateToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem hostClearToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem lifeTimeToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem currentMonitorToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem autoDownloadToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem logicDownloadToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addToolStripMenuItem3;
         private System.Windows.Forms.ToolStripMenuItem inportToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;

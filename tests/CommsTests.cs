@@ -78,15 +78,6 @@ namespace LDProgrammer.Tests
             return (bool)t.GetMethod("Uploade").Invoke(Activator.CreateInstance(t, true), new object[] { ip, user, file });
         }
 
-        /// <summary>A logic .bin: CConvertBinary header + body.</summary>
-        static byte[] Logic(string name, int records)
-        {
-            byte[] body = Enumerable.Range(0, records * 6).Select(i => (byte)(i * 7)).ToArray();
-            Type t = typeof(clstcp_com).Assembly.GetType("LDProgrammer.CConvertBinary");
-            byte[] header = (byte[])t.GetMethod("CreateHeaderBlock").Invoke(null, new object[] { 1, name, body });
-            return header.Concat(body).ToArray();
-        }
-
         static clstcp_com Tcp(string ip = IBUnitFixture.Unit)
         {
             clstcp_com tcp = new clstcp_com(ip);
@@ -121,8 +112,7 @@ namespace LDProgrammer.Tests
         {
             using (TempDir dir = new TempDir())
             {
-                string file = Path.Combine(dir.Path, "a.bin");
-                File.WriteAllBytes(file, Logic("LOGIC_A", 20));
+                string file = LogicBin.Write(dir.Path, "LOGIC_A", 1, 20);
                 Assert.True(Upload(IBUnitFixture.Unit, "user0", file));
                 Assert.True(Upload(IBUnitFixture.Unit, "user1", file));
                 clstcp_com tcp = Tcp();
@@ -147,8 +137,8 @@ namespace LDProgrammer.Tests
         {
             using (TempDir dir = new TempDir())
             {
-                string bin = Path.Combine(dir.Path, "b.bin"), backup = Path.Combine(dir.Path, "b");
-                byte[] logic = Logic("LOGIC_B", 4), data = Enumerable.Range(0, 1200).Select(i => (byte)i).ToArray();
+                string backup = Path.Combine(dir.Path, "b");
+                byte[] logic = File.ReadAllBytes(LogicBin.Write(dir.Path, "LOGIC_B", 1, 4)), data = Enumerable.Range(0, 1200).Select(i => (byte)i).ToArray();
                 File.WriteAllBytes(backup, data);
                 clstcp_com tcp = Tcp();
                 Assert.True(tcp.Clear_Zip());
@@ -177,9 +167,7 @@ namespace LDProgrammer.Tests
                 f.DialogResult = DialogResult.OK;
             }))
             {
-                string file = Path.Combine(dir.Path, "c.bin");
-                File.WriteAllBytes(file, Logic("C", 1));
-                Assert.False(Upload(IBUnitFixture.Unit, "user9", file));
+                Assert.False(Upload(IBUnitFixture.Unit, "user9", LogicBin.Write(dir.Path, "C", 1, 1)));
             }
             Assert.StartsWith("InternetConnect Error:(12015)\nThe request to connect and log on to an FTP server failed.", text);
         });

@@ -71,20 +71,15 @@ namespace LDProgrammer.Tests
             return i < 0 ? "" : "L" + (i + 1);
         }
 
-        /// <summary>Opens the ladder and builds it (Edit &gt; Build), as the user does.</summary>
-        static void Build(frmMain main, string name)
+        /// <summary>File &gt; Import Logic of a .bin the test writes; node then runs it.</summary>
+        static void Import(frmMain main, string name, int node)
         {
-            TreeView tree = App.Field<TreeView>(main, "treeView_Exploer");
-            clsLDData ld = main.share.ld_list[name];
-            typeof(frmMain).GetMethod("treeView_Exploer_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { tree,
-                new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes[1].Nodes[name].Nodes["Program"], MouseButtons.Left, 1, 0, 0) });
-            Assert.True(Pump(() => ld.frmld != null && main.ActiveMdiChild == ld.frmld));
-            using (new Dialogs(f => f.DialogResult = DialogResult.OK))
+            using (new Dialogs(Dialogs.Pick(LogicBin.Write(frmMain.FilePass, name, 51, 20))))
             {
-                App.Click("buildToolStripMenuItem_Click");
+                App.Click("inportToolStripMenuItem_Click");
             }
-            ld.frmld.Close();
-            Assert.True(ld.compile_end_flag);
+            Assert.True(main.share.ld_list.ContainsKey(name));
+            main.share.network_list[OnlineUnits.Net][node].LogicName = name;
         }
 
         /// <summary>Pumps the UI until cond holds or s seconds pass.</summary>
@@ -133,8 +128,9 @@ namespace LDProgrammer.Tests
                 Pump(() => CNetworkState.node_list.ContainsKey(OnlineUnits.Net) && CNetworkState.node_list[OnlineUnits.Net].Count == 2);
                 Dialogs.Handler(f, "btn_Close_Click");
             }))
+            using (frmDiscovery frm = new frmDiscovery())
             {
-                App.Click("discoveryToolStripMenuItem_Click");
+                frm.ShowDialog();
             }
             Thread.Sleep(100);
             Assert.Equal(new[] { 51, 52 }, CNetworkState.node_list[OnlineUnits.Net].OrderBy(n => n));
@@ -144,9 +140,8 @@ namespace LDProgrammer.Tests
         [Fact]
         public void HostClear_ReadsErrorState_ClearsHostAndHistory() => Ui.Run(() =>
         {
-            Project();
-            App.Click("hostClearToolStripMenuItem_Click");
-            frmHostClear2 hc = Open<frmHostClear2>();
+            frmHostClear2 hc = new frmHostClear2(Project().share, null, Pc);
+            hc.Show();
             ListView list = App.Field<ListView>(hc, "listView1");
             Assert.True(Pump(() => list.Items.Cast<ListViewItem>().All(i => i.SubItems[1].Text == Resources.HostClear_NoError)));
             list.Items[0].Selected = true;
@@ -169,9 +164,8 @@ namespace LDProgrammer.Tests
         [Fact]
         public void ErrorHistory_ListsEachUnit() => Ui.Run(() =>
         {
-            Project();
-            App.Click("hostClearToolStripMenuItem_Click");
-            frmHostClear2 hc = Open<frmHostClear2>();
+            frmHostClear2 hc = new frmHostClear2(Project().share, null, Pc);
+            hc.Show();
             App.Field<ListView>(hc, "listView1").Items[1].Selected = true;
             TreeNode[] nodes = null;
             string shown = null;
@@ -197,13 +191,8 @@ namespace LDProgrammer.Tests
             frmMain main = Project();
             Param(U1, 20, 2, 1500);
             Param(U1, 20, 3, 300);
-            // an MDI child loads once the main window shows (its start dialog is cancelled)
-            using (new Dialogs())
-            {
-                main.Show();
-            }
-            App.Click("lifeTimeToolStripMenuItem_Click");
-            frmLifeTime lt = main.MdiChildren.OfType<frmLifeTime>().Last();
+            frmLifeTime lt = new frmLifeTime(main.share, Pc);
+            lt.Show();
             ListView list = App.Field<ListView>(lt, "listView1");
             int ma = App.Field<ColumnHeader>(lt, "columnHeader_ma").Index;
             Assert.True(Pump(() => list.Items[0].SubItems[ma].Text == "010% / 002% / 000%"));
@@ -227,33 +216,6 @@ namespace LDProgrammer.Tests
             Dialogs.Handler(lt, "reloadToolStripMenuItem_Click");
             Assert.True(Pump(() => list.Items[0].SubItems[ma].Text == "020% / 002% / 000%"));
             lt.Close();
-        });
-
-        [Fact]
-        public void CurrentMonitor_ShowsTheUnitsCurrents() => Ui.Run(() =>
-        {
-            Project();
-            Param(U1, 21, 1, 1);
-            Param(U1, 21, 3, 1);
-            try
-            {
-                App.Click("currentMonitorToolStripMenuItem_Click");
-                frmCurrentMonitorSetting set = Open<frmCurrentMonitorSetting>();
-                App.Field<ComboBox>(set, "readOnlyComboBox1").SelectedIndex = 0;
-                Dialogs.Handler(set, "button_start_Click");
-                Label a = App.Field<Label>(set, "label_1A_MAX_C"), b = App.Field<Label>(set, "label_1B_MAX_C");
-                Assert.True(Pump(() => a.Text == "1.0A"), a.Text);
-                Assert.Equal("0.0A", b.Text);
-                Assert.True(App.Field<Button>(set, "button_stop").Enabled);
-                Dialogs.Handler(set, "button_stop_Click");
-                set.Close();
-                Assert.Empty(Application.OpenForms.OfType<frmCurrentMonitor2>());
-            }
-            finally
-            {
-                Param(U1, 21, 1, 0);
-                Param(U1, 21, 3, 0);
-            }
         });
 
         [Fact]
@@ -363,7 +325,7 @@ namespace LDProgrammer.Tests
         [Fact]
         public void FirmwareUpdate_WritesNxpImage_UnitsReportItsVersion() => Ui.Run(() =>
         {
-            Project();
+            frmMain main = Project();
             string image = Path.Combine(frmMain.FilePass, "ib-e05.bin");
             File.WriteAllBytes(image, System.Text.Encoding.ASCII.GetBytes("IDK_IB-E05 VER_10000200 ").Concat(new byte[600]).ToArray());
             Form fw = null;
@@ -378,8 +340,10 @@ namespace LDProgrammer.Tests
                 Call(f, "button_nxp_file_Click", App.Field<Button>(f, "button_nxp_file"));
                 Dialogs.Handler(f, "button_nxp_uppdate_Click");
             }, Dialogs.Pick(image), Dialogs.Answer(DialogResult.OK), Dialogs.Answer(DialogResult.OK)))
+            using (frmFirmwareUpdate frm = new frmFirmwareUpdate())
             {
-                App.Click("firmwareUpdateToolStripMenuItem_Click");
+                // its end returns to the main window (Direct_Transitipn)
+                frm.ShowDialog(main);
             }
             Assert.Equal(new[] { "[51, OK]", "[52, OK]" }, App.Field<System.Collections.IEnumerable>(fw, "firmware_result").Cast<object>().Select(r => r.ToString()));
             Assert.Equal(new uint[] { 0x10000200, 0x10000200 }, new[] { U1, U2 }.Select(NxpVersion));
@@ -389,8 +353,6 @@ namespace LDProgrammer.Tests
         public void LogicDownload_UncompiledLogic_SaysSo() => Ui.Run(() =>
         {
             frmMain main = Project(51);
-            TreeView tree = App.Field<TreeView>(main, "treeView_Exploer");
-            tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[OnlineUnits.Net].Nodes["Node51"];
             string shown = null;
             using (new Dialogs(f =>
             {
@@ -399,23 +361,18 @@ namespace LDProgrammer.Tests
                 shown = dl.Get_Label();
                 f.Close();
             }))
+            using (frmLogicDL_Single frm = new frmLogicDL_Single(main.share, main.share.network_list[OnlineUnits.Net][51]))
             {
-                App.Click("logicDownloadToolStripMenuItem_Click");
+                frm.ShowDialog();
             }
             Assert.Equal(Resources.frmLogicDL_Single_247, shown);
         });
 
         [Fact]
-        public void LogicDownload_BuiltLogic_UnitHoldsIt() => Ui.Run(() =>
+        public void LogicDownload_ImportedBin_UnitHoldsIt() => Ui.Run(() =>
         {
-            frmMain main = Project(51);
-            using (new Dialogs())
-            {
-                main.Show();
-            }
-            Build(main, "L1");
-            TreeView tree = App.Field<TreeView>(main, "treeView_Exploer");
-            tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[OnlineUnits.Net].Nodes["Node51"];
+            frmMain main = Project();
+            Import(main, "L1", 51);
             string shown = null;
             using (new Dialogs(f =>
             {
@@ -425,8 +382,9 @@ namespace LDProgrammer.Tests
                 shown = dl.Get_Label();
                 f.Close();
             }))
+            using (frmLogicDL_Single frm = new frmLogicDL_Single(main.share, main.share.network_list[OnlineUnits.Net][51]))
             {
-                App.Click("logicDownloadToolStripMenuItem_Click");
+                frm.ShowDialog();
             }
             Assert.Equal(Resources.frmLogicDL_Single_336, shown);
             clstcp_com tcp = new clstcp_com(U1);
@@ -435,24 +393,15 @@ namespace LDProgrammer.Tests
             Assert.True(tcp.Read_Heder_Information(out header));
             Assert.Equal(File.ReadAllBytes(Path.Combine(frmMain.FilePass, "Logic", "L1.bin")).Take(32), header);
             Assert.True(tcp.Logic_SumCheck_Self());
-            string name;
-            DateTime built;
-            int length;
-            Assert.True(tcp.Read_Zip_Information(out name, out built, out length));
-            Assert.Equal(new object[] { "L1", new FileInfo(Path.Combine(frmMain.FilePass, "Logic", "backup", "L1")).Length }, new object[] { name, (long)length });
             tcp.Closed();
         });
 
         [Fact]
         public void AutoDownload_WritesEachNodesNeighbours_ReportsCompleted() => Ui.Run(() =>
         {
-            frmMain main = Project(51, 52);
-            using (new Dialogs())
-            {
-                main.Show();
-            }
-            Build(main, "L1");
-            Build(main, "L2");
+            frmMain main = Project();
+            Import(main, "L1", 51);
+            Import(main, "L2", 52);
             main.share.network_list[OnlineUnits.Net][51].param["03-01"].value = 3;
             main.share.network_list[OnlineUnits.Net][52].param["03-01"].value = 2;
             string[][] rows = null;
@@ -464,8 +413,9 @@ namespace LDProgrammer.Tests
                 rows = App.Field<ListView>(f, "listView1").Items.Cast<ListViewItem>().Select(i => new[] { i.Text, i.SubItems[1].Text, i.SubItems[2].Text }).ToArray();
                 Dialogs.Handler(f, "button_Close_Click");
             }, Dialogs.Note(texts)))
+            using (frmAutoDownload frm = new frmAutoDownload(main.share))
             {
-                App.Click("autoDownloadToolStripMenuItem_Click");
+                frm.ShowDialog();
             }
             Assert.Equal(new[] { Resources.frmAutoDownload_1408 }, texts);
             string na = Resources.AutoDownload_NA, done = Resources.AutoDownload_Completed;

@@ -111,6 +111,22 @@ namespace LDProgrammer.Tests
         public void Dispose() { timer.Stop(); timer.Dispose(); }
     }
 
+    /// <summary>A logic .bin as File &gt; Import Logic reads it: a 32-byte header (date, time, version, checksum, record count, name) and 6-byte records.</summary>
+    public static class LogicBin
+    {
+        public static string Write(string dir, string name, int version, int records, int sumError = 0)
+        {
+            byte[] body = Enumerable.Range(0, records * 6).Select(i => (byte)(i * 7 + 3)).ToArray();
+            DateTime t = DateTime.Now;
+            int date = ((t.Year - 2000) << 9) | (t.Month << 5) | t.Day, time = (t.Hour << 11) | (t.Minute << 5) | (t.Second / 2);
+            byte[] header = new[] { date >> 8, date, time >> 8, time, version, body.Sum(x => x) + sumError, records >> 8, records }.Select(x => (byte)x)
+                .Concat(System.Text.Encoding.ASCII.GetBytes(name.PadRight(24))).ToArray();
+            string path = System.IO.Path.Combine(dir, name + "_" + version + ".bin");
+            File.WriteAllBytes(path, header.Concat(body).ToArray());
+            return path;
+        }
+    }
+
     /// <summary>A fresh temporary folder for one test.</summary>
     public sealed class TempDir : IDisposable
     {

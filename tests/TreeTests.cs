@@ -100,17 +100,6 @@ namespace LDProgrammer.Tests
             return Enumerable.Range(first, last - first + 1).Select(i => group.ToString("00") + "-" + i.ToString("00")).ToArray();
         }
 
-        /// <summary>A logic .bin as the compiler writes it (CConvertBinary header + 6-byte records).</summary>
-        static string Bin(string dir, string name, int version, int records, int sumError = 0)
-        {
-            byte[] body = Enumerable.Range(0, records * 6).Select(i => (byte)(i * 7 + 3)).ToArray();
-            byte[] header = CConvertBinary.CreateHeaderBlock(version, name, body);
-            header[5] += (byte)sumError;
-            string path = Path.Combine(dir, name + "_" + version + ".bin");
-            File.WriteAllBytes(path, header.Concat(body).ToArray());
-            return path;
-        }
-
         /// <summary>Runs a test body on a new project; the main window is left with no project.</summary>
         static void Run(IB_Series series, Action<frmMain> body) => Ui.Run(() =>
         {
@@ -345,7 +334,7 @@ namespace LDProgrammer.Tests
                 var types = new[] { clsNodeProperty.axis_type.Axis2, clsNodeProperty.axis_type.Axis3, clsNodeProperty.axis_type.IO };
                 for (int v = 51; v <= 53; v++)
                 {
-                    using (var d = new Dialogs()) { Assert.True(ImportBin(Bin(dir.Path, "L" + v, v, 10))); Assert.Empty(d.Seen); }
+                    using (var d = new Dialogs()) { Assert.True(ImportBin(LogicBin.Write(dir.Path, "L" + v, v, 10))); Assert.Empty(d.Seen); }
                     var ld = main.share.ld_list["L" + v];
                     Assert.Equal(types[v - 51], ld.comment_type[0]);
                     Assert.Equal(10 * 6 + 32, ld.logic_size);
@@ -353,9 +342,9 @@ namespace LDProgrammer.Tests
                 }
                 Assert.True((DateTime.Now - main.share.ld_list["L51"].created_date).TotalMinutes < 2);
 
-                using (new Dialogs(Dialogs.Note(msgs, DialogResult.OK))) Assert.False(ImportBin(Bin(dir.Path, "OLD", 50, 4)));
-                using (var d = new Dialogs()) { ImportBin(Bin(dir.Path, "BADSUM", 51, 4, 1)); Assert.Empty(d.Seen); }
-                using (new Dialogs(Dialogs.Note(msgs, DialogResult.OK))) ImportBin(Bin(dir.Path, "L51", 52, 4));
+                using (new Dialogs(Dialogs.Note(msgs, DialogResult.OK))) Assert.False(ImportBin(LogicBin.Write(dir.Path, "OLD", 50, 4)));
+                using (var d = new Dialogs()) { ImportBin(LogicBin.Write(dir.Path, "BADSUM", 51, 4, 1)); Assert.Empty(d.Seen); }
+                using (new Dialogs(Dialogs.Note(msgs, DialogResult.OK))) ImportBin(LogicBin.Write(dir.Path, "L51", 52, 4));
                 Assert.Equal(new[] { Resources.frmMain_4545, Resources.frmMain_4316 }, msgs.Select(m => m.Split('\r')[0]));
                 Assert.Equal(new[] { "L51", "L52", "L53" }, main.share.ld_list.Keys);
                 Assert.Equal(clsNodeProperty.axis_type.Axis2, main.share.ld_list["L51"].comment_type[0]);
@@ -377,7 +366,7 @@ namespace LDProgrammer.Tests
         {
             using (var dir = new TempDir())
             {
-                ImportBin(Bin(dir.Path, "LA", 51, 3));
+                ImportBin(LogicBin.Write(dir.Path, "LA", 51, 3));
                 main.Tree_Reflesh();
                 AddNodes(Device, "10.6.6.xx", 1, 1);
                 App.Click("saveToolStripMenuItem_Click");
@@ -418,7 +407,7 @@ namespace LDProgrammer.Tests
         {
             using (var dir = new TempDir())
             {
-                ImportBin(Bin(dir.Path, "LX", 53, 2));
+                ImportBin(LogicBin.Write(dir.Path, "LX", 53, 2));
                 main.Tree_Reflesh();
                 main.share.ld_list["LX"].writer_name = "me";
                 Tree.SelectedNode = Tree.Nodes[0].Nodes[1].Nodes["LX"];
