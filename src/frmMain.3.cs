@@ -213,7 +213,7 @@ namespace LDProgrammer
             var NodeNo_list = clsshare_method.Get_Node_List(share).Select(item => item.Key);
             if (NodeNo_list.Any())
             {
-                frmJOG_Multi frm = new frmJOG_Multi(NodeNo_list.ToArray());
+                frmJog_Control frm = new frmJog_Control(NodeNo_list.ToArray());
                 frm.ShowDialog();
             }
         }

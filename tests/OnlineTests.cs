@@ -254,24 +254,34 @@ namespace LDProgrammer.Tests
         });
 
         [Fact]
-        public void Jog_RunsMotorA_AndSwitchesOffOnClose() => Ui.Run(() =>
+        public void Jog_PicksAUnit_RunsMotorA_SwitchesAnOutput() => Ui.Run(() =>
         {
             Project();
-            ulong[] running = null;
+            var regs = new List<ulong[]>();
+            Func<ulong[]> read = () => new[] { 1, 2, 3, 5, 6 }.Select(r => Param(U2, 21, r)).ToArray();
             using (new Dialogs(f =>
             {
-                frmJog_Control jog = App.Field<FlowLayoutPanel>(f, "flowLayoutPanel1").Controls.OfType<frmJog_Control>().First();
-                Assert.Equal(U1, App.Field<ComboBox>(jog, "comboBox_ip").Text);
-                Dialogs.Handler(jog, "button_enable_Click");
-                Call(jog, "button_MA_Click", App.Field<Button>(jog, "button_MA"));
-                running = new[] { Param(U1, 21, 1), Param(U1, 21, 2), Param(U1, 21, 3), Param(U1, 21, 6) };
-                f.Close();
+                ComboBox ip = App.Field<ComboBox>(f, "comboBox_ip");
+                Assert.Equal(new[] { U1, U2 }, ip.Items.Cast<string>());
+                ip.SelectedIndex = 1;
+                App.Field<Button>(f, "button_enable").PerformClick();
+                regs.Add(read());
+                App.Field<RadioButton>(f, "radioButton_CW_MA").Checked = true;
+                App.Field<Button>(f, "button_MA").PerformClick();
+                regs.Add(read());
+                App.Field<Button>(f, "button_MA").PerformClick();
+                App.Field<CheckBox>(f, "checkBox2").Checked = true;
+                App.Field<Button>(f, "button_ROut").PerformClick();
+                regs.Add(read());
+                App.Field<Button>(f, "bt_close").PerformClick();
             }))
             {
                 App.Click("jogMultiToolStripMenuItem_Click");
             }
-            Assert.Equal(new ulong[] { 1, 1, 1, 1 }, running);
-            Assert.Equal(new ulong[] { 0, 0, 0, 0 }, new[] { 1, 2, 3, 6 }.Select(s => Param(U1, 21, s)));
+            regs.Add(read());
+            // motor A and B enable, motor A command, outputs, output enable
+            Assert.Equal(new[] { new ulong[] { 1, 1, 0, 0, 1 }, new ulong[] { 1, 1, 1, 0, 1 }, new ulong[] { 1, 1, 0, 2, 1 }, new ulong[5] }, regs);
+            Assert.Equal(0UL, Param(U1, 21, 1));
         });
 
         [Fact]
