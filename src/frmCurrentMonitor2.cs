@@ -10,9 +10,9 @@ using System.Windows.Forms;
 namespace LDProgrammer
 {
     /// <summary>
-    /// Current and speed monitor: graphs of the motor currents and speeds of up to five boards,
+    /// Fitting diagnosis (Online > 金具診断): graphs of the motor currents and speeds of up to five boards,
     /// chosen and started in frmCurrentMonitorSetting, which this window opens and which closes it.
-    /// After Current_Monitor_Start (0C 03) each board sends datagrams to PC:40002:
+    /// After Current_Monitor_Start (0C 03) each board sends datagrams to PC:40002, PC being the address chosen in frmSelectIP:
     /// packet type 7, two reserved bytes, then six little-endian Int16 values:
     /// current A, B, C in tenths of an ampere and speed A, B, C in rpm (as the monitor packets 3, 4, 6).
     /// </summary>
@@ -21,14 +21,16 @@ namespace LDProgrammer
         /// <summary>Samples kept per channel: the graph width and the min/max/average window.</summary>
         private const int SAMPLE_COUNT = 200;
         private readonly frmCurrentMonitorSetting setting;
+        private readonly string pc_ip;
         private string[] monitor_ips = new string[0];
         private UdpClient udp;
         private Dictionary<string, LinkedList<int>[]> current_list = new Dictionary<string, LinkedList<int>[]>();
         private Dictionary<string, LinkedList<int>[]> rpm_list = new Dictionary<string, LinkedList<int>[]>();
 
-        public frmCurrentMonitor2(string[] ib_list)
+        public frmCurrentMonitor2(string[] ib_list, string ip)
         {
             InitializeComponent();
+            pc_ip = ip;
             setting = new frmCurrentMonitorSetting(ib_list, this);
         }
 
@@ -44,34 +46,28 @@ namespace LDProgrammer
         public bool Start()
         {
             string[] ips = setting.monitor_list;
-            IPAddress pc;
             if (ips == null)
             {
-                return false;
-            }
-            if (!IPAddress.TryParse(frmMain.PC_Address_String, out pc))
-            {
-                MessageBox.Show(Start_Failed("PC " + frmMain.PC_Address_String), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
             current_list = ips.ToDictionary(ip => ip, ip => new[] { new LinkedList<int>(), new LinkedList<int>(), new LinkedList<int>() });
             rpm_list = ips.ToDictionary(ip => ip, ip => new[] { new LinkedList<int>(), new LinkedList<int>(), new LinkedList<int>() });
             try
             {
-                udp = Open_Receiver(pc, ips);
+                udp = Open_Receiver(IPAddress.Parse(pc_ip), ips);
             }
             catch
             {
-                MessageBox.Show(Start_Failed(pc.ToString()), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Properties.Resources.frmMSM_Monitor_338 + "\n" + pc_ip, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
             monitor_ips = ips;
             foreach (string ip in ips)
             {
-                if (!Stream_Start(ip, pc.ToString()))
+                if (!Stream_Start(ip, pc_ip))
                 {
                     Stop();
-                    MessageBox.Show(Start_Failed(ip), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(Properties.Resources.frmMSM_Monitor_351 + "\n" + ip, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
             }
@@ -96,16 +92,11 @@ namespace LDProgrammer
             monitor_ips = new string[0];
         }
 
-        private static string Start_Failed(string address)
-        {
-            return (Program.language == LANGUAGE.ja ? "電流モニターを開始できません: " : "Cannot start the current monitor: ") + address;
-        }
-
         /// <summary>
         /// Opens PC:40002 and keeps, in Monitorclass.current_data, the last current datagram of each
         /// board in ips until the returned client is closed. Throws when the port cannot be opened.
         /// </summary>
-        internal static UdpClient Open_Receiver(IPAddress pc, ICollection<string> ips)
+        private static UdpClient Open_Receiver(IPAddress pc, ICollection<string> ips)
         {
             lock (Monitorclass.current_data)
             {
@@ -143,7 +134,7 @@ namespace LDProgrammer
         }
 
         /// <summary>Tells the board to send its currents to pc.</summary>
-        internal static bool Stream_Start(string ip, string pc)
+        private static bool Stream_Start(string ip, string pc)
         {
             using (clstcp_com tcp = new clstcp_com(ip))
             {
@@ -153,7 +144,7 @@ namespace LDProgrammer
             }
         }
 
-        internal static void Stream_Stop(string ip)
+        private static void Stream_Stop(string ip)
         {
             using (clstcp_com tcp = new clstcp_com(ip))
             {
@@ -166,7 +157,7 @@ namespace LDProgrammer
         }
 
         /// <summary>The board's latest values, or null before its first datagram.</summary>
-        internal static byte[] Latest(string ip)
+        private static byte[] Latest(string ip)
         {
             byte[] data;
             lock (Monitorclass.current_data)
@@ -176,7 +167,7 @@ namespace LDProgrammer
             return data;
         }
 
-        internal static int Int16_At(byte[] data, int index)
+        private static int Int16_At(byte[] data, int index)
         {
             return (short)(data[index] | (data[index + 1] << 8));
         }

@@ -231,8 +231,8 @@ namespace LDProgrammer
                 }
                 if (ip != "")
                 {
-                    frmMSM_Monitor frm = new frmMSM_Monitor(NodeNo_list.ToArray(), ip);
-                    frm.ShowDialog();
+                    frmCurrentMonitor2 frm = new frmCurrentMonitor2(NodeNo_list.ToArray(), ip);
+                    frm.Show(this);
                 }
             }
         }

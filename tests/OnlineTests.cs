@@ -218,38 +218,94 @@ namespace LDProgrammer.Tests
             lt.Close();
         });
 
+        /// <summary>Whether a colour was painted by a form's Paint handler of the picture box.</summary>
+        static bool Paints(Form f, string box, System.Drawing.Color c)
+        {
+            PictureBox pb = App.Field<PictureBox>(f, box);
+            using (var bmp = new System.Drawing.Bitmap(pb.Width, pb.Height))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                f.GetType().GetMethod(box + "_Paint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { pb, new PaintEventArgs(g, pb.ClientRectangle) });
+                for (int x = 0; x < bmp.Width; x++)
+                    for (int y = 0; y < bmp.Height; y++)
+                        if (bmp.GetPixel(x, y).ToArgb() == c.ToArgb()) return true;
+            }
+            return false;
+        }
+
         [Fact]
-        public void FittingDiagnosis_ShowsCurrentsAndPeaks() => Ui.Run(() =>
+        public void FittingDiagnosis_DrawsTwoBoards_StopEndsTheStreams() => Ui.Run(() =>
         {
             Project();
+            frmMain.Default_PC_Address = "";
+            // motor A of the first unit and motor B of the second run
+            Param(U1, 21, 1, 1);
+            Param(U1, 21, 3, 1);
             Param(U2, 21, 2, 1);
-            Param(U2, 21, 4, 0x11);
+            Param(U2, 21, 4, 1);
             try
             {
-                string[] row = null;
+                using (var d = new Dialogs(Dialogs.Answer(DialogResult.Cancel)))
+                {
+                    App.Click("金具診断ToolStripMenuItem_Click");
+                    Assert.Single(d.Seen);
+                }
+                Assert.Empty(Application.OpenForms.OfType<frmCurrentMonitorSetting>());
                 using (new Dialogs(f =>
                 {
                     ComboBox ip = App.Field<ComboBox>(f, "comboBox_IP");
                     ip.SelectedIndex = ip.Items.Add(Pc);
                     Dialogs.Handler(f, "button_OK_Click");
-                }, f =>
-                {
-                    Dialogs.Handler(f, "button_start_Click");
-                    ListViewItem item = App.Field<ListView>(f, "listView1").Items[1];
-                    Pump(() => item.SubItems[3].Text == "1.0");
-                    row = item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
-                    Dialogs.Handler(f, "button_stop_Click");
-                    f.Close();
                 }))
                 {
                     App.Click("金具診断ToolStripMenuItem_Click");
                 }
-                Assert.Equal(new[] { U2, "0.0", "0.0", "1.0", "1.0", "0.0", "0.0" }, row);
+                frmCurrentMonitor2 mon = Open<frmCurrentMonitor2>();
+                frmCurrentMonitorSetting set = Open<frmCurrentMonitorSetting>();
+                var drawn = new List<bool>();
+                int after_stop;
+                try
+                {
+                    App.Field<ComboBox>(set, "readOnlyComboBox1").SelectedIndex = 0;
+                    App.Field<ComboBox>(set, "readOnlyComboBox2").SelectedIndex = 1;
+                    App.Field<Button>(set, "button_start").PerformClick();
+                    Label a1 = App.Field<Label>(set, "label_1A_MAX_C"), b2 = App.Field<Label>(set, "label_2B_MAX_C");
+                    Assert.True(Pump(() => a1.Text == "1.0A" && b2.Text == "1.0A"), a1.Text + " " + b2.Text);
+                    // a line needs two samples
+                    Pump(() => false, 1);
+                    // board 2's motor B line (its check box's colour) in both graphs; it covers board 1's
+                    // motor A line (same values) until its check box is cleared
+                    CheckBox a_1 = App.Field<CheckBox>(set, "checkBox1"), b_2 = App.Field<CheckBox>(set, "checkBox4");
+                    foreach (CheckBox line in new[] { b_2, a_1 })
+                    {
+                        drawn.Add(Paints(mon, "pictureBox_current", line.FlatAppearance.CheckedBackColor));
+                        drawn.Add(Paints(mon, "pictureBox_speed", line.FlatAppearance.CheckedBackColor));
+                        b_2.Checked = false;
+                    }
+                    App.Field<Button>(set, "button_stop").PerformClick();
+                    using (var pc = new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Parse(Pc), 40002)))
+                    {
+                        Thread.Sleep(500);
+                        after_stop = pc.Available;
+                    }
+                }
+                finally
+                {
+                    set.Close();
+                }
+                Assert.Equal(new[] { true, true, true, true }, drawn);
+                Assert.Equal(0, after_stop);
+                Assert.Empty(Application.OpenForms.OfType<frmCurrentMonitor2>());
             }
             finally
             {
-                Param(U2, 21, 2, 0);
-                Param(U2, 21, 4, 0);
+                foreach (string u in new[] { U1, U2 })
+                {
+                    foreach (int r in new[] { 1, 2, 3, 4 })
+                    {
+                        Param(u, 21, r, 0);
+                    }
+                }
             }
         });
 
