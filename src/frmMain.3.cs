@@ -213,7 +213,7 @@ namespace LDProgrammer
             var NodeNo_list = clsshare_method.Get_Node_List(share).Select(item => item.Key);
             if (NodeNo_list.Any())
             {
-                frmJOG_Multi frm = new frmJOG_Multi(NodeNo_list.ToArray());
+                frmJog_Control frm = new frmJog_Control(NodeNo_list.ToArray());
                 frm.ShowDialog();
             }
         }
@@ -231,8 +231,8 @@ namespace LDProgrammer
                 }
                 if (ip != "")
                 {
-                    frmMSM_Monitor frm = new frmMSM_Monitor(NodeNo_list.ToArray(), ip);
-                    frm.ShowDialog();
+                    frmCurrentMonitor2 frm = new frmCurrentMonitor2(NodeNo_list.ToArray(), ip);
+                    frm.Show(this);
                 }
             }
         }

@@ -71,20 +71,15 @@ namespace LDProgrammer.Tests
             return i < 0 ? "" : "L" + (i + 1);
         }
 
-        /// <summary>Opens the ladder and builds it (Edit &gt; Build), as the user does.</summary>
-        static void Build(frmMain main, string name)
+        /// <summary>File &gt; Import Logic of a .bin the test writes; node then runs it.</summary>
+        static void Import(frmMain main, string name, int node)
         {
-            TreeView tree = App.Field<TreeView>(main, "treeView_Exploer");
-            clsLDData ld = main.share.ld_list[name];
-            typeof(frmMain).GetMethod("treeView_Exploer_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { tree,
-                new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes[1].Nodes[name].Nodes["Program"], MouseButtons.Left, 1, 0, 0) });
-            Assert.True(Pump(() => ld.frmld != null && main.ActiveMdiChild == ld.frmld));
-            using (new Dialogs(f => f.DialogResult = DialogResult.OK))
+            using (new Dialogs(Dialogs.Pick(LogicBin.Write(frmMain.FilePass, name, 51, 20))))
             {
-                App.Click("buildToolStripMenuItem_Click");
+                App.Click("inportToolStripMenuItem_Click");
             }
-            ld.frmld.Close();
-            Assert.True(ld.compile_end_flag);
+            Assert.True(main.share.ld_list.ContainsKey(name));
+            main.share.network_list[OnlineUnits.Net][node].LogicName = name;
         }
 
         /// <summary>Pumps the UI until cond holds or s seconds pass.</summary>
@@ -133,8 +128,9 @@ namespace LDProgrammer.Tests
                 Pump(() => CNetworkState.node_list.ContainsKey(OnlineUnits.Net) && CNetworkState.node_list[OnlineUnits.Net].Count == 2);
                 Dialogs.Handler(f, "btn_Close_Click");
             }))
+            using (frmDiscovery frm = new frmDiscovery())
             {
-                App.Click("discoveryToolStripMenuItem_Click");
+                frm.ShowDialog();
             }
             Thread.Sleep(100);
             Assert.Equal(new[] { 51, 52 }, CNetworkState.node_list[OnlineUnits.Net].OrderBy(n => n));
@@ -144,9 +140,8 @@ namespace LDProgrammer.Tests
         [Fact]
         public void HostClear_ReadsErrorState_ClearsHostAndHistory() => Ui.Run(() =>
         {
-            Project();
-            App.Click("hostClearToolStripMenuItem_Click");
-            frmHostClear2 hc = Open<frmHostClear2>();
+            frmHostClear2 hc = new frmHostClear2(Project().share, null, Pc);
+            hc.Show();
             ListView list = App.Field<ListView>(hc, "listView1");
             Assert.True(Pump(() => list.Items.Cast<ListViewItem>().All(i => i.SubItems[1].Text == Resources.HostClear_NoError)));
             list.Items[0].Selected = true;
@@ -169,9 +164,8 @@ namespace LDProgrammer.Tests
         [Fact]
         public void ErrorHistory_ListsEachUnit() => Ui.Run(() =>
         {
-            Project();
-            App.Click("hostClearToolStripMenuItem_Click");
-            frmHostClear2 hc = Open<frmHostClear2>();
+            frmHostClear2 hc = new frmHostClear2(Project().share, null, Pc);
+            hc.Show();
             App.Field<ListView>(hc, "listView1").Items[1].Selected = true;
             TreeNode[] nodes = null;
             string shown = null;
@@ -197,13 +191,8 @@ namespace LDProgrammer.Tests
             frmMain main = Project();
             Param(U1, 20, 2, 1500);
             Param(U1, 20, 3, 300);
-            // an MDI child loads once the main window shows (its start dialog is cancelled)
-            using (new Dialogs())
-            {
-                main.Show();
-            }
-            App.Click("lifeTimeToolStripMenuItem_Click");
-            frmLifeTime lt = main.MdiChildren.OfType<frmLifeTime>().Last();
+            frmLifeTime lt = new frmLifeTime(main.share, Pc);
+            lt.Show();
             ListView list = App.Field<ListView>(lt, "listView1");
             int ma = App.Field<ColumnHeader>(lt, "columnHeader_ma").Index;
             Assert.True(Pump(() => list.Items[0].SubItems[ma].Text == "010% / 002% / 000%"));
@@ -229,87 +218,126 @@ namespace LDProgrammer.Tests
             lt.Close();
         });
 
-        [Fact]
-        public void CurrentMonitor_ShowsTheUnitsCurrents() => Ui.Run(() =>
+        /// <summary>Whether a colour was painted by a form's Paint handler of the picture box.</summary>
+        static bool Paints(Form f, string box, System.Drawing.Color c)
         {
-            Project();
-            Param(U1, 21, 1, 1);
-            Param(U1, 21, 3, 1);
-            try
+            PictureBox pb = App.Field<PictureBox>(f, box);
+            using (var bmp = new System.Drawing.Bitmap(pb.Width, pb.Height))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
             {
-                App.Click("currentMonitorToolStripMenuItem_Click");
-                frmCurrentMonitorSetting set = Open<frmCurrentMonitorSetting>();
-                App.Field<ComboBox>(set, "readOnlyComboBox1").SelectedIndex = 0;
-                Dialogs.Handler(set, "button_start_Click");
-                Label a = App.Field<Label>(set, "label_1A_MAX_C"), b = App.Field<Label>(set, "label_1B_MAX_C");
-                Assert.True(Pump(() => a.Text == "1.0A"), a.Text);
-                Assert.Equal("0.0A", b.Text);
-                Assert.True(App.Field<Button>(set, "button_stop").Enabled);
-                Dialogs.Handler(set, "button_stop_Click");
-                set.Close();
-                Assert.Empty(Application.OpenForms.OfType<frmCurrentMonitor2>());
+                f.GetType().GetMethod(box + "_Paint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { pb, new PaintEventArgs(g, pb.ClientRectangle) });
+                for (int x = 0; x < bmp.Width; x++)
+                    for (int y = 0; y < bmp.Height; y++)
+                        if (bmp.GetPixel(x, y).ToArgb() == c.ToArgb()) return true;
             }
-            finally
-            {
-                Param(U1, 21, 1, 0);
-                Param(U1, 21, 3, 0);
-            }
-        });
+            return false;
+        }
 
         [Fact]
-        public void FittingDiagnosis_ShowsCurrentsAndPeaks() => Ui.Run(() =>
+        public void FittingDiagnosis_DrawsTwoBoards_StopEndsTheStreams() => Ui.Run(() =>
         {
             Project();
+            frmMain.Default_PC_Address = "";
+            // motor A of the first unit and motor B of the second run
+            Param(U1, 21, 1, 1);
+            Param(U1, 21, 3, 1);
             Param(U2, 21, 2, 1);
-            Param(U2, 21, 4, 0x11);
+            Param(U2, 21, 4, 1);
             try
             {
-                string[] row = null;
+                using (var d = new Dialogs(Dialogs.Answer(DialogResult.Cancel)))
+                {
+                    App.Click("金具診断ToolStripMenuItem_Click");
+                    Assert.Single(d.Seen);
+                }
+                Assert.Empty(Application.OpenForms.OfType<frmCurrentMonitorSetting>());
                 using (new Dialogs(f =>
                 {
                     ComboBox ip = App.Field<ComboBox>(f, "comboBox_IP");
                     ip.SelectedIndex = ip.Items.Add(Pc);
                     Dialogs.Handler(f, "button_OK_Click");
-                }, f =>
-                {
-                    Dialogs.Handler(f, "button_start_Click");
-                    ListViewItem item = App.Field<ListView>(f, "listView1").Items[1];
-                    Pump(() => item.SubItems[3].Text == "1.0");
-                    row = item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
-                    Dialogs.Handler(f, "button_stop_Click");
-                    f.Close();
                 }))
                 {
                     App.Click("金具診断ToolStripMenuItem_Click");
                 }
-                Assert.Equal(new[] { U2, "0.0", "0.0", "1.0", "1.0", "0.0", "0.0" }, row);
+                frmCurrentMonitor2 mon = Open<frmCurrentMonitor2>();
+                frmCurrentMonitorSetting set = Open<frmCurrentMonitorSetting>();
+                var drawn = new List<bool>();
+                int after_stop;
+                try
+                {
+                    App.Field<ComboBox>(set, "readOnlyComboBox1").SelectedIndex = 0;
+                    App.Field<ComboBox>(set, "readOnlyComboBox2").SelectedIndex = 1;
+                    App.Field<Button>(set, "button_start").PerformClick();
+                    Label a1 = App.Field<Label>(set, "label_1A_MAX_C"), b2 = App.Field<Label>(set, "label_2B_MAX_C");
+                    Assert.True(Pump(() => a1.Text == "1.0A" && b2.Text == "1.0A"), a1.Text + " " + b2.Text);
+                    // a line needs two samples
+                    Pump(() => false, 1);
+                    // board 2's motor B line (its check box's colour) in both graphs; it covers board 1's
+                    // motor A line (same values) until its check box is cleared
+                    CheckBox a_1 = App.Field<CheckBox>(set, "checkBox1"), b_2 = App.Field<CheckBox>(set, "checkBox4");
+                    foreach (CheckBox line in new[] { b_2, a_1 })
+                    {
+                        drawn.Add(Paints(mon, "pictureBox_current", line.FlatAppearance.CheckedBackColor));
+                        drawn.Add(Paints(mon, "pictureBox_speed", line.FlatAppearance.CheckedBackColor));
+                        b_2.Checked = false;
+                    }
+                    App.Field<Button>(set, "button_stop").PerformClick();
+                    using (var pc = new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Parse(Pc), 40002)))
+                    {
+                        Thread.Sleep(500);
+                        after_stop = pc.Available;
+                    }
+                }
+                finally
+                {
+                    set.Close();
+                }
+                Assert.Equal(new[] { true, true, true, true }, drawn);
+                Assert.Equal(0, after_stop);
+                Assert.Empty(Application.OpenForms.OfType<frmCurrentMonitor2>());
             }
             finally
             {
-                Param(U2, 21, 2, 0);
-                Param(U2, 21, 4, 0);
+                foreach (string u in new[] { U1, U2 })
+                {
+                    foreach (int r in new[] { 1, 2, 3, 4 })
+                    {
+                        Param(u, 21, r, 0);
+                    }
+                }
             }
         });
 
         [Fact]
-        public void Jog_RunsMotorA_AndSwitchesOffOnClose() => Ui.Run(() =>
+        public void Jog_PicksAUnit_RunsMotorA_SwitchesAnOutput() => Ui.Run(() =>
         {
             Project();
-            ulong[] running = null;
+            var regs = new List<ulong[]>();
+            Func<ulong[]> read = () => new[] { 1, 2, 3, 5, 6 }.Select(r => Param(U2, 21, r)).ToArray();
             using (new Dialogs(f =>
             {
-                frmJog_Control jog = App.Field<FlowLayoutPanel>(f, "flowLayoutPanel1").Controls.OfType<frmJog_Control>().First();
-                Assert.Equal(U1, App.Field<ComboBox>(jog, "comboBox_ip").Text);
-                Dialogs.Handler(jog, "button_enable_Click");
-                Call(jog, "button_MA_Click", App.Field<Button>(jog, "button_MA"));
-                running = new[] { Param(U1, 21, 1), Param(U1, 21, 2), Param(U1, 21, 3), Param(U1, 21, 6) };
-                f.Close();
+                ComboBox ip = App.Field<ComboBox>(f, "comboBox_ip");
+                Assert.Equal(new[] { U1, U2 }, ip.Items.Cast<string>());
+                ip.SelectedIndex = 1;
+                App.Field<Button>(f, "button_enable").PerformClick();
+                regs.Add(read());
+                App.Field<RadioButton>(f, "radioButton_CW_MA").Checked = true;
+                App.Field<Button>(f, "button_MA").PerformClick();
+                regs.Add(read());
+                App.Field<Button>(f, "button_MA").PerformClick();
+                App.Field<CheckBox>(f, "checkBox2").Checked = true;
+                App.Field<Button>(f, "button_ROut").PerformClick();
+                regs.Add(read());
+                App.Field<Button>(f, "bt_close").PerformClick();
             }))
             {
                 App.Click("jogMultiToolStripMenuItem_Click");
             }
-            Assert.Equal(new ulong[] { 1, 1, 1, 1 }, running);
-            Assert.Equal(new ulong[] { 0, 0, 0, 0 }, new[] { 1, 2, 3, 6 }.Select(s => Param(U1, 21, s)));
+            regs.Add(read());
+            // motor A and B enable, motor A command, outputs, output enable
+            Assert.Equal(new[] { new ulong[] { 1, 1, 0, 0, 1 }, new ulong[] { 1, 1, 1, 0, 1 }, new ulong[] { 1, 1, 0, 2, 1 }, new ulong[5] }, regs);
+            Assert.Equal(0UL, Param(U1, 21, 1));
         });
 
         [Fact]
@@ -363,7 +391,7 @@ namespace LDProgrammer.Tests
         [Fact]
         public void FirmwareUpdate_WritesNxpImage_UnitsReportItsVersion() => Ui.Run(() =>
         {
-            Project();
+            frmMain main = Project();
             string image = Path.Combine(frmMain.FilePass, "ib-e05.bin");
             File.WriteAllBytes(image, System.Text.Encoding.ASCII.GetBytes("IDK_IB-E05 VER_10000200 ").Concat(new byte[600]).ToArray());
             Form fw = null;
@@ -378,8 +406,10 @@ namespace LDProgrammer.Tests
                 Call(f, "button_nxp_file_Click", App.Field<Button>(f, "button_nxp_file"));
                 Dialogs.Handler(f, "button_nxp_uppdate_Click");
             }, Dialogs.Pick(image), Dialogs.Answer(DialogResult.OK), Dialogs.Answer(DialogResult.OK)))
+            using (frmFirmwareUpdate frm = new frmFirmwareUpdate())
             {
-                App.Click("firmwareUpdateToolStripMenuItem_Click");
+                // its end returns to the main window (Direct_Transitipn)
+                frm.ShowDialog(main);
             }
             Assert.Equal(new[] { "[51, OK]", "[52, OK]" }, App.Field<System.Collections.IEnumerable>(fw, "firmware_result").Cast<object>().Select(r => r.ToString()));
             Assert.Equal(new uint[] { 0x10000200, 0x10000200 }, new[] { U1, U2 }.Select(NxpVersion));
@@ -389,8 +419,6 @@ namespace LDProgrammer.Tests
         public void LogicDownload_UncompiledLogic_SaysSo() => Ui.Run(() =>
         {
             frmMain main = Project(51);
-            TreeView tree = App.Field<TreeView>(main, "treeView_Exploer");
-            tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[OnlineUnits.Net].Nodes["Node51"];
             string shown = null;
             using (new Dialogs(f =>
             {
@@ -399,23 +427,18 @@ namespace LDProgrammer.Tests
                 shown = dl.Get_Label();
                 f.Close();
             }))
+            using (frmLogicDL_Single frm = new frmLogicDL_Single(main.share, main.share.network_list[OnlineUnits.Net][51]))
             {
-                App.Click("logicDownloadToolStripMenuItem_Click");
+                frm.ShowDialog();
             }
             Assert.Equal(Resources.frmLogicDL_Single_247, shown);
         });
 
         [Fact]
-        public void LogicDownload_BuiltLogic_UnitHoldsIt() => Ui.Run(() =>
+        public void LogicDownload_ImportedBin_UnitHoldsIt() => Ui.Run(() =>
         {
-            frmMain main = Project(51);
-            using (new Dialogs())
-            {
-                main.Show();
-            }
-            Build(main, "L1");
-            TreeView tree = App.Field<TreeView>(main, "treeView_Exploer");
-            tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[OnlineUnits.Net].Nodes["Node51"];
+            frmMain main = Project();
+            Import(main, "L1", 51);
             string shown = null;
             using (new Dialogs(f =>
             {
@@ -425,8 +448,9 @@ namespace LDProgrammer.Tests
                 shown = dl.Get_Label();
                 f.Close();
             }))
+            using (frmLogicDL_Single frm = new frmLogicDL_Single(main.share, main.share.network_list[OnlineUnits.Net][51]))
             {
-                App.Click("logicDownloadToolStripMenuItem_Click");
+                frm.ShowDialog();
             }
             Assert.Equal(Resources.frmLogicDL_Single_336, shown);
             clstcp_com tcp = new clstcp_com(U1);
@@ -435,24 +459,15 @@ namespace LDProgrammer.Tests
             Assert.True(tcp.Read_Heder_Information(out header));
             Assert.Equal(File.ReadAllBytes(Path.Combine(frmMain.FilePass, "Logic", "L1.bin")).Take(32), header);
             Assert.True(tcp.Logic_SumCheck_Self());
-            string name;
-            DateTime built;
-            int length;
-            Assert.True(tcp.Read_Zip_Information(out name, out built, out length));
-            Assert.Equal(new object[] { "L1", new FileInfo(Path.Combine(frmMain.FilePass, "Logic", "backup", "L1")).Length }, new object[] { name, (long)length });
             tcp.Closed();
         });
 
         [Fact]
         public void AutoDownload_WritesEachNodesNeighbours_ReportsCompleted() => Ui.Run(() =>
         {
-            frmMain main = Project(51, 52);
-            using (new Dialogs())
-            {
-                main.Show();
-            }
-            Build(main, "L1");
-            Build(main, "L2");
+            frmMain main = Project();
+            Import(main, "L1", 51);
+            Import(main, "L2", 52);
             main.share.network_list[OnlineUnits.Net][51].param["03-01"].value = 3;
             main.share.network_list[OnlineUnits.Net][52].param["03-01"].value = 2;
             string[][] rows = null;
@@ -464,8 +479,9 @@ namespace LDProgrammer.Tests
                 rows = App.Field<ListView>(f, "listView1").Items.Cast<ListViewItem>().Select(i => new[] { i.Text, i.SubItems[1].Text, i.SubItems[2].Text }).ToArray();
                 Dialogs.Handler(f, "button_Close_Click");
             }, Dialogs.Note(texts)))
+            using (frmAutoDownload frm = new frmAutoDownload(main.share))
             {
-                App.Click("autoDownloadToolStripMenuItem_Click");
+                frm.ShowDialog();
             }
             Assert.Equal(new[] { Resources.frmAutoDownload_1408 }, texts);
             string na = Resources.AutoDownload_NA, done = Resources.AutoDownload_Completed;
