@@ -26,6 +26,9 @@ namespace LDProgrammer
         public int Colum;
         public bool force_flag;
         public bool forece_value;
+        /// <summary>LD Recorder: replayed state (true when the block conducts) and operand values, and those last drawn</summary>
+        public bool now_status, old_status;
+        public ulong[] now_data = new ulong[3], old_data = new ulong[3];
         bool line_comment;
 
         public CBlock(int colum, int row, Point init, ref block_parm p)
@@ -183,6 +186,17 @@ namespace LDProgrammer
             return null;
         }
 
+        static readonly MonitorData no_data = new MonitorData();
+
+        /// <summary>
+        /// LD Recorder: the operand with its replayed value, for word devices as Operand shows them
+        /// </summary>
+        static string Operand(string lbl, int src, ulong v)
+        {
+            string s = (lbl ?? "") + (src >= 0 ? "." + src : "");
+            return src >= 0 || Word_Value(no_data, lbl) == null ? s : s + "=" + (frmMain.hex_flag ? "H" + v.ToString("X") : v.ToString());
+        }
+
         static string Operand(string lbl, int src, MonitorData d)
         {
             string s = (lbl ?? "") + (src >= 0 ? "." + src : "");
@@ -219,8 +233,10 @@ namespace LDProgrammer
                 g.DrawLine(pen, x, cy, x, y + h);
             }
 
-            bool? on = md == null ? null : Bit_State(md, label, source);
-            string text = Operand(label, source, md);
+            // the LD Recorder replays recorded states (frmmonitor sets now_status, inverted for LDI, LDF and RST)
+            bool replay = md == null && online_flag && frmLD.online_flag;
+            bool? on = replay ? now_status != (mode == clsItemList.Func.LDI || mode == clsItemList.Func.LDF || mode == clsItemList.Func.RST) : md == null ? null : Bit_State(md, label, source);
+            string text = replay && mode == clsItemList.Func.FB ? Operand(label, source, now_data[0]) : Operand(label, source, md);
             switch (mode)
             {
                 case clsItemList.Func.ST:
@@ -283,7 +299,7 @@ namespace LDProgrammer
                     g.DrawRectangle(pen, x + 6, y + 2, w - 12, h - 4);
                     g.DrawString(command_No + (subcmd >= 0 ? " " + subcmd : ""), fnt, br, new RectangleF(x + 6, y, w - 12, h / 3), center);
                     g.DrawString(text, fnt, br, new RectangleF(x + 6, y + h / 3, w - 12, h / 3), center);
-                    g.DrawString((Operand(label2, source2, md) + " " + label3).Trim(), fnt, br, new RectangleF(x + 6, y + h * 2 / 3, w - 12, h / 3), center);
+                    g.DrawString(((replay ? Operand(label2, source2, now_data[1]) : Operand(label2, source2, md)) + " " + label3).Trim(), fnt, br, new RectangleF(x + 6, y + h * 2 / 3, w - 12, h / 3), center);
                     break;
                 case clsItemList.Func.Non:
                     break;

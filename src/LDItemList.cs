@@ -4,6 +4,7 @@ namespace LDProgrammer
 {
 	public class clsItemList
 	{
+		public const int Byte_bit_count = 8;
 		public enum Func
 		{
 			Non,

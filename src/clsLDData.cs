@@ -28,6 +28,9 @@ namespace LDProgrammer
         public List<clsLine> Logic = new List<clsLine>();
         /// <summary>ラダー名</summary>
         public string Name = "";
+        /// <summary>Full path of the .lpg2 this was loaded from (the recorder sets it)</summary>
+        [NonSerialized()]
+        public string logic_path;
         /// <summary>作成日付</summary>
         public DateTime created_date;
         /// <summary>ビルド日付</summary>

@@ -41,6 +41,10 @@ namespace LDProgrammer
         public List<undo> undolist = new List<undo>();
         /// <summary>このラダーを実行するノードのIP ("" = なし)</summary>
         public string Call_Node = "";
+        /// <summary>LD Recorder: the unit whose recorded data this view replays</summary>
+        public string ip_address = "";
+        /// <summary>LD Recorder: recorded data is being replayed (not while recording)</summary>
+        public static bool online_flag;
 
         static List<Tuple<int, int, block_parm>> clip;
         static UdpClient udp;
@@ -597,6 +601,14 @@ namespace LDProgrammer
                 line.Line_Reflesh(0);
             }
             setVScrollMax();
+            pictureBox_LD.Invalidate();
+        }
+
+        /// <summary>
+        /// LD Recorder: draws a block whose replayed state changed
+        /// </summary>
+        public void ctrl_view(CBlock block)
+        {
             pictureBox_LD.Invalidate();
         }
 

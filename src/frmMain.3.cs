@@ -173,7 +173,7 @@ namespace LDProgrammer
                     frmMonitorStart frm = new frmMonitorStart(share, lddialog.Name);
                     if (DialogResult.OK == frm.ShowDialog())
                     {
-                        string Monitor_Program_Path = Application.StartupPath + @"\LD Recorder\dratazo Configurator for Ethernet IP and Profinet.exe ";
+                        string Monitor_Program_Path = Application.StartupPath + @"\LD Recorder\dratazo Configurator for Ethernet IP and Profinet.exe";
                         string Logic_File_Path = FilePass + "\\Logic\\" + lddialog.Name + ".lpg2";
                         if (File.Exists(Logic_File_Path))
                         {

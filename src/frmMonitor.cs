@@ -1,5 +1,4 @@
 using LDProgrammer.Properties;
-using Syncfusion.Windows.Forms;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,7 +47,7 @@ namespace LDProgrammer
             if (this.main.ViewData.Count != 0)
             {
                 this.list_add();
-                frmLDmonitor.online_flag = true;
+                frmLD.online_flag = true;
             }
 
             if (this.monitor_data == null)
@@ -229,7 +228,7 @@ namespace LDProgrammer
 
                                         this.timer_logwrite.Start();
                                         frmmonitor.monitor_flag = true;
-                                        frmLDmonitor.online_flag = false;
+                                        frmLD.online_flag = false;
                                         select_line = -1;
                                         this.listView_log.Items.Clear();
 
@@ -357,15 +356,15 @@ namespace LDProgrammer
                 }                    
                 this.timer_logwrite.Stop();
                 frmmonitor.monitor_flag = false;
-                frmLDmonitor.online_flag = true;
+                frmLD.online_flag = true;
                 this.block_true();
 
                 this.ldData.Clear();
                 foreach (Form f in this.main.MdiChildren)
                 {
-                    if (f is frmLDmonitor)
+                    if (f is frmLD)
                     {
-                        frmLDmonitor child = (frmLDmonitor)f;
+                        frmLD child = (frmLD)f;
                         this.ldData.Add(new string[] { child.Name, child.ip_address});
                     }
                 }
@@ -1546,9 +1545,9 @@ namespace LDProgrammer
                                 // matches this controller.
                                 foreach (Form f in this.main.MdiChildren)
                                 {
-                                    if (f is frmLDmonitor && ((frmLDmonitor)f).ip_address == ip)
+                                    if (f is frmLD && ((frmLD)f).ip_address == ip)
                                     {
-                                        ((frmLDmonitor)f).ctrl_view(block);
+                                        ((frmLD)f).ctrl_view(block);
                                         break;
                                     }
                                 }
@@ -1559,7 +1558,7 @@ namespace LDProgrammer
                             block.old_data[2] = block.now_data[2];
                         }
                     }
-                    frmLDmonitor ld = Program.App.Get_Select_Form();
+                    frmLD ld = this.main.Get_Select_Form();
                     if (ld != null)
                     {
                         ld.reDraw();
@@ -1578,9 +1577,9 @@ namespace LDProgrammer
             {
                 foreach (Form f in this.main.MdiChildren)
                 {
-                    if (f is frmLDmonitor)
+                    if (f is frmLD)
                     {
-                        frmLDmonitor child = (frmLDmonitor)f;
+                        frmLD child = (frmLD)f;
                         List<CBlock> blocklist = new List<CBlock>();
                         blocklist = child.Get_Enable_Block();
 
@@ -1622,9 +1621,9 @@ namespace LDProgrammer
         {
             foreach (Form f in this.main.MdiChildren)
             {
-                if (f is frmLDmonitor)
+                if (f is frmLD)
                 {
-                    frmLDmonitor child = (frmLDmonitor)f;
+                    frmLD child = (frmLD)f;
                     
                     foreach (clsLine temp in child.project)
                     {

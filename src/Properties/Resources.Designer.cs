@@ -1343,6 +1343,66 @@ namespace LDProgrammer.Properties {
             }
         }
         
+        internal static string frmmonitor_377 {
+            get {
+                return ResourceManager.GetString("frmmonitor_377", resourceCulture);
+            }
+        }
+        
+        internal static string frmmonitor_512 {
+            get {
+                return ResourceManager.GetString("frmmonitor_512", resourceCulture);
+            }
+        }
+        
+        internal static string frmmonitor_519 {
+            get {
+                return ResourceManager.GetString("frmmonitor_519", resourceCulture);
+            }
+        }
+        
+        internal static string frmmonitor_526 {
+            get {
+                return ResourceManager.GetString("frmmonitor_526", resourceCulture);
+            }
+        }
+        
+        internal static string frmmonitor_533 {
+            get {
+                return ResourceManager.GetString("frmmonitor_533", resourceCulture);
+            }
+        }
+        
+        internal static string frmmonitor_769 {
+            get {
+                return ResourceManager.GetString("frmmonitor_769", resourceCulture);
+            }
+        }
+        
+        internal static string frmmonitor_2423 {
+            get {
+                return ResourceManager.GetString("frmmonitor_2423", resourceCulture);
+            }
+        }
+        
+        internal static string frmTriggerSetting_130 {
+            get {
+                return ResourceManager.GetString("frmTriggerSetting_130", resourceCulture);
+            }
+        }
+        
+        internal static string frmTriggerSetting_158 {
+            get {
+                return ResourceManager.GetString("frmTriggerSetting_158", resourceCulture);
+            }
+        }
+        
+        internal static string frmTriggerSetting_171 {
+            get {
+                return ResourceManager.GetString("frmTriggerSetting_171", resourceCulture);
+            }
+        }
+        
         internal static string frmMonitorStart_62 {
             get {
                 return ResourceManager.GetString("frmMonitorStart_62", resourceCulture);

@@ -52,7 +52,7 @@ namespace IBUnit
                 return;
             }
             units.ForEach(u => u.Start());
-            UdpClient bc = new UdpClient(new IPEndPoint(IPAddress.Parse(bcast), Unit.UdpPort));
+            UdpClient bc = Unit.Bind(new IPEndPoint(IPAddress.Parse(bcast), Unit.UdpPort));
             Console.WriteLine("IB units on " + string.Join(", ", units.Select(u => u.Ip)) + "; broadcast " + bcast);
             IPEndPoint ep = new IPEndPoint(IPAddress.Any, 0);
             while (true)
@@ -103,7 +103,7 @@ namespace IBUnit
 
         public void Start()
         {
-            udp = new UdpClient(new IPEndPoint(Ip, UdpPort));
+            udp = Bind(new IPEndPoint(Ip, UdpPort));
             tcp = Listen(TcpPort, Serve);
             ftp = Listen(FtpPort, Ftp);
             UdpClient u = udp;
@@ -129,6 +129,17 @@ namespace IBUnit
                     Thread.Sleep(100);
                 }
             });
+        }
+
+        /// <summary>
+        /// A UDP socket on ep that lets the LD Recorder's UdpClient(40002) (any address) bind beside it.
+        /// </summary>
+        public static UdpClient Bind(IPEndPoint ep)
+        {
+            UdpClient u = new UdpClient(ep.AddressFamily);
+            u.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            u.Client.Bind(ep);
+            return u;
         }
 
         static void Background(ThreadStart f)
