@@ -158,7 +158,7 @@ namespace LDProgrammer
         {
             // Focus is moved to the panel first so the following key handling goes to the ladder
             // form.
-            Program.App.Panel_Foucse();
+            Program.App?.Panel_Foucse();
             CBlock block = (CBlock)sender;
             frmLD frm = share.ld_list[this.frmLD_Name].frmld;
             if (Control.ModifierKeys == Keys.Shift)

@@ -83,14 +83,16 @@ namespace LDProgrammer.Tests
             return App.Field<frmmonitor>(f, "monitor");
         }
 
-        /// <summary>Start; after the first set, change changes the unit's data; Stop once the change is logged.</summary>
-        static void Record(frmmonitor m, Action change)
+        /// <summary>Start; once rows come, change changes the unit's data; Stop once a row shows it (logged).</summary>
+        static void Record(frmmonitor m, Action change, Func<clslogdata, bool> logged)
         {
             m.button_m_start_Click(null, EventArgs.Empty);
             Assert.True(frmmonitor.monitor_flag);
-            Assert.True(Pump(() => m.log_data.Count == 1));
+            Assert.True(Pump(() => m.log_data.Count > 0));
+            // the stream may begin mid-set (its first row is then a partial set): let a whole set come first
+            Thread.Sleep(300);
             change();
-            Assert.True(Pump(() => m.log_data.Count >= 2));
+            Assert.True(Pump(() => logged(m.log_data.Last())));
             Dialogs.Handler(m, "button_m_stop_Click");
             Assert.False(frmmonitor.monitor_flag);
         }
@@ -103,6 +105,11 @@ namespace LDProgrammer.Tests
             Assert.True(tcp.Force_Monitor_Setting(x0 != null, 0, 0, 0, x0 == true));
             Assert.True(tcp.Force_Write_Value(10, d));
             tcp.Closed();
+        }
+
+        static bool X0(clslogdata d)
+        {
+            return (d.LogData3[3] & 1) == 1;
         }
 
         static bool Pump(Func<bool> cond, int s = 5)
@@ -207,7 +214,7 @@ namespace LDProgrammer.Tests
                 Assert.Equal(U1, view.ip_address);
                 try
                 {
-                    Record(m, () => Unit(true));
+                    Record(m, () => Unit(true), X0);
                 }
                 finally
                 {
@@ -264,7 +271,7 @@ namespace LDProgrammer.Tests
                     Unit(null);
                 }
                 Assert.Equal(2, App.Field<ListView>(m, "listView_log").Items.Count);
-                Assert.Equal(new[] { 1, 0 }, rec.ViewData.Select(d => d.LogData3[3] & 1));
+                Assert.Equal(new[] { true, false }, rec.ViewData.Select(X0));
                 rec.Close();
             }
         });
@@ -278,7 +285,7 @@ namespace LDProgrammer.Tests
                 frmmonitor m = Monitor(rec);
                 try
                 {
-                    Record(m, () => Unit(true, 7));
+                    Record(m, () => Unit(true, 7), d => X0(d) && d.LogData4[3 + 2 * 10] == 7);
                 }
                 finally
                 {
@@ -308,7 +315,7 @@ namespace LDProgrammer.Tests
                 frmmonitor m = Monitor(rec);
                 try
                 {
-                    Record(m, () => Unit(true));
+                    Record(m, () => Unit(true), X0);
                 }
                 finally
                 {
@@ -319,7 +326,7 @@ namespace LDProgrammer.Tests
                 frmlogsearch s = Application.OpenForms.OfType<frmlogsearch>().Last();
                 App.Field<TextBox>(s, "textBox_no").Text = "0";
                 Dialogs.Handler(s, "button_search_Click");
-                Assert.Equal(rec.ViewData.Select(d => (d.LogData3[3] & 1) == 1 ? System.Drawing.Color.Yellow : System.Drawing.Color.White), list.Items.Cast<ListViewItem>().Select(i => i.BackColor));
+                Assert.Equal(rec.ViewData.Select(d => X0(d) ? System.Drawing.Color.Yellow : System.Drawing.Color.White), list.Items.Cast<ListViewItem>().Select(i => i.BackColor));
                 Assert.Equal(System.Drawing.Color.Yellow, list.Items[list.Items.Count - 1].BackColor);
                 s.Close();
 
@@ -348,7 +355,7 @@ namespace LDProgrammer.Tests
                 frmmonitor m = Monitor(rec);
                 try
                 {
-                    Record(m, () => Unit(true));
+                    Record(m, () => Unit(true), X0);
                 }
                 finally
                 {
