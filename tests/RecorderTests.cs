@@ -197,7 +197,7 @@ namespace LDProgrammer.Tests
                 Assert.True(File.Exists(exe));
                 using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(exe, frmMain.FilePass + "\\Logic\\" + "R1" + ".lpg2" + " " + U1 + " " + Pc))
                 {
-                    Assert.False(p.WaitForExit(3000), "exit " + (p.HasExited ? p.ExitCode : 0));
+                    Assert.False(p.WaitForExit(3000));
                     p.Kill();
                 }
                 foreach (Form f in main.MdiChildren)
