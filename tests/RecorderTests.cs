@@ -83,18 +83,25 @@ namespace LDProgrammer.Tests
             return App.Field<frmmonitor>(f, "monitor");
         }
 
-        /// <summary>Start; once rows come, change changes the unit's data; Stop once a row shows it (logged).</summary>
+        /// <summary>Start; once rows come, change changes the unit's data; Stop once a row shows it (logged); the unit's force is then removed.</summary>
         static void Record(frmmonitor m, Action change, Func<clslogdata, bool> logged)
         {
-            m.button_m_start_Click(null, EventArgs.Empty);
-            Assert.True(frmmonitor.monitor_flag);
-            Assert.True(Pump(() => m.log_data.Count > 0));
-            // the stream may begin mid-set (its first row is then a partial set): let a whole set come first
-            Thread.Sleep(300);
-            change();
-            Assert.True(Pump(() => logged(m.log_data.Last())));
-            Dialogs.Handler(m, "button_m_stop_Click");
-            Assert.False(frmmonitor.monitor_flag);
+            try
+            {
+                m.button_m_start_Click(null, EventArgs.Empty);
+                Assert.True(frmmonitor.monitor_flag);
+                Assert.True(Pump(() => m.log_data.Count > 0));
+                // the stream may begin mid-set (its first row is then a partial set): let a whole set come first
+                Thread.Sleep(300);
+                change();
+                Assert.True(Pump(() => logged(m.log_data.Last())));
+                Dialogs.Handler(m, "button_m_stop_Click");
+                Assert.False(frmmonitor.monitor_flag);
+            }
+            finally
+            {
+                Unit(null);
+            }
         }
 
         /// <summary>Force X0 on (and D10 = d) on the unit; null removes the force.</summary>
@@ -212,14 +219,7 @@ namespace LDProgrammer.Tests
                 frmLD view = rec.Get_Select_Form();
                 Assert.Equal("R1", view.Name);
                 Assert.Equal(U1, view.ip_address);
-                try
-                {
-                    Record(m, () => Unit(true), X0);
-                }
-                finally
-                {
-                    Unit(null);
-                }
+                Record(m, () => Unit(true), X0);
                 Assert.Equal(m.log_data.Count, App.Field<ListView>(m, "listView_log").Items.Count);
                 Assert.All(rec.ViewData, d => Assert.Equal(U1, d.ip));
                 // the unit's stream has ended
@@ -283,14 +283,7 @@ namespace LDProgrammer.Tests
             {
                 Form1 rec = Recorder(Ladder(dir.Path, "R1", true));
                 frmmonitor m = Monitor(rec);
-                try
-                {
-                    Record(m, () => Unit(true, 7), d => X0(d) && d.LogData4[3 + 2 * 10] == 7);
-                }
-                finally
-                {
-                    Unit(null);
-                }
+                Record(m, () => Unit(true, 7), d => X0(d) && d.LogData4[3 + 2 * 10] == 7);
                 frmLD view = rec.Get_Select_Form();
                 CBlock x0 = view.project[0].block_list[0], gt = view.project[1].block_list[0];
                 Select(m, rec.ViewData.Count - 1);
@@ -313,14 +306,7 @@ namespace LDProgrammer.Tests
             {
                 Form1 rec = Recorder(Ladder(dir.Path, "R1", true));
                 frmmonitor m = Monitor(rec);
-                try
-                {
-                    Record(m, () => Unit(true), X0);
-                }
-                finally
-                {
-                    Unit(null);
-                }
+                Record(m, () => Unit(true), X0);
                 ListView list = App.Field<ListView>(m, "listView_log");
                 Dialogs.Handler(m, "button_logsearch_Click");
                 frmlogsearch s = Application.OpenForms.OfType<frmlogsearch>().Last();
@@ -353,14 +339,7 @@ namespace LDProgrammer.Tests
             {
                 Form1 rec = Recorder(Ladder(dir.Path, "R1", true));
                 frmmonitor m = Monitor(rec);
-                try
-                {
-                    Record(m, () => Unit(true), X0);
-                }
-                finally
-                {
-                    Unit(null);
-                }
+                Record(m, () => Unit(true), X0);
                 string to = Path.Combine(dir.Path, "records");
                 using (new Dialogs(f =>
                 {
