@@ -1842,21 +1842,22 @@ namespace LDProgrammer
         /// <summary>
         /// Maps a device letter and number to the byte and bit of the type-3 packet that hold it.
         /// The base offsets must match the ones ld_view decodes: X at 3, Y at 107, M at 211, T
-        /// enable at 286, C enable at 422, and anything else at the PC enable bits at 558. For
-        /// example, X with value 10 gives byte 3 + 10 / 8 = 4 and bit 10 % 8 = 2. Any command not
-        /// listed falls through to the PC offsets.
+        /// enable at 286, C enable at 422, and anything else at the PC enable bits at 558. X and Y
+        /// come in blocks of 100 numbers, 13 bytes each, eight numbers a byte: X with value 110
+        /// gives byte 3 + 13 + 10 / 8 = 17 and bit 10 % 8 = 2. Any command not listed falls
+        /// through to the PC offsets.
         /// </summary>
         private void comandChk(string _command, int _value, out int _byte, out int _bit)
         {
             if (_command.Equals("X"))
             {
-                _byte = 3 + _value / 8;
-                _bit = _value % 8;
+                _byte = 3 + _value / 100 * 13 + _value % 100 / 8;
+                _bit = _value % 100 % 8;
             }
             else if (_command.Equals("Y"))
             {
-                _byte = 107 + _value / 8;
-                _bit = _value % 8;
+                _byte = 107 + _value / 100 * 13 + _value % 100 / 8;
+                _bit = _value % 100 % 8;
             }
             else if (_command.Equals("M"))
             {

@@ -104,11 +104,12 @@ namespace LDProgrammer.Tests
             }
         }
 
-        /// <summary>Force X0 on (and D10 = d) on the unit; null removes the force.</summary>
+        /// <summary>Force X100, then X0, on (and D10 = d) on the unit; null removes the forces.</summary>
         static void Unit(bool? x0, int d = 0)
         {
             clstcp_com tcp = new clstcp_com(U1);
             Assert.True(tcp.Connect());
+            Assert.True(tcp.Force_Monitor_Setting(x0 != null, 0, 100, 0, x0 == true));
             Assert.True(tcp.Force_Monitor_Setting(x0 != null, 0, 0, 0, x0 == true));
             Assert.True(tcp.Force_Write_Value(10, d));
             tcp.Closed();
@@ -313,6 +314,11 @@ namespace LDProgrammer.Tests
                 App.Field<TextBox>(s, "textBox_no").Text = "0";
                 Dialogs.Handler(s, "button_search_Click");
                 Assert.Equal(rec.ViewData.Select(d => X0(d) ? System.Drawing.Color.Yellow : System.Drawing.Color.White), list.Items.Cast<ListViewItem>().Select(i => i.BackColor));
+                Assert.Equal(System.Drawing.Color.Yellow, list.Items[list.Items.Count - 1].BackColor);
+                // X100 is bit 0 of byte 16: X and Y come in blocks of 100 numbers, 13 bytes each
+                App.Field<TextBox>(s, "textBox_no").Text = "100";
+                Dialogs.Handler(s, "button_search_Click");
+                Assert.Equal(rec.ViewData.Select(d => (d.LogData3[16] & 1) == 1 ? System.Drawing.Color.Yellow : System.Drawing.Color.White), list.Items.Cast<ListViewItem>().Select(i => i.BackColor));
                 Assert.Equal(System.Drawing.Color.Yellow, list.Items[list.Items.Count - 1].BackColor);
                 s.Close();
 
