@@ -58,13 +58,7 @@ namespace LDProgrammer.Tests
 
         static void Pump(Func<bool> done)
         {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done())
-            {
-                if (DateTime.Now > end) throw new TimeoutException();
-                Application.DoEvents();
-                Thread.Sleep(5);
-            }
+            if (!Ui.Pump(done, 10)) throw new TimeoutException();
         }
 
         static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Flags).Invoke(o, args);

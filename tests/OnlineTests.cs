@@ -83,16 +83,7 @@ namespace LDProgrammer.Tests
         }
 
         /// <summary>Pumps the UI until cond holds or s seconds pass.</summary>
-        static bool Pump(Func<bool> cond, int s = 3)
-        {
-            DateTime end = DateTime.Now.AddSeconds(s);
-            while (!cond() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return cond();
-        }
+        static bool Pump(Func<bool> cond, int s = 3) => Ui.Pump(cond, s);
 
         /// <summary>Runs a form's handler with the control that raised it.</summary>
         static void Call(object f, string name, object sender)

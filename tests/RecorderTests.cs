@@ -120,16 +120,7 @@ namespace LDProgrammer.Tests
             return (d.LogData3[3] & 1) == 1;
         }
 
-        static bool Pump(Func<bool> cond, int s = 5)
-        {
-            DateTime end = DateTime.Now.AddSeconds(s);
-            while (!cond() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return cond();
-        }
+        static bool Pump(Func<bool> cond, int s = 5) => Ui.Pump(cond, s);
 
         /// <summary>A click on a row of the log.</summary>
         static void Select(frmmonitor m, int row)
@@ -311,15 +302,14 @@ namespace LDProgrammer.Tests
                 ListView list = App.Field<ListView>(m, "listView_log");
                 Dialogs.Handler(m, "button_logsearch_Click");
                 frmlogsearch s = Application.OpenForms.OfType<frmlogsearch>().Last();
-                App.Field<TextBox>(s, "textBox_no").Text = "0";
-                Dialogs.Handler(s, "button_search_Click");
-                Assert.Equal(rec.ViewData.Select(d => X0(d) ? System.Drawing.Color.Yellow : System.Drawing.Color.White), list.Items.Cast<ListViewItem>().Select(i => i.BackColor));
-                Assert.Equal(System.Drawing.Color.Yellow, list.Items[list.Items.Count - 1].BackColor);
-                // X100 is bit 0 of byte 16: X and Y come in blocks of 100 numbers, 13 bytes each
-                App.Field<TextBox>(s, "textBox_no").Text = "100";
-                Dialogs.Handler(s, "button_search_Click");
-                Assert.Equal(rec.ViewData.Select(d => (d.LogData3[16] & 1) == 1 ? System.Drawing.Color.Yellow : System.Drawing.Color.White), list.Items.Cast<ListViewItem>().Select(i => i.BackColor));
-                Assert.Equal(System.Drawing.Color.Yellow, list.Items[list.Items.Count - 1].BackColor);
+                // X0 is bit 0 of byte 3, X100 bit 0 of byte 16: X and Y come in blocks of 100 numbers, 13 bytes each
+                foreach (Tuple<string, int> x in new[] { Tuple.Create("0", 3), Tuple.Create("100", 16) })
+                {
+                    App.Field<TextBox>(s, "textBox_no").Text = x.Item1;
+                    Dialogs.Handler(s, "button_search_Click");
+                    Assert.Equal(rec.ViewData.Select(d => (d.LogData3[x.Item2] & 1) == 1 ? System.Drawing.Color.Yellow : System.Drawing.Color.White), list.Items.Cast<ListViewItem>().Select(i => i.BackColor));
+                    Assert.Equal(System.Drawing.Color.Yellow, list.Items[list.Items.Count - 1].BackColor);
+                }
                 s.Close();
 
                 list.Items[0].Focused = true;

@@ -32,6 +32,18 @@ namespace LDProgrammer.Tests
             if (!done.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException("UI work did not finish");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
+
+        /// <summary>Pumps the UI until cond holds or s seconds pass; tells whether it holds.</summary>
+        public static bool Pump(Func<bool> cond, int s)
+        {
+            DateTime end = DateTime.Now.AddSeconds(s);
+            while (!cond() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return cond();
+        }
     }
 
     /// <summary>
