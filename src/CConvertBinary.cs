@@ -80,10 +80,15 @@ namespace LDProgrammer
                             else
                             {
                                 // Operand address after the one-letter prefix, for example "D100"
-                                // gives 100. A non-numeric tail throws and arg1 stays 0.
+                                // gives 100. A non-numeric tail makes the whole conversion fail.
                                 arg1 = Convert.ToInt32(i.Argument1.Remove(0, 1));
                             }
                         }
+                    }
+                    catch (FormatException)
+                    {
+                        binary = templist.ToArray();
+                        return false;
                     }
                     catch
                     { }
@@ -124,6 +129,11 @@ namespace LDProgrammer
                                 arg2 = Convert.ToInt32(i.Argument2.Remove(0, 1));
                             }
                         }
+                    }
+                    catch (FormatException)
+                    {
+                        binary = templist.ToArray();
+                        return false;
                     }
                     catch
                     { }
