@@ -218,9 +218,9 @@ namespace FileTool
             DialogResult r_result = DialogResult.OK;
             try
             {
-                // The check uses File.Exists, so an existing directory at the destination is not
-                // detected and no overwrite prompt is shown.
-                b_destexist = FileExistCheck(strDistinationFile);
+                // The check covers both an existing file and an existing directory at the
+                // destination.
+                b_destexist = FileExistCheck(strDistinationFile) || FolderExistCheck(strDistinationFile);
                 if (b_destexist)
                 {
                     r_result = MessageBox.Show("指定されたディレクトリがすでに存在します。上書しますか?", "上書確認", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
@@ -229,10 +229,16 @@ namespace FileTool
                 // destination is absent. File.Delete does not throw when the file is missing.
                 if (r_result == DialogResult.OK)
                 {
-                    System.IO.File.Delete(strDistinationFile);
-                    // File.Move works only on files; a directory passed as the source throws, and
-                    // the exception is turned into false.
-                    System.IO.File.Move(strSorceFile, strDistinationFile);
+                    if (FolderExistCheck(strDistinationFile))
+                        System.IO.Directory.Delete(strDistinationFile, true);
+                    else
+                        System.IO.File.Delete(strDistinationFile);
+                    // A directory source is moved with Directory.Move, a file with File.Move; any
+                    // exception is turned into false.
+                    if (FolderExistCheck(strSorceFile))
+                        System.IO.Directory.Move(strSorceFile, strDistinationFile);
+                    else
+                        System.IO.File.Move(strSorceFile, strDistinationFile);
                 }
                 else
                 {
@@ -273,7 +279,7 @@ namespace FileTool
                 //コピー元のディレクトリにあるファイルをコピー
                 string[] files = System.IO.Directory.GetFiles(sourceDirName);
                 // Files are overwritten at the destination. Any IOException ends the whole copy
-                // silently, which can leave it partly done.
+                // and is passed on to the caller, which can leave it partly done.
                 foreach (string file in files)
                     System.IO.File.Copy(file,
                         destDirName + System.IO.Path.GetFileName(file), true);
@@ -287,6 +293,7 @@ namespace FileTool
             }
             catch (System.IO.IOException ex)
             {
+                throw;
             }
         }
 
