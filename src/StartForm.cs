@@ -155,7 +155,6 @@ namespace LDProgrammer
         {
             text_newfoldername.Text = dirName;
             text_newprojectname.Text = fileName;
-            Operate = StartForm.OperateType.OperateNew;
             FileName = text_newprojectname.Text;
             DirName = text_newfoldername.Text;
             if (text_newprojectname.Text == "")
@@ -195,7 +194,15 @@ namespace LDProgrammer
                 else
                 {
                     // Answering Yes removes the existing folder and its contents recursively.
-                    System.IO.Directory.Delete(DirName, true);
+                    try
+                    {
+                        System.IO.Directory.Delete(DirName, true);
+                    }
+                    catch (System.Exception)
+                    {
+                        MessageBox.Show(Resources.StartForm_223);
+                        return;
+                    }
                 }
             }
             //存在しないフォルダをCreateした場合は、true。存在するフォルダをCreateをしようとした場合でもtrue
@@ -207,6 +214,7 @@ namespace LDProgrammer
                 return;
             }
 
+            Operate = StartForm.OperateType.OperateNew;
             Close();
         }
         protected void listView_openproject_openFileEvent(string dirName, string fileName)
@@ -222,7 +230,6 @@ namespace LDProgrammer
         }
         private void button_newOK_click(object sender, EventArgs e)
         {
-            Operate = StartForm.OperateType.OperateNew;
             FileName = text_newprojectname.Text;
             DirName = text_newfoldername.Text;
             //IBシリーズ  20090917
@@ -321,6 +328,7 @@ namespace LDProgrammer
 
             // The dialog closes only after validation and folder creation succeed; every earlier
             // return leaves it open.
+            Operate = StartForm.OperateType.OperateNew;
             Close();
 
         }
@@ -332,7 +340,6 @@ namespace LDProgrammer
         }
         private void button_openOK_Click(object sender, EventArgs e)
         {
-            Operate = StartForm.OperateType.OperateOpen;
             FileName = text_openprojectname.Text;
             DirName = text_openfoldername.Text;
             if (FileName == "")
@@ -356,6 +363,7 @@ namespace LDProgrammer
                 MessageBox.Show(Resources.StartForm_373);
                 return;
             }
+            Operate = StartForm.OperateType.OperateOpen;
             Close();
         }
         private void button_opencancel_Click(object sender, EventArgs e)

@@ -232,6 +232,28 @@ namespace LDProgrammer.Tests
         });
 
         [Fact]
+        public void StartFormClosedAfterARefusedNameOrFileOpensNothing() => Ui.Run(() =>
+        {
+            foreach (string ok in new[] { "button_newOK_click", "button_openOK_Click" })
+            {
+                Reset();
+                using (var d = new Dialogs(f =>
+                {
+                    App.Field<ComboBox>(f, "comboBox_IBSeries").SelectedIndex = 1;
+                    App.Field<TextBox>(f, "text_newprojectname").Text = "";
+                    App.Field<TextBox>(f, "text_openprojectname").Text = "Missing";
+                    Dialogs.Handler(f, ok);
+                    f.Close();
+                }, Dialogs.Answer(DialogResult.OK)))
+                {
+                    App.Click("frmMain_Shown");
+                    Assert.Equal(2, d.Seen.Count);
+                }
+                Assert.Equal(0, Tree.Nodes.Count);
+            }
+        });
+
+        [Fact]
         public void NewProjectThroughFileNew() => Ui.Run(() =>
         {
             using (var t = new TempDir())
