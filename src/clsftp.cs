@@ -218,7 +218,7 @@ namespace LDProgrammer
             StreamReader r = new StreamReader(netStream_Ctrl, Encoding.ASCII);
 
             // データがあるかどうか
-            if (!netStream_Ctrl.DataAvailable) return 0;
+            if (!netStream_Ctrl.DataAvailable && !tcpClient_Ctrl.Client.Poll(-1, SelectMode.SelectRead)) return 0;
 
             try
             {
@@ -271,10 +271,9 @@ namespace LDProgrammer
 
             try
             {
-                // Takes the second resolved address when present, falling back to the first. The
-                // choice depends on host address order and may not be the interface facing the
-                // server.
-                local = host[1];                   // 2つ以上あるので2番目のアドレス
+                // Takes the local address of the control connection, falling back to the first
+                // resolved address.
+                local = ((IPEndPoint)tcpClient_Ctrl.Client.LocalEndPoint).Address;   // 制御接続のローカルアドレス
             }
             catch
             {
@@ -341,11 +340,14 @@ namespace LDProgrammer
                 case 150:
                     break;
                 default:
-                    // On any reply other than 125 or 150 this waits for an incoming connection. If
-                    // the server never connects, the call blocks.
-                    Socket soc = listener.AcceptSocket();   // 被接続待ち
-                    soc.Shutdown(SocketShutdown.Both);
-                    soc.Close();
+                    // On any reply other than 125 or 150 a pending incoming connection, if any, is
+                    // accepted and closed.
+                    if (listener.Pending())
+                    {
+                        Socket soc = listener.AcceptSocket();   // 被接続待ち
+                        soc.Shutdown(SocketShutdown.Both);
+                        soc.Close();
+                    }
                     listener.Stop();                        // リスニング終了
                     return false;
             }
