@@ -137,20 +137,24 @@ namespace LDProgrammer
         /// <summary>
         /// Runs on a thread-pool thread. It appends each chunk to ms and reacts once a full frame
         /// has arrived. A first byte of 0xAA is an unsolicited device frame that gets echoed back.
-        /// Any other frame is judged against comtype. The receive is always re-armed at the end,
-        /// even after a zero-length read or a failed EndReceive.
+        /// Any other frame is judged against comtype. The receive is re-armed at the end unless
+        /// the read returned no bytes or EndReceive failed.
         /// </summary>
         protected virtual void ReceiveCallback(IAsyncResult AR)
         {
             int length = 0;
             try
             {
-                // If EndReceive throws, length stays 0 and no data is processed. The re-arm below
-                // is still attempted and its own exception is swallowed.
+                // If EndReceive throws, length stays 0 and no data is processed. The receive is
+                // then not re-armed.
                 length = socket.EndReceive(AR);
             }
             catch
             {
+            }
+            if (length == 0)
+            {
+                return;
             }
             if (length > 0)
             {
@@ -3124,9 +3128,9 @@ namespace LDProgrammer
 
                     for (int j = recived_data[6]; j > 0; j--)
                     {
-                        // j walks from the width down to 1. Byte 6 + j is shifted by 8 * (j - 1),
-                        // so the last byte is the least significant one.
-                        read_data = (UInt64)read_data | ((UInt64)recived_data[6 + j] << 8 * (j - 1));
+                        // j walks from the width down to 1. Byte 6 + j is shifted by
+                        // 8 * (width - j), so the last byte is the least significant one.
+                        read_data = (UInt64)read_data | ((UInt64)recived_data[6 + j] << 8 * (recived_data[6] - j));
                     }
 
                     // The masks only trim to the stated width. The value has already been limited

@@ -389,6 +389,7 @@ namespace IBUnit
                     {
                         byte[] v = new byte[p[2]];
                         LE(v, 0, Param(p[0], p[1]), v.Length);
+                        Array.Reverse(v);
                         return R(cmd, new[] { p[0], p[1], p[2] }, v);
                     }
                     return R(cmd, bulk.ContainsKey(sub) ? bulk[sub] : new byte[0]);
