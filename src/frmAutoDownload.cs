@@ -533,7 +533,10 @@ namespace LDProgrammer
                                     {
                                         sum_chk_list.Add(ip);
                                     }
-                                    result[ip][0] = Checking;
+                                    if (result[ip][0] != Failed)
+                                    {
+                                        result[ip][0] = Checking;
+                                    }
                                 }
                                 else
                                 {
@@ -666,7 +669,10 @@ namespace LDProgrammer
                                     {
                                         sum_chk_list.Add(ip);
                                     }
-                                    result[ip][1] = Checking;
+                                    if (result[ip][1] != Failed)
+                                    {
+                                        result[ip][1] = Checking;
+                                    }
                                 }
                                 else
                                 {
