@@ -1078,6 +1078,8 @@ namespace LDProgrammer
                         }
                         else if (parm.command_No == "FMOV" || parm.command_No == "BMOV")
                         {
+                            try
+                            {
                             //2種類の進数より変換
                             int length = 0;
 
@@ -1098,6 +1100,10 @@ namespace LDProgrammer
                                 {
                                     Used_D[Convert.ToInt16(parm.label2.Remove(0, 1)) + i] = true;
                                 }
+                            }
+                            }
+                            catch
+                            {
                             }
                         }
                         else if (parm.command_No == "ZRST")
