@@ -245,14 +245,14 @@ namespace LDProgrammer
         /// <summary>
         /// Writes min, max and average current for one board's A, B and C rows. ip must be a board
         /// registered by the last Create_chk_list call; any other board is ignored. The row is the
-        /// board's position among the selected boards, in combo box order.
+        /// number of the combo box that holds the board.
         /// </summary>
         public void Set_Current_Value(string ip, LinkedList<int> ma, LinkedList<int> mb, LinkedList<int> mc)
         {
             int idx = -1;
-            // visble_list has only ever been added to since it was created, so its keys come back
-            // in insertion order. idx is 0 for the first selected box, up to 4 for the fifth.
-            if (visble_list.Keys.ToArray().Contains(ip)) idx = Array.IndexOf(visble_list.Keys.ToArray(), ip);
+            // The row follows the board's A check box, which belongs to the combo box that holds
+            // it. idx is 0 for the first box, up to 4 for the fifth.
+            if (visble_list.ContainsKey(ip)) idx = Array.IndexOf(new[] { checkBox1, checkBox3, checkBox5, checkBox7, checkBox9 }, visble_list[ip][0]);
             if (idx >= 0)
             {
                 // Max, Min and Average throw on an empty sequence, so nothing is shown until the A
@@ -376,7 +376,7 @@ namespace LDProgrammer
         public void Set_RPM_Value(string ip, LinkedList<int> ma, LinkedList<int> mb, LinkedList<int> mc)
         {
             int idx = -1;
-            if (visble_list.Keys.ToArray().Contains(ip)) idx = Array.IndexOf(visble_list.Keys.ToArray(), ip);
+            if (visble_list.ContainsKey(ip)) idx = Array.IndexOf(new[] { checkBox1, checkBox3, checkBox5, checkBox7, checkBox9 }, visble_list[ip][0]);
             if (idx >= 0)
             {
                 if (ma.Any() && mb.Any())
@@ -500,7 +500,7 @@ namespace LDProgrammer
         {
             // Fresh dictionaries on every start, so boards deselected since the last run drop out.
             // Entries are added in combo box order, and Set_Current_Value and Set_RPM_Value take a
-            // board's row from that order.
+            // board's row from the check boxes stored with it.
             visble_list = new Dictionary<string, CheckBox[]>();
             speed_calc = new Dictionary<string, double[]>();
             ulong[] mtr_ppr_lst, bld_ppr_lst, blw_ppr_lst;
