@@ -183,7 +183,10 @@ namespace LDProgrammer
                         // read in udp_OnRcv, exist.
                         if ((bData.Length >= 80) && (bData[0] == (byte)0x00))
                         {
-                            udp_OnRcv(anyIp.Address, bData, CUdpComm.Enum_UdpType.Discovery_3);
+                            // Replies are handled on the UI thread, which also reads the node lists.
+                            byte[] rcv = bData;
+                            IPAddress from = anyIp.Address;
+                            this.BeginInvoke((Action)(() => udp_OnRcv(from, rcv, CUdpComm.Enum_UdpType.Discovery_3)));
 
                         }
                     }
@@ -238,6 +241,7 @@ namespace LDProgrammer
             catch
             {
                 //何らかの割り込みがあった時
+                udpconnect = false;
             }
             finally
             {
@@ -392,8 +396,7 @@ namespace LDProgrammer
                     // netmask gatewayのチェック用
                     uctr_IPaddress.Set_IP_Address(ipaddress_comment); // IP address
 
-                    // This iterates a copy because udp_OnRcv can add to this list from the receive
-                    // thread.
+                    // This iterates a copy of the node list.
                     foreach (int nod in CNetworkState.node_list[ipaddress_comment].ToArray()) // node ip address
                     {
                         foreach (var ob in this.groupBox2.Controls)
