@@ -22,6 +22,9 @@ namespace LDProgrammer
         {
             InitializeComponent();
             select_ip = _ip;
+            ib_list = new string[] { _ip };
+            this.treeView1.Nodes.Add(_ip, _ip);
+            this.treeView1.Nodes[_ip].ForeColor = Color.Gray;
         }
 
         public frmErrorHistroy(string ip, string[] ibs)
@@ -171,6 +174,12 @@ namespace LDProgrammer
                         cs.Connect();
 
                         Error_Data = cs.Read_Error_History();
+                    }
+                    catch (Exception)
+                    {
+                        this.listView1.EndUpdate();
+
+                        return false;
                     }
                     finally
                     {
@@ -732,6 +741,10 @@ namespace LDProgrammer
 
                             data = cs.Read_Error_History();
                         }
+                        catch (Exception)
+                        {
+                            data = null;
+                        }
                         finally
                         {
                             cs.Closed();
@@ -803,6 +816,12 @@ namespace LDProgrammer
             button1.Enabled = true;
             button_Refresh.Enabled = true;
             progressBar1.Value = 0;
+
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
 
             // select_ip must be one of the addresses in ib_list. Otherwise Nodes[select_ip] is
             // null and the handler below has no SelectedNode to read.
