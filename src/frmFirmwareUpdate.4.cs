@@ -69,6 +69,7 @@ namespace LDProgrammer
 
         private void btn_Close_Click(object sender, EventArgs e)
         {
+            if (backgroundWorker1.IsBusy) return;
             Finalize();
         }
 
@@ -186,7 +187,7 @@ namespace LDProgrammer
         private void button_nxp_uppdate_Click(object sender, EventArgs e)
         {
             //操作可否の確認
-            if (_btn_nxp == false) return;
+            if (_btn_nxp == false || backgroundWorker1.IsBusy) return;
 
             //保存
             boot_mode_save();
@@ -227,7 +228,7 @@ namespace LDProgrammer
 
         private void button_eb1_update_Click(object sender, EventArgs e)
         {
-            if (_btn_eb1 == false) return;
+            if (_btn_eb1 == false || backgroundWorker1.IsBusy) return;
 
             //保存
             boot_mode_save();
@@ -262,7 +263,7 @@ namespace LDProgrammer
 
         private void button_r8_update_Click(object sender, EventArgs e)
         {
-            if (_btn_r8 == false) return;
+            if (_btn_r8 == false || backgroundWorker1.IsBusy) return;
 
             //保存
             boot_mode_save();
