@@ -1010,10 +1010,25 @@ namespace LDProgrammer
 
             // Binding the sending socket to the chosen local address and port makes broadcasts go
             // out on that interface, and replies arrive on the same socket.
-            UdpClient ex_udp = new UdpClient(new IPEndPoint(IPAddress.Parse(pc_ip), port));
+            UdpClient ex_udp;
+            try
+            {
+                ex_udp = new UdpClient(new IPEndPoint(IPAddress.Parse(pc_ip), port));
+            }
+            catch (Exception ex)
+            {
+                this.BeginInvoke(new Action(() =>
+                {
+                    this.Enabled = true;
+                    this.cmbox_GatewayIpAddress.Enabled = true;
+                    this.comboBox_iplist.Enabled = true;
+                    MessageBox.Show(ex.Message);
+                }));
+                return;
+            }
             IPEndPoint ip = new IPEndPoint(IPAddress.Broadcast, port);
 
-            // Set only after the bind succeeds; if the bind throws, the exception escapes before
+            // Set only after the bind succeeds; if the bind fails, the method returns before
             // this and a later click starts a new thread.
             udpconnect = true;
 
@@ -1103,6 +1118,7 @@ namespace LDProgrammer
             }
             catch
             {
+                udpconnect = false;
             }
             finally
             {
