@@ -178,6 +178,9 @@ namespace LDProgrammer
                         // throws, b stays true and the first message is shown.
                         b = false;
                     }
+                    catch
+                    {
+                    }
                     finally
                     {
                         clstcp_com.Closed();
@@ -459,6 +462,10 @@ namespace LDProgrammer
                         {
                             clstcp_com.Connect();
                             success = clstcp_com.Clear_Error_History();
+                        }
+                        catch
+                        {
+                            success = false;
                         }
                         finally
                         {
