@@ -90,10 +90,13 @@ namespace LDProgrammer
                 // the UI thread through the delegate cached in error_update. BeginInvoke queues
                 // the update and does not wait for it.
                 this.BeginInvoke(error_update, new object[] { ipAddress.ToString(), Error_Power, Error_Fault, Error_Fault3 });
-                if (label_ip.Text == ipAddress.ToString())
+                this.BeginInvoke((MethodInvoker)delegate
                 {
-                    Error_Detail_Update(ipAddress.ToString());
-                }
+                    if (label_ip.Text == ipAddress.ToString())
+                    {
+                        Error_Detail_Update(ipAddress.ToString());
+                    }
+                });
             }
         }
 
