@@ -1230,6 +1230,10 @@ namespace LDProgrammer
                 //改行で分割する
                 string[] lines = clipBoardString.Split('\n');
                 //EnterだけがClipBoardに入っている場合は、Pasteしない。
+                if (clipBoardString.Trim('\n').Length == 0)
+                {
+                    return;
+                }
                 bool flag_enterOnlyFlag = true;
 
                 //改行数分処理を繰り返す
