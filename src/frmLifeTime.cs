@@ -355,8 +355,8 @@ namespace LDProgrammer
                                             iR8C_msVerGet2 = (UInt32)(bData[56]);
                                         }
                                         UInt32 iR8C_slvVerGet = (UInt32)(bData[57] | (bData[58] << 8));
-                                        UInt32 reserve_v = (UInt32)(bData[82] | (bData[83] << 8) | (bData[84] << 16) | (bData[85] << 24));
-                                        if (bData[83] == 0)
+                                        UInt32 reserve_v = bData.Length >= 86 ? (UInt32)(bData[82] | (bData[83] << 8) | (bData[84] << 16) | (bData[85] << 24)) : 0;
+                                        if (bData.Length >= 86 && bData[83] == 0)
                                         {
                                             reserve_v = (UInt32)(bData[84] | (bData[85] << 8));
                                         }
@@ -1142,7 +1142,7 @@ namespace LDProgrammer
                 }
 
                 UInt32 iR8C_slvVerGet = (UInt32)(bData[57] | (bData[58] << 8));
-                UInt32 reserve_v = (UInt32)(bData[82] | (bData[83] << 8)| (bData[84] << 16) | (bData[85] << 24));
+                UInt32 reserve_v = bData.Length >= 86 ? (UInt32)(bData[82] | (bData[83] << 8)| (bData[84] << 16) | (bData[85] << 24)) : 0;
                 if (share.IB_Type == IB_Series.IB_P)
                 {
                     this.listView1.Items[i].SubItems[columnHeader_firm.Index].Text = iRY_FirmVer.ToString(format) + " / " + iR8C_msVerGet1.ToString(format_R8C) + "-" + iR8C_msVerGet2.ToString(format_R8C);
