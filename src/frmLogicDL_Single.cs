@@ -301,7 +301,7 @@ namespace LDProgrammer
 			//タイマーの終了
 			timer1.Stop();
 			//ロジック転送成功の場合
-			if (ret)
+			if (ret && e.Error == null)
 			{
 				Label_Change(LDProgrammer.Properties.Resources.frmLogicDL_Single_336);
 				Label_Mode_Change(1);
