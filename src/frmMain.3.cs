@@ -41,7 +41,7 @@ namespace LDProgrammer
             {
                 if (form.Operate == StartForm.OperateType.OperateNew)
                 {
-                    FilePass = form.Path.Replace(@"\" + form.FileName, "");
+                    FilePass = form.DirName;
                     Directory.CreateDirectory(FilePass);
                     Directory.CreateDirectory(FilePass + @"\Logic");
                     Project_Name = form.FileName;
@@ -56,7 +56,7 @@ namespace LDProgrammer
                 {
 
                     Project_Name = form.FileName;
-                    FilePass = form.Path.Replace(@"\" + form.FileName, "");
+                    FilePass = form.DirName;
                     if (Binary_Read(FilePass + @"\" + Project_Name))
                     {
                         share.ld_list = new SortedList<string, clsLDData>();
@@ -179,7 +179,7 @@ namespace LDProgrammer
                         {
                             if (File.Exists(Monitor_Program_Path))
                             {
-                                System.Diagnostics.Process p = System.Diagnostics.Process.Start(Monitor_Program_Path, Logic_File_Path + " " + frm.IB_E_Address + " " + frm.PC_Address);
+                                System.Diagnostics.Process p = System.Diagnostics.Process.Start(Monitor_Program_Path, "\"" + Logic_File_Path + "\" " + frm.IB_E_Address + " " + frm.PC_Address);
                                 p.WaitForExit();
                             }
                             else
