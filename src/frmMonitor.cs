@@ -83,6 +83,10 @@ namespace LDProgrammer
                 if (udpconnect)
                 {
                     this.udpconnect = false;
+                    if (this.udp_server != null)
+                    {
+                        this.udp_server.Close();
+                    }
                 }
                 clstcp_com client = null;
                 foreach (string key in iplistdata.Keys)
@@ -101,6 +105,7 @@ namespace LDProgrammer
               
         private delegate void ThreadMethodDelegate();        
         private bool udpconnect;
+        private UdpClient udp_server;
         private ThreadMethodDelegate threadMethodDelegate = null;
 
         private clsmonitordata monitor_data;
@@ -231,6 +236,7 @@ namespace LDProgrammer
                                         frmLD.online_flag = false;
                                         select_line = -1;
                                         this.listView_log.Items.Clear();
+                                        this.selectIndex.Clear();
 
                                         // While monitoring, the ladder blocks are taken offline
                                         // and the save, search, trigger and filter controls are
@@ -281,10 +287,14 @@ namespace LDProgrammer
 
             if (frmmonitor.monitor_flag)
             {
-                // The receive loop notices this only after its current Receive returns.
+                // Closing the socket ends the current Receive, so the receive loop stops.
                 if (this.udpconnect)
                 {
                     this.udpconnect = false;
+                    if (this.udp_server != null)
+                    {
+                        this.udp_server.Close();
+                    }
                 }
                 clstcp_com client = null;
                 // Every controller in iplistdata is told to stop sending, connecting once for
@@ -498,6 +508,7 @@ namespace LDProgrammer
         {
             bool log_save_flag = false;
             UdpClient udpServer = new UdpClient(40002);
+            this.udp_server = udpServer;
 
             System.Net.IPEndPoint remoteEP = new System.Net.IPEndPoint(System.Net.IPAddress.Broadcast, 40002);
 
@@ -527,7 +538,7 @@ namespace LDProgrammer
                         {
                             log_save_flag = false;
                             ////ウォッチデータ3か4に変化がある場合出力する
-                            if (!iplistdata[this.ip_address][3].SequenceEqual(this.udp3[this.ip_address]) || (iplistdata[this.ip_address][4].SequenceEqual(this.udp4[this.ip_address]) && iplistdata[this.ip_address][6].SequenceEqual(this.bytes)))
+                            if (!iplistdata[this.ip_address][3].SequenceEqual(this.udp3[this.ip_address]) && (iplistdata[this.ip_address][4].SequenceEqual(this.udp4[this.ip_address]) && iplistdata[this.ip_address][6].SequenceEqual(this.bytes)))
                             {
                                 for (int d = 0; d < udp3[this.ip_address].Length; d++)
                                 {
