@@ -62,6 +62,8 @@ namespace LDProgrammer {
 		{
 			char[] invalidFileChars = Path.GetInvalidFileNameChars();
 			bool invalidFlag = false;
+			var prevFilePass = frmMain.FilePass;
+			var prevProjectName = frmMain.Project_Name;
 
 			// The series comes from the shown text, so typed text must match a list item exactly.
 			if (comboBox_IBSeries.Text == Resources.frmProjectSetting_82) {
@@ -119,12 +121,14 @@ namespace LDProgrammer {
 				return;
 			}
 
-			// Result is already OK here; declining the overwrite prompt turns it to Cancel, while
-			// FilePass and Project_Name keep the new values.
+			// Result is already OK here; declining the overwrite prompt turns it to Cancel, and
+			// FilePass and Project_Name go back to their earlier values.
 			if (Directory.Exists(textBox_path.Text + "\\" + textBox_name.Text))
 			{
 				if (DialogResult.OK != MessageBox.Show(Resources.frmProjectSetting_146, "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question)) {
 					Result = DialogResult.Cancel;
+					frmMain.FilePass = prevFilePass;
+					frmMain.Project_Name = prevProjectName;
 				}
 			}
 			this.Close();

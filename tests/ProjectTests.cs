@@ -389,6 +389,24 @@ namespace LDProgrammer.Tests
                 Assert.True(File.Exists(Path.Combine(t.Path, "Orig", "Orig.prj2")));
                 OpenArg(Path.Combine(t.Path, "Copy", "Copy.prj2"));
                 Assert.Equal(before, Snap());
+
+                // declining to overwrite a folder keeps the project where it was: the next Save As leaves that folder alone
+                string mine = Path.Combine(t.Path, "Mine", "mine.txt");
+                Directory.CreateDirectory(Path.GetDirectoryName(mine));
+                File.WriteAllText(mine, "");
+                Action<Form> saveAs(string name) => f =>
+                {
+                    App.Field<TextBox>(f, "textBox_path").Text = t.Path;
+                    App.Field<TextBox>(f, "textBox_name").Text = name;
+                    Dialogs.Handler(f, "button_OK_Click");
+                };
+                using (new Dialogs(saveAs("Mine"), Dialogs.Answer(DialogResult.Cancel), saveAs("Next")))
+                {
+                    App.Click("saveAsdToolStripMenuItem_Click");
+                    App.Click("saveAsdToolStripMenuItem_Click");
+                }
+                Assert.True(File.Exists(mine));
+                Assert.True(File.Exists(Path.Combine(t.Path, "Next", "Next.prj2")));
             }
         });
 
