@@ -90,16 +90,32 @@ namespace LDProgrammer
 				
 				int start_row = 0;
 				int start_colum = 0;
+				bool from_start = true;
+				CBlock start_block = selects.Any() ? selects.First() : frm.now_select_block;
+				if (start_block != null)
+				{
+					start_row = start_block.Row;
+					start_colum = start_block.Colum;
+					from_start = false;
+				}
 
 				if (tabControl1.SelectedIndex == 0 && radioButton_up.Checked == true)
 				{
 					// OUT searches match only blocks in column 9. Last throws when nothing
 					// matches, and the catch turns that into a message.
-					IEnumerable<CBlock> Max_blocks = list.Where(b => (b.label == find_what || b.label2 == find_what || b.label3 == find_what) && (b.Row < start_row || b.Row == start_row && (b.Colum <= start_colum)) && b.Colum == 9);
+					IEnumerable<CBlock> Max_blocks = list.Where(b => (b.label == find_what || b.label2 == find_what || b.label3 == find_what) && (from_start || b.Row < start_row || b.Row == start_row && (b.Colum < start_colum)) && b.Colum == 9);
 					try
 					{
 						CBlock max_block = Max_blocks.Last();
 
+						foreach (CBlock cx in selects.ToList())
+						{
+							cx.click_flag = false;
+						}
+						if (frm.now_select_block != null)
+						{
+							frm.now_select_block.click_flag = false;
+						}
 						max_block.click_flag = true;
 						frm.scrollIntoView(max_block, false);
 						frm.Refresh();
@@ -111,11 +127,19 @@ namespace LDProgrammer
 				}
 				else
 				{
-					IEnumerable<CBlock> Mini_blocks = list.Where(b => (b.label == find_what || b.label2 == find_what || b.label3 == find_what) && (b.Row > start_row || b.Row == start_row && (b.Colum >= start_colum)) && b.Colum == 9);
+					IEnumerable<CBlock> Mini_blocks = list.Where(b => (b.label == find_what || b.label2 == find_what || b.label3 == find_what) && (from_start || b.Row > start_row || b.Row == start_row && (b.Colum > start_colum)) && b.Colum == 9);
 					try
 					{
 						CBlock mini = Mini_blocks.First();
 
+						foreach (CBlock cx in selects.ToList())
+						{
+							cx.click_flag = false;
+						}
+						if (frm.now_select_block != null)
+						{
+							frm.now_select_block.click_flag = false;
+						}
 						mini.click_flag = true;
 						frm.scrollIntoView(mini, false);
 						frm.Refresh();

@@ -361,6 +361,7 @@ namespace LDProgrammer.Tests
             Set(ld, 0, 9, "OUT", "Y1");
             ld.Logic_param.Insert(1, new lien_parmeter());
             Set(ld, 1, 3, "LD", "X1");
+            Set(ld, 1, 9, "OUT", "Y1");
             frmLD f = Open(main, "L1");
             Call(main, "frmMain_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.F));
             frmsearch s = Application.OpenForms.OfType<frmsearch>().Single();
@@ -370,6 +371,14 @@ namespace LDProgrammer.Tests
             Assert.Equal(new[] { f.project[0].block_list[0] }, f.Get_click_list());
             Dialogs.Handler(s, "button_serch_Click");
             Assert.Equal(new[] { f.project[1].block_list[3] }, f.Get_click_list());
+            // an OUT search goes on from the selected cell, down and up
+            App.Field<TextBox>(s, "search_word").Text = "OUT Y1";
+            Dialogs.Handler(s, "button_serch_Click");
+            Assert.Equal(new[] { f.project[1].block_list[9] }, f.Get_click_list());
+            App.Field<RadioButton>(s, "radioButton_up").Checked = true;
+            Dialogs.Handler(s, "button_serch_Click");
+            Assert.Equal(new[] { f.project[0].block_list[9] }, f.Get_click_list());
+            App.Field<RadioButton>(s, "radioButton_down").Checked = true;
 
             App.Field<TabControl>(s, "tabControl1").SelectedIndex = 1;
             App.Field<TextBox>(s, "textBox_serchword1").Text = "X1";
