@@ -10,7 +10,7 @@ using System.Windows.Forms;
 namespace LDProgrammer
 {
     /// <summary>
-    /// The LD Recorder, started by Online > LD Recorder (frmMain.3.cs) as
+    /// The LD Recorder, started by Online > LD Recorder (frmMain.Events.cs) as
     /// "&lt;ladder .lpg2&gt; &lt;unit address&gt; &lt;PC address&gt;"; the path is not quoted and may hold spaces.
     /// </summary>
     static class Program
