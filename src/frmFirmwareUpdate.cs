@@ -948,7 +948,7 @@ namespace LDProgrammer
 
                 #endregion
 
-                // #6343 コンボボックスから選択してすぐに発見ボタンを押した際に、コンボボックスのインデックスが変わらない問題修正
+                // コンボボックスから選択してすぐに発見ボタンを押した際に、コンボボックスのインデックスが変わらない問題修正
                 this.comboBox_iplist.Items.Clear();
                 this.comboBox_iplist.Text = "";
                 this.comboBox_iplist.Tag = "";

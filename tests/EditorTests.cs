@@ -10,7 +10,7 @@ using R = LDProgrammer.Properties.Resources;
 
 namespace LDProgrammer.Tests
 {
-    /// <summary>Issue 3: the ladder editor jobs, through frmMain's handlers, frmLD and the dialogs they open.</summary>
+    /// <summary>The ladder editor jobs, through frmMain's handlers, frmLD and the dialogs they open.</summary>
     [Collection("App")]
     public class EditorTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace LDProgrammer.Tests
 {
-    /// <summary>The Japanese UI (issue 10): the ja satellite beside the exe.</summary>
+    /// <summary>The Japanese UI: the ja satellite beside the exe.</summary>
     public class LanguageTests
     {
         [Fact]

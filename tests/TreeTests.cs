@@ -10,7 +10,7 @@ using Xunit;
 
 namespace LDProgrammer.Tests
 {
-    /// <summary>The device tree (issue 4): nodes, their properties and board type, and the Logic folder.</summary>
+    /// <summary>The device tree: nodes, their properties and board type, and the Logic folder.</summary>
     [Collection("App")]
     public class TreeTests
     {
