@@ -104,7 +104,7 @@ namespace LDProgrammer
             }
             Monitorclass.current_update_flag = false;
             Monitorclass.current_ip = "";
-            UdpClient receiver = new UdpClient(new IPEndPoint(pc, 40002));
+            UdpClient receiver = new UdpClient(new IPEndPoint(pc, CUdpComm.Port));
             new Thread(() =>
             {
                 IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);

@@ -202,7 +202,7 @@ namespace LDProgrammer
                         {
                             byte[] data = { 0xff, 0xff, 0xff, 0xff };
 
-                            udpClient.Send(data, data.Length, new IPEndPoint(CUdpComm.Broadcast_Address, 40002));
+                            udpClient.Send(data, data.Length, new IPEndPoint(CUdpComm.Broadcast_Address, CUdpComm.Port));
                             send_counter--;
                             sw.Reset();
                             sw.Start();
@@ -288,7 +288,7 @@ namespace LDProgrammer
                 threadMethodDelegate = new ThreadMethodDelegate(UdpConnect);
                 // BeginInvoke on the delegate runs UdpConnect on a thread-pool thread. Port 40002
                 // is bound locally and is also the port the probes are sent to.
-                threadMethodDelegate.BeginInvoke(40002, null, null);
+                threadMethodDelegate.BeginInvoke(CUdpComm.Port, null, null);
 
 
                 // node_list is static and shared, so the new list replaces results from any

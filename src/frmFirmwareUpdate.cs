@@ -943,7 +943,7 @@ namespace LDProgrammer
                 threadMethodDelegate = new ThreadMethodDelegate(UdpConnect);
                 // Runs UdpConnect on a thread-pool thread; it binds to the address in the combo
                 // box, which is then locked because the socket cannot change address.
-                threadMethodDelegate.BeginInvoke(40002, null, null);
+                threadMethodDelegate.BeginInvoke(CUdpComm.Port, null, null);
                 this.cmbox_GatewayIpAddress.Enabled = false;
 
                 #endregion
@@ -1076,7 +1076,7 @@ namespace LDProgrammer
                         {
                             // 発見パケットをブロードキャスト送信
                             Byte[] sendBytes = { 0xff, 0xff, 0xff, 0xff };
-                            int iSd = ex_udp.Send(sendBytes, 4, new IPEndPoint(CUdpComm.Broadcast_Address, 40002));
+                            int iSd = ex_udp.Send(sendBytes, 4, new IPEndPoint(CUdpComm.Broadcast_Address, CUdpComm.Port));
 
                             // 送信回数を1デクリメント
                             send_counter--;

@@ -55,7 +55,7 @@ namespace LDProgrammer
             udp.Discovery = true;
             // The timer repeats this broadcast every second, so replies that arrive before the
             // handler below is attached are picked up on a later tick.
-            udp.Send(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF }, "255.255.255.255", 40002);
+            udp.Send(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF }, "255.255.255.255", CUdpComm.Port);
             udp.OnRcv += new CUdpComm.OnReceiveHandler(udp_OnRcv);
             timer1.Start();
         }
@@ -356,7 +356,7 @@ namespace LDProgrammer
         private void timer1_Tick(object sender, EventArgs e)
         {
             udp.Discovery = true;
-            udp.Send_Only(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF }, "255.255.255.255", 40002);
+            udp.Send_Only(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF }, "255.255.255.255", CUdpComm.Port);
             // The detail panel is refreshed from the cache on every tick, so it follows status
             // replies with up to one second of lag.
             if (label_ip.Text != "-") Error_Detail_Update(label_ip.Text);

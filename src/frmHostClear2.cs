@@ -53,11 +53,11 @@ namespace LDProgrammer
 
                     if (udp.UDP_CLIENT_ENABLE)
                     {
-                        udp.Send_Only(new byte[] { 255, 255, 255, 255 }, kvp.Value.IP_Address, 40002);
+                        udp.Send_Only(new byte[] { 255, 255, 255, 255 }, kvp.Value.IP_Address, CUdpComm.Port);
                     }
                     else
                     {
-                        udp.Send(new byte[] { 255, 255, 255, 255 }, kvp.Value.IP_Address, 40002);
+                        udp.Send(new byte[] { 255, 255, 255, 255 }, kvp.Value.IP_Address, CUdpComm.Port);
                     }
                 }
             }
@@ -713,7 +713,7 @@ namespace LDProgrammer
             {
                 foreach (var kvp in pair.Value)
                 {
-                    udp.Send_Only(new byte[] { 255, 255, 255, 255 }, kvp.Value.IP_Address, 40002);
+                    udp.Send_Only(new byte[] { 255, 255, 255, 255 }, kvp.Value.IP_Address, CUdpComm.Port);
                 }
             }
             if (label_ip.Text != "-")

@@ -791,7 +791,7 @@ namespace LDProgrammer
             {
                 try
                 {
-                    udp = new UdpClient(new IPEndPoint(IPAddress.Parse(frmMain.PC_Address_String), 40002));
+                    udp = new UdpClient(new IPEndPoint(IPAddress.Parse(frmMain.PC_Address_String), CUdpComm.Port));
                     new Thread(Udp_Receive) { IsBackground = true }.Start(udp);
                 }
                 catch

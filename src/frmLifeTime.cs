@@ -164,11 +164,11 @@ namespace LDProgrammer
                         {
                             if (udp.UDP_CLIENT_ENABLE)
                             {
-                                udp.Send_Only(bData, node.Value.IP_Address, 40002);   //bDataをノードへ送信
+                                udp.Send_Only(bData, node.Value.IP_Address, CUdpComm.Port);   //bDataをノードへ送信
                             }
                             else
                             {
-                                udp.Send(bData, node.Value.IP_Address, 40002);   //bDataをノードへ送信
+                                udp.Send(bData, node.Value.IP_Address, CUdpComm.Port);   //bDataをノードへ送信
                             }
                             Thread.Sleep(50);
                         }
@@ -186,7 +186,7 @@ namespace LDProgrammer
                     foreach (var networklist in share.network_list)
                         foreach (var node in networklist.Value)
                         {
-                            udp.Send_Only(bData, node.Value.IP_Address, 40002);   //bDataをノードへ送信
+                            udp.Send_Only(bData, node.Value.IP_Address, CUdpComm.Port);   //bDataをノードへ送信
                             Thread.Sleep(50);
                         }
                 }

@@ -507,10 +507,10 @@ namespace LDProgrammer
         public void UdpConnect()
         {
             bool log_save_flag = false;
-            UdpClient udpServer = new UdpClient(40002);
+            UdpClient udpServer = new UdpClient(CUdpComm.Port);
             this.udp_server = udpServer;
 
-            System.Net.IPEndPoint remoteEP = new System.Net.IPEndPoint(System.Net.IPAddress.Broadcast, 40002);
+            System.Net.IPEndPoint remoteEP = new System.Net.IPEndPoint(System.Net.IPAddress.Broadcast, CUdpComm.Port);
 
             try
             {
