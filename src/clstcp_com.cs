@@ -3130,7 +3130,7 @@ namespace LDProgrammer
                     {
                         // j walks from the width down to 1. Byte 6 + j is shifted by
                         // 8 * (width - j), so the last byte is the least significant one.
-                        read_data = (UInt64)read_data | ((UInt64)recived_data[6 + j] << 8 * (recived_data[6] - j));
+                        read_data = read_data | ((UInt64)recived_data[6 + j] << 8 * (recived_data[6] - j));
                     }
 
                     // The masks only trim to the stated width. The value has already been limited
@@ -3138,13 +3138,13 @@ namespace LDProgrammer
                     switch (recived_data[6])
                     {
                         case 4:
-                            read_data = (UInt64)read_data & 0xffffffff;
+                            read_data = read_data & 0xffffffff;
                             break;
                         case 2:
-                            read_data = (UInt64)read_data & 0xffff;
+                            read_data = read_data & 0xffff;
                             break;
                         case 1:
-                            read_data = (UInt64)read_data & 0xff;
+                            read_data = read_data & 0xff;
                             break;
                         default:
 

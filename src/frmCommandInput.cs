@@ -1144,19 +1144,19 @@ namespace LDProgrammer
                                 {
                                     if (label.StartsWith("X"))
                                     {
-                                        Used_X[(int)Convert.ToInt16(label.Remove(0, 1))] = true;
+                                        Used_X[Convert.ToInt16(label.Remove(0, 1))] = true;
                                     }
                                     else if (label.StartsWith("Y"))
                                     {
-                                        Used_Y[(int)Convert.ToInt16(label.Remove(0, 1))] = true;
+                                        Used_Y[Convert.ToInt16(label.Remove(0, 1))] = true;
                                     }
                                     else if (label.StartsWith("M"))
                                     {
-                                        Used_M[(int)Convert.ToInt16(label.Remove(0, 1))] = true;
+                                        Used_M[Convert.ToInt16(label.Remove(0, 1))] = true;
                                     }
                                     else if (label.StartsWith("D"))
                                     {
-                                        Used_D[(int)Convert.ToInt16(label.Remove(0, 1))] = true;
+                                        Used_D[Convert.ToInt16(label.Remove(0, 1))] = true;
                                         // A D operand on an instruction with length above 1 also
                                         // marks the following words: D20 with length 3 marks D20
                                         // to D22.
@@ -1167,11 +1167,11 @@ namespace LDProgrammer
                                     }
                                     else if (label.StartsWith("T"))
                                     {
-                                        Used_T[(int)Convert.ToInt16(label.Remove(0, 1))] = true;
+                                        Used_T[Convert.ToInt16(label.Remove(0, 1))] = true;
                                     }
                                     else if (label.StartsWith("C"))
                                     {
-                                        Used_C[(int)Convert.ToInt16(label.Remove(0, 1))] = true;
+                                        Used_C[Convert.ToInt16(label.Remove(0, 1))] = true;
                                     }
                                     else if (label.StartsWith("SD"))
                                     {
@@ -1179,13 +1179,13 @@ namespace LDProgrammer
                                     }
                                     else if (label.StartsWith("S"))
                                     {
-                                        Used_S[(int)Convert.ToInt16(label.Remove(0, 1))] = true;
+                                        Used_S[Convert.ToInt16(label.Remove(0, 1))] = true;
                                     }
                                     else if (label.StartsWith("PC"))
                                     {
                                         // Two prefix characters are removed here, unlike the
                                         // one-letter devices.
-                                        Used_PC[(int)Convert.ToInt16(label.Remove(0, 2))] = true;
+                                        Used_PC[Convert.ToInt16(label.Remove(0, 2))] = true;
                                     }
                                 }
                                 catch
@@ -1203,27 +1203,27 @@ namespace LDProgrammer
                         {
                             if (parm.label.StartsWith("X"))
                             {
-                                Used_X[(int)Convert.ToInt16(parm.label.Remove(0, 1))] = true;
+                                Used_X[Convert.ToInt16(parm.label.Remove(0, 1))] = true;
                             }
                             else if (parm.label.StartsWith("Y"))
                             {
-                                Used_Y[(int)Convert.ToInt16(parm.label.Remove(0, 1))] = true;
+                                Used_Y[Convert.ToInt16(parm.label.Remove(0, 1))] = true;
                             }
                             else if (parm.label.StartsWith("M"))
                             {
-                                Used_M[(int)Convert.ToInt16(parm.label.Remove(0, 1))] = true;
+                                Used_M[Convert.ToInt16(parm.label.Remove(0, 1))] = true;
                             }
                             else if (parm.label.StartsWith("D"))
                             {
-                                Used_D[(int)Convert.ToInt16(parm.label.Remove(0, 1))] = true;
+                                Used_D[Convert.ToInt16(parm.label.Remove(0, 1))] = true;
                             }
                             else if (parm.label.StartsWith("T"))
                             {
-                                Used_T[((int)Convert.ToInt16(parm.label.Remove(0, 1)))] = true;
+                                Used_T[(Convert.ToInt16(parm.label.Remove(0, 1)))] = true;
                             }
                             else if (parm.label.StartsWith("C"))
                             {
-                                Used_C[(int)Convert.ToInt16(parm.label.Remove(0, 1))] = true;
+                                Used_C[Convert.ToInt16(parm.label.Remove(0, 1))] = true;
                             }
                             else if (parm.label.StartsWith("SD"))
                             {
@@ -1231,11 +1231,11 @@ namespace LDProgrammer
                             }
                             else if (parm.label.StartsWith("S"))
                             {
-                                Used_S[(int)Convert.ToInt16(parm.label.Remove(0, 1))] = true;
+                                Used_S[Convert.ToInt16(parm.label.Remove(0, 1))] = true;
                             }
                             else if (parm.label.StartsWith("PC"))
                             {
-                                Used_PC[(int)Convert.ToInt16(parm.label.Remove(0, 2))] = true;
+                                Used_PC[Convert.ToInt16(parm.label.Remove(0, 2))] = true;
                             }
                         }
                         catch
