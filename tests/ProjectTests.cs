@@ -370,16 +370,17 @@ namespace LDProgrammer.Tests
         {
             using (var t = new TempDir())
             {
+                Action<Form> saveAs(string name) => f =>
+                {
+                    App.Field<TextBox>(f, "textBox_path").Text = t.Path;
+                    App.Field<TextBox>(f, "textBox_name").Text = name;
+                    Dialogs.Handler(f, "button_OK_Click");
+                };
                 NewProject(t.Path, "Orig", true);
                 App.Click("saveToolStripMenuItem_Click");
                 App.Main().Tree_Reflesh();
                 string before = Snap();
-                using (var d = new Dialogs(f =>
-                {
-                    App.Field<TextBox>(f, "textBox_path").Text = t.Path;
-                    App.Field<TextBox>(f, "textBox_name").Text = "Copy";
-                    Dialogs.Handler(f, "button_OK_Click");
-                }))
+                using (var d = new Dialogs(saveAs("Copy")))
                 {
                     App.Click("saveAsdToolStripMenuItem_Click");
                     Assert.StartsWith("frmProjectSetting:Save As:", d.Seen[0]);
@@ -394,12 +395,6 @@ namespace LDProgrammer.Tests
                 string mine = Path.Combine(t.Path, "Mine", "mine.txt");
                 Directory.CreateDirectory(Path.GetDirectoryName(mine));
                 File.WriteAllText(mine, "");
-                Action<Form> saveAs(string name) => f =>
-                {
-                    App.Field<TextBox>(f, "textBox_path").Text = t.Path;
-                    App.Field<TextBox>(f, "textBox_name").Text = name;
-                    Dialogs.Handler(f, "button_OK_Click");
-                };
                 using (new Dialogs(saveAs("Mine"), Dialogs.Answer(DialogResult.Cancel), saveAs("Next")))
                 {
                     App.Click("saveAsdToolStripMenuItem_Click");
