@@ -832,20 +832,21 @@ namespace LDProgrammer
                             if (func_info == null)
                             {
                                 arg1 += arg1_num.ToString();
-                                arg1_length = comm[4];
-                                if (comm[5] == 0)
+                                // Bytes 4 and 5 are the encoder's 16-bit one-hot bit mask (bits
+                                // 8 to 15 in byte 4), so they carry no length.
+                                int bit_mask = (comm[4] << 8) | comm[5];
+                                if (bit_mask == 0)
                                 {
                                     bit_num = -1;
                                     arg1_length = 0;
                                 }
                                 else
                                 {
-                                    for (int j = 0; j <= 7; j++)
+                                    for (int j = 0; j <= 15; j++)
                                     {
                                         // Equals 1 only when j is the highest set bit, so a
-                                        // one-hot mask yields its bit number. Byte 4's upper-bit
-                                        // mask is read as a length, not as bits 8 to 15.
-                                        if ((comm[5] >> j) == 1)
+                                        // one-hot mask yields its bit number.
+                                        if ((bit_mask >> j) == 1)
                                         {
                                             bit_num = j;
                                             break;

@@ -445,22 +445,25 @@ namespace LDProgrammer
 				case 0x04:
 					ret = Func.LDF;
 					break;
-				case 0x10:
+				case 0x05:
 					ret = Func.INV;
 					break;
-				case 0x11:
+				case 0x06:
 					ret = Func.LBL;
 					break;
 				case 0x07:
 					ret = Func.MEP;
 					break;
-				case 0x82:
+				case 0x83:
 					ret = Func.RST;
 					break;
-				case 0x80:
-					ret = Func.OUT;
+				case 0x87:
+					ret = Func.SET;
 					break;
 				case 0x81:
+					ret = Func.OUT;
+					break;
+				case 0x80:
 					ret = Func.JMP;
 					break;
 				case 0x90:

@@ -96,11 +96,11 @@ namespace LDProgrammer
                             // Stop is broadcast to all nodes through the gateway address before
                             // the worker starts, and RunWorkerCompleted broadcasts Reset when it
                             // ends.
-                            CUdpComm.Send_Network_Message(CUdpComm.NMT.Stop, CUdpComm.Broadcast_Address, cmbox_GatewayIpAddress.Text);
                             byte[] file_data = null;
                             ReadBinFile(textBox_nxp.Text, ref file_data);
                             if (file_data != null)
                             {
+                                CUdpComm.Send_Network_Message(CUdpComm.NMT.Stop, CUdpComm.Broadcast_Address, cmbox_GatewayIpAddress.Text);
                                 // Mode is passed to every clstcp_com call: 1 for the nxp image, 2
                                 // for r8, 3 for eb1.
                                 Mode = 1;
@@ -143,11 +143,11 @@ namespace LDProgrammer
                     {
                         if (DialogResult.OK == MessageBox.Show(Properties.Resources.frmFirmwareUpdate_1292, "Firmware Update", MessageBoxButtons.OKCancel, MessageBoxIcon.Information))
                         {
-                            CUdpComm.Send_Network_Message(CUdpComm.NMT.Stop, CUdpComm.Broadcast_Address, cmbox_GatewayIpAddress.Text);
                             byte[] file_data = null;
                             ReadBinFile(textBox_r8.Text, ref file_data);
                             if (file_data != null)
                             {
+                                CUdpComm.Send_Network_Message(CUdpComm.NMT.Stop, CUdpComm.Broadcast_Address, cmbox_GatewayIpAddress.Text);
                                 Mode = 2;
                                 backgroundWorker1.RunWorkerAsync(file_data);
                                 Change_Update_Mode(true);
@@ -185,11 +185,11 @@ namespace LDProgrammer
                     {
                         if (DialogResult.OK == MessageBox.Show(Properties.Resources.frmFirmwareUpdate_1346, "Firmware Update", MessageBoxButtons.OKCancel, MessageBoxIcon.Information))
                         {
-                            CUdpComm.Send_Network_Message(CUdpComm.NMT.Stop, CUdpComm.Broadcast_Address, cmbox_GatewayIpAddress.Text);
                             byte[] file_data = null;
                             ReadBinFile(textBox_eb1.Text, ref file_data);
                             if (file_data != null)
                             {
+                                CUdpComm.Send_Network_Message(CUdpComm.NMT.Stop, CUdpComm.Broadcast_Address, cmbox_GatewayIpAddress.Text);
                                 Mode = 3;
                                 backgroundWorker1.RunWorkerAsync(file_data);
                                 Change_Update_Mode(true);
@@ -579,16 +579,16 @@ namespace LDProgrammer
             try
             {
                 // A report of 0 comes after each node or pass and fills the bar to its Maximum.
-                // Any other value is multiplied by 100. ProgressBar.Value throws for a value
-                // outside Minimum..Maximum, and the catch drops that report, leaving the bar as it
-                // was.
+                // Any other value is the count of nodes, blocks or restart ticks so far.
+                // ProgressBar.Value throws for a value outside Minimum..Maximum, and the catch
+                // drops that report, leaving the bar as it was.
                 if (e.ProgressPercentage == 0)
                 {
                     progressBar1.Value = progressBar1.Maximum;
                 }
                 else
                 {
-                    progressBar1.Value = e.ProgressPercentage * 100;
+                    progressBar1.Value = e.ProgressPercentage;
                 }
             }
             catch
@@ -859,6 +859,9 @@ namespace LDProgrammer
                 }
             }
             {
+                // Marks every label as eligible again for timer_discovery_Tick, before the eb1
+                // filter below takes the nodes it greys out of it.
+                if (rb.Checked) Init_node_lbl_flag();
                 if (comboBox_iplist.Text != "")
                 {
                     string key = comboBox_iplist.Text;
@@ -889,6 +892,7 @@ namespace LDProgrammer
                                     if (eb1_list.Contains(eb_ip) == false)
                                     {
                                         l.BackColor = Color.DarkGray;
+                                        l.Tag = false;
                                     }
                                 }
                                 else
@@ -908,8 +912,6 @@ namespace LDProgrammer
             }
             if (rb.Checked)
             {
-                // Marks every label as eligible again for timer_discovery_Tick.
-                Init_node_lbl_flag();
                 string tag = (string)rb.Tag;
                 if (tag == "nxp")
                 {

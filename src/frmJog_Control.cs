@@ -26,6 +26,8 @@ namespace LDProgrammer
         {
             InitializeComponent();
             ip = _ip;
+            comboBox_ip.Items.Add(_ip);
+            comboBox_ip.SelectedIndex = 0;
         }
 
         /// <summary>

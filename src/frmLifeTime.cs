@@ -828,7 +828,7 @@ namespace LDProgrammer
                 clsLDData data = null;
                 if (flag)
                 {
-                    BinaryFormatter bf = new BinaryFormatter();
+                    BinaryFormatter bf = new BinaryFormatter { Binder = new clsTypeBinder() };
                     try
                     {
                         FileStream fileStream = new System.IO.FileStream(filename + "_tmp", FileMode.Open);

@@ -62,7 +62,7 @@ namespace LDProgrammer
                         share.ld_list = new SortedList<string, clsLDData>();
                         foreach (string filepath in Directory.GetFiles(FilePass + @"\Logic", "*.lpg2"))
                         {
-                            BinaryFormatter Binaly_bf = new BinaryFormatter();
+                            BinaryFormatter Binaly_bf = new BinaryFormatter { Binder = new clsTypeBinder() };
                             try
                             {
 

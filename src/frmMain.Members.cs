@@ -87,7 +87,7 @@ namespace LDProgrammer
             {
                 using (FileStream fs = new FileStream(path, FileMode.Open))
                 {
-                    share = (clsshare)new BinaryFormatter().Deserialize(fs);
+                    share = (clsshare)new BinaryFormatter { Binder = new clsTypeBinder() }.Deserialize(fs);
                 }
                 return true;
             }

@@ -648,7 +648,7 @@ namespace LDProgrammer
                 {
                     if (fd.SafeFileName.EndsWith(".lpg2"))
                     {
-                        BinaryFormatter formatter = new BinaryFormatter();
+                        BinaryFormatter formatter = new BinaryFormatter { Binder = new clsTypeBinder() };
                         foreach (string file_pass in fd.FileNames)
                         {
                             try

@@ -631,7 +631,7 @@ namespace LDProgrammer
                             FileStream fs;
                             foreach (string logicfile in Directory.GetFiles(FilePass + "\\Logic", "*.lpg2"))
                             {
-                                formatter = new BinaryFormatter();
+                                formatter = new BinaryFormatter { Binder = new clsTypeBinder() };
                                 try
                                 {
                                     fs = new FileStream(logicfile, FileMode.Open);

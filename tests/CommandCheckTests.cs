@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 using E = LDProgrammer.clsCommandCheck.Err_Type;
 using F = LDProgrammer.clsItemList.Func;
@@ -138,6 +139,25 @@ namespace LDProgrammer.Tests
             Assert.Equal(E.No_Err, Chk("ZRST", "M590", "K10"));
             Assert.Equal(E.Length_Err, Chk("ZRST", "M590", "K11"));
             Assert.Equal(E.No_Err, Chk("ADD", "D849", "K1", "D849"));
+        }
+
+        [Fact]
+        public void CommandModeFollowsTheOpcodeTable()
+        {
+            string[] names = { "LD", "LDI", "LDP", "LDF", "INV", "LBL", "MEP", "OUT", "JMP", "RST", "SET", "INC", "DEC", "MOV" };
+            F[] modes = { F.LD, F.LDI, F.LDP, F.LDF, F.INV, F.LBL, F.MEP, F.OUT, F.JMP, F.RST, F.SET, F.INC, F.DEC, F.FB };
+            Assert.Equal(modes, names.Select(clsItemList.Get_Command_Mode).ToArray());
+        }
+
+        [Fact]
+        public void BitOfAWordSurvivesEncodingAndDecoding()
+        {
+            var il = new System.Collections.Generic.List<clsNemoniccs> { new clsNemoniccs(false, false, "LD", "D100") { Source_bit = new[] { 9, -1 } } };
+            byte[] body;
+            Assert.True(CConvertBinary.Convert_to_binary(il, out body));
+            var back = new System.Collections.Generic.List<clsNemoniccs>();
+            CConvertBinary.BinaryToNemonics(body, ref back);
+            Assert.Equal(("D100", 9), (back[0].Argument1, back[0].Source_bit[0]));
         }
     }
 }

@@ -206,6 +206,21 @@ namespace LDProgrammer.Tests
             Assert.Equal(750UL, Param(U1, 20, 22));
             Dialogs.Handler(lt, "reloadToolStripMenuItem_Click");
             Assert.True(Pump(() => list.Items[0].SubItems[ma].Text == "020% / 002% / 000%"));
+            // Load Logic of a backup that holds another program's object builds none of it
+            string gz = Foreign.Write(Path.Combine(frmMain.FilePass, "foreign")) + ".gz";
+            clsZip.gzCompression(gz.Replace(".gz", ""), gz);
+            clstcp_com tcp = new clstcp_com(U1);
+            Assert.True(tcp.Connect() && tcp.Clear_Zip() && tcp.Write_Zip_Information(File.ReadAllBytes(LogicBin.Write(frmMain.FilePass, "FOREIGN", 51, 1)).Take(32).ToArray(), (int)new FileInfo(gz).Length));
+            tcp.Closed();
+            Type ftp = typeof(clstcp_com).Assembly.GetType("LDProgrammer.clsftp_win32");
+            Assert.True((bool)ftp.GetMethod("Uploade").Invoke(Activator.CreateInstance(ftp, true), new object[] { U1, "user3", gz }));
+            int built = Foreign.Built;
+            list.Items[0].Selected = true;
+            using (new Dialogs(Dialogs.Answer(DialogResult.OK), Dialogs.Answer(DialogResult.OK)))
+            {
+                Dialogs.Handler(lt, "loadLogicToolStripMenuItem_Click");
+            }
+            Assert.Equal(built, Foreign.Built);
             lt.Close();
         });
 
@@ -329,6 +344,15 @@ namespace LDProgrammer.Tests
             // motor A and B enable, motor A command, outputs, output enable
             Assert.Equal(new[] { new ulong[] { 1, 1, 0, 0, 1 }, new ulong[] { 1, 1, 1, 0, 1 }, new ulong[] { 1, 1, 0, 2, 1 }, new ulong[5] }, regs);
             Assert.Equal(0UL, Param(U1, 21, 1));
+            // a jog form opened on one address enables that unit
+            using (frmJog_Control jog = new frmJog_Control(U1))
+            {
+                jog.Show();
+                App.Field<Button>(jog, "button_enable").PerformClick();
+                Assert.Equal(1UL, Param(U1, 21, 1));
+                jog.Close();
+            }
+            Assert.Equal(0UL, Param(U1, 21, 1));
         });
 
         [Fact]
@@ -394,9 +418,30 @@ namespace LDProgrammer.Tests
                 Dialogs.Handler(f, "btn_Discovery_Click");
                 Pump(() => nets.Items.Count > 0, 8);
                 nets.SelectedIndex = nets.Items.IndexOf(OnlineUnits.Net);
+                // eb1 greys the units that are not eb1, and discovery keeps them so
+                Label[] units = App.Field<GroupBox>(f, "groupBox2").Controls.OfType<Label>().Where(l => l.Text == "51" || l.Text == "52").ToArray();
+                App.Field<RadioButton>(f, "rbtn_eb1").Checked = true;
+                Call(f, "timer_discovery_Tick", null);
+                Assert.All(units, l => Assert.Equal(System.Drawing.Color.DarkGray, l.BackColor));
+                App.Field<RadioButton>(f, "rbtn_nxp").Checked = true;
                 Call(f, "button_nxp_file_Click", App.Field<Button>(f, "button_nxp_file"));
+                // the bar counts blocks, nodes or ticks as reported
+                ProgressBar bar = App.Field<ProgressBar>(f, "progressBar1");
+                bar.Maximum = 3;
+                f.GetType().GetMethod("backgroundWorker1_ProgressChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, new System.ComponentModel.ProgressChangedEventArgs(2, null) });
+                Assert.Equal(2, bar.Value);
+                // an image that can't be read leaves the units running
+                TextBox path = App.Field<TextBox>(f, "textBox_nxp");
+                path.Text = image + ".gone";
                 Dialogs.Handler(f, "button_nxp_uppdate_Click");
-            }, Dialogs.Pick(image), Dialogs.Answer(DialogResult.OK), Dialogs.Answer(DialogResult.OK)))
+                Thread.Sleep(500);
+                clstcp_com tcp = new clstcp_com(U1);
+                int status;
+                Assert.True(tcp.Connect() && tcp.Get_Status(out status) && status == 1);
+                tcp.Closed();
+                path.Text = image;
+                Dialogs.Handler(f, "button_nxp_uppdate_Click");
+            }, Dialogs.Pick(image), Dialogs.Answer(DialogResult.OK), Dialogs.Answer(DialogResult.OK), Dialogs.Answer(DialogResult.OK)))
             using (frmFirmwareUpdate frm = new frmFirmwareUpdate())
             {
                 // its end returns to the main window (Direct_Transitipn)

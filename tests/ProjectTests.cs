@@ -278,6 +278,9 @@ namespace LDProgrammer.Tests
                 ld.Ltype = LicenceType.NA;
                 App.Click("saveToolStripMenuItem_Click");
                 string file = Path.Combine(t.Path, "Op", "Op.prj2");
+                // a ladder file holding another program's object is skipped unbuilt
+                int built = Foreign.Built;
+                Foreign.Write(Path.Combine(t.Path, "Op", "Logic", "X.lpg2"));
 
                 Reset();
                 using (new Dialogs(Dialogs.Pick(file)))
@@ -305,6 +308,7 @@ namespace LDProgrammer.Tests
 
                 OpenArg(file);
                 Assert.Equal(tree, Dump(Tree.Nodes));
+                Assert.Equal(built, Foreign.Built);
                 ld = App.Main().share.ld_list["L1"];
                 Assert.Equal(new[] { Axis.Axis3, Axis.Axis2, Axis.IO, Axis.Axis3 }, ld.comment_type.Take(4).ToArray());
                 Assert.Equal(LicenceType.Custom, ld.Ltype);
@@ -330,7 +334,14 @@ namespace LDProgrammer.Tests
                 {
                     OpenArg(file);
                 }
-                Assert.Equal(new[] { Resources.frmMain_982, Resources.frmMain_4545 }, log);
+                // a project file holding another program's object is refused unbuilt
+                int built = Foreign.Built;
+                using (new Dialogs(Dialogs.Pick(Foreign.Write(Path.Combine(t.Path, "foreign.prj2"))), Dialogs.Note(log, DialogResult.OK)))
+                {
+                    App.Click("openProjectToolStripMenuItem_Click");
+                }
+                Assert.Equal(built, Foreign.Built);
+                Assert.Equal(new[] { Resources.frmMain_982, Resources.frmMain_4545, Resources.frmMain_982 }, log);
                 Assert.Empty(Tree.Nodes);
             }
         });

@@ -222,6 +222,14 @@ namespace LDProgrammer.Tests
                     Assert.Throws<SocketException>(() => { while (true) { u.Receive(ref ep); if (ep.Address.ToString() == U1) break; } });
                 }
                 rec.Close();
+
+                // a ladder file that holds another program's object is refused unbuilt
+                int built = Foreign.Built;
+                using (Form1 bad = new Form1(Foreign.Write(Path.Combine(frmMain.FilePass, "Logic", "X.lpg2")), U1, Pc))
+                {
+                    Assert.Throws<TargetInvocationException>(() => typeof(Form1).GetMethod("Form1_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bad, new object[] { bad, EventArgs.Empty }));
+                }
+                Assert.Equal(built, Foreign.Built);
             }
         });
 

@@ -139,6 +139,25 @@ namespace LDProgrammer.Tests
         }
     }
 
+    /// <summary>An object of a type from outside the program, written as a file; Built counts those that a reader constructed.</summary>
+    [Serializable]
+    public sealed class Foreign : System.Runtime.Serialization.ISerializable
+    {
+        public static int Built;
+        public Foreign() { }
+        Foreign(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) { Built++; }
+        public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) { }
+
+        public static string Write(string path)
+        {
+            using (FileStream fs = File.Create(path))
+            {
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(fs, new Foreign());
+            }
+            return path;
+        }
+    }
+
     /// <summary>A fresh temporary folder for one test.</summary>
     public sealed class TempDir : IDisposable
     {

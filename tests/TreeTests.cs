@@ -353,6 +353,10 @@ namespace LDProgrammer.Tests
                 string lpg2 = frmMain.FilePass + "\\Logic\\L52.lpg2";
                 NewProject(IB_Series.IB_E);
                 using (new Dialogs(Dialogs.Pick(lpg2))) App.Click("inportToolStripMenuItem1_Click");
+                // a ladder file holding another program's object is skipped unbuilt
+                int built = Foreign.Built;
+                using (new Dialogs(Dialogs.Pick(Foreign.Write(Path.Combine(dir.Path, "X.lpg2"))))) App.Click("inportToolStripMenuItem1_Click");
+                Assert.Equal(built, Foreign.Built);
                 Assert.Equal(new[] { "L52" }, main.share.ld_list.Keys);
                 Assert.Equal(clsNodeProperty.axis_type.Axis3, main.share.ld_list["L52"].comment_type[0]);
                 Assert.True(File.Exists(frmMain.FilePass + "\\Logic\\L52.lpg2"));

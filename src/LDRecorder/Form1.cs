@@ -43,7 +43,7 @@ namespace LDProgrammer
             clsLDData data;
             using (FileStream fs = new FileStream(logic_file, FileMode.Open))
             {
-                data = (clsLDData)new BinaryFormatter().Deserialize(fs);
+                data = (clsLDData)new BinaryFormatter { Binder = new clsTypeBinder() }.Deserialize(fs);
             }
             data.logic_path = logic_file;
             ld_list[data.Name] = data;
