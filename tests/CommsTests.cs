@@ -72,7 +72,7 @@ namespace LDProgrammer.Tests
 
     public class CommsTests : IClassFixture<IBUnitFixture>
     {
-        static bool Upload(string ip, string user, string file)
+        internal static bool Upload(string ip, string user, string file)
         {
             Type t = typeof(clstcp_com).Assembly.GetType("LDProgrammer.clsftp_win32");
             return (bool)t.GetMethod("Uploade").Invoke(Activator.CreateInstance(t, true), new object[] { ip, user, file });

@@ -207,13 +207,12 @@ namespace LDProgrammer.Tests
             Dialogs.Handler(lt, "reloadToolStripMenuItem_Click");
             Assert.True(Pump(() => list.Items[0].SubItems[ma].Text == "020% / 002% / 000%"));
             // Load Logic of a backup that holds another program's object builds none of it
-            string gz = Foreign.Write(Path.Combine(frmMain.FilePass, "foreign")) + ".gz";
-            clsZip.gzCompression(gz.Replace(".gz", ""), gz);
+            string foreign = Foreign.Write(Path.Combine(frmMain.FilePass, "foreign")), gz = foreign + ".gz";
+            clsZip.gzCompression(foreign, gz);
             clstcp_com tcp = new clstcp_com(U1);
             Assert.True(tcp.Connect() && tcp.Clear_Zip() && tcp.Write_Zip_Information(File.ReadAllBytes(LogicBin.Write(frmMain.FilePass, "FOREIGN", 51, 1)).Take(32).ToArray(), (int)new FileInfo(gz).Length));
             tcp.Closed();
-            Type ftp = typeof(clstcp_com).Assembly.GetType("LDProgrammer.clsftp_win32");
-            Assert.True((bool)ftp.GetMethod("Uploade").Invoke(Activator.CreateInstance(ftp, true), new object[] { U1, "user3", gz }));
+            Assert.True(CommsTests.Upload(U1, "user3", gz));
             int built = Foreign.Built;
             list.Items[0].Selected = true;
             using (new Dialogs(Dialogs.Answer(DialogResult.OK), Dialogs.Answer(DialogResult.OK)))
